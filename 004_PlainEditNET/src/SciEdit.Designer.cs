@@ -1,0 +1,46 @@
+namespace PlainEditNET
+{
+    partial class SciEdit
+    {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Component Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.SuspendLayout();
+            // 
+            // SciEdit
+            // 
+            this.AllowDrop = true;
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Name = "SciEdit";
+            this.Size = new System.Drawing.Size(463, 297);
+            this.Enter += new System.EventHandler(this.SciEdit_Enter);
+            this.Resize += new System.EventHandler(this.SciEdit_Resize);
+            this.ResumeLayout(false);
+        }
+
+        #endregion
+    }
+}

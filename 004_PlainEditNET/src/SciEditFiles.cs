@@ -1,0 +1,6 @@
+namespace PlainEditNET
+{
+    public partial class SciEdit
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace PlainEditNET
+{
+    public partial class SciEdit
+    {
+    }
+}
