@@ -348,6 +348,10 @@ internal class APIWrapper
 	/// value that none of these names covers.
 	/// </summary>
 	public enum FileEncoding : int {Default=0, UTF8=1, UnicodeLE=2, UnicodeBE=3}
+	/// <summary>
+	/// The host's style numbers for the default text and the line-number margin.
+	/// </summary>
+	public enum SciStyle : int { Default = 32, LineNumber = 33 }
 
 	/// <summary>
 	/// Set by the Plugin.PlainEditNet setter; every wrapper below dereferences it, so calls made

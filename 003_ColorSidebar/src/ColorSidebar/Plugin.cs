@@ -40,11 +40,11 @@ namespace ColorSidebar
         {
             switch (FunctionId)
             {
-                case (int)PluginUtils.Command.GUID:
+                case (int)PluginUtils.PlugInfo.UniqueID:
                     return (PluginUniqueID);
-                case (int)PluginUtils.Command.Name:
+                case (int)PluginUtils.PlugInfo.Name:
                     return ("Color Sidebar");
-                case (int)PluginUtils.Command.Version:
+                case (int)PluginUtils.PlugInfo.Version:
                     if (privFVI != null)
                     {
                         try
@@ -60,25 +60,25 @@ namespace ColorSidebar
                     {
                         return ("0.0.0.0");
                     }
-                case (int)PluginUtils.Command.Comments:
+                case (int)PluginUtils.PlugInfo.Description:
                     return ("The plug-in enables you to select a color from a sidebar panel. The color can be inserted into the document.");
-                case (int)PluginUtils.Command.Author:
+                case (int)PluginUtils.PlugInfo.Author:
                     return ("Plugin Author");
-                case (int)PluginUtils.Command.Email:
+                case (int)PluginUtils.PlugInfo.EMail:
                     return ("info@plugin-maker.example");
-                case (int)PluginUtils.Command.Url:
+                case (int)PluginUtils.PlugInfo.Website:
                     return ("http://www.plugin-maker.example/");
 
-                case (int)PluginUtils.Command.StartStopFor1001:
+                case (int)PluginUtils.PlugEvent.Initialize:
                     return (true);
 
-                case (int)PluginUtils.Command.StartStopFor1002: 
+                case (int)PluginUtils.PlugEvent.Dispose: 
                     return (true);
 
-                case (int)PluginUtils.Command.StartStopFor1009:
+                case (int)PluginUtils.PlugEvent.AddSideBarPanel:
                     return (true);
 
-                case (int)PluginUtils.Command.StartStopFor1010:
+                case (int)PluginUtils.PlugEvent.SideBarButtonClicked:
                     return (true);
             }
 
@@ -90,7 +90,7 @@ namespace ColorSidebar
         {
             switch (EventId)
             {
-                case (int)PluginUtils.Event.PluginInit:
+                case (int)PluginUtils.PlugEvent.Initialize:
                     APIWrapper.pubUniqueTestID = PluginUniqueID;
                     privFVI = FileVersionInfo.GetVersionInfo(Assembly.GetExecutingAssembly().Location);
 
@@ -105,12 +105,12 @@ namespace ColorSidebar
 
                     return (PluginUtils.EventResult.OK);
                 
-                case (int)PluginUtils.Event.PluginExit:
+                case (int)PluginUtils.PlugEvent.Dispose:
                     HlpMain.SaveSettings();
 
                     return (PluginUtils.EventResult.OK);
 
-                case (int)PluginUtils.Event.AddSideBarPanel:
+                case (int)PluginUtils.PlugEvent.AddSideBarPanel:
                     // The sidebar form is created only when the host actually supplies a panel; a
                     // null panel leaves privSideBarForm unset.
                     privSideBarPanel = APIWrapper.AddSideBarPanel("Color", ColorSidebar.Properties.Resources.palette);
@@ -125,7 +125,7 @@ namespace ColorSidebar
 
                     break;
 
-                case (int)PluginUtils.Event.AddMenuPluginsEx:
+                case (int)PluginUtils.PlugEvent.AddMenuItems:
                     break;
 
                 default:

@@ -3,7 +3,7 @@ using System.Diagnostics;
 using System.Reflection;
 using System.Windows.Forms;
 using PlainEditNetAPI;
-using PluginUtils;
+using static PluginUtils;
 namespace TextConverter
 {
 	public class Plugin : IPlugin
