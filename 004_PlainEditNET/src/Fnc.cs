@@ -740,7 +740,7 @@ namespace PlainEditNET
         /// iPart is 1-based. The split is limited to iPart+1 pieces, so the pieces before it are
         /// exact. When there are fewer pieces than iPart, "" is returned.
         /// </summary>
-        public static string StrPart(string sString, string sDelim, int iPart, StringSplitOptions SplitOption)
+        public static string StrPart(string sString, string sDelim, int iPart, StringSplitOptions SplitOption = StringSplitOptions.None)
         {
             string[] saStrings = sString.Split(new string[] { sDelim }, iPart + 1, SplitOption);
 

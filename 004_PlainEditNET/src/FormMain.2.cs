@@ -3,15 +3,7 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.Web;
 using System.Windows.Forms;
-using PlainEditNET.Api;
 using Microsoft.Win32;
-
-#if LEGAL_SCINTILLANET
-using SciLexer;
-using ScintillaNET;
-#else
-using ScintillaPrintNET;
-#endif
 
 namespace PlainEditNET {
     public partial class formMain: Form {

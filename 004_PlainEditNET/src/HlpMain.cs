@@ -1403,7 +1403,7 @@ namespace PlainEditNET
 
       seEdit.EdgeMode = Settings.Editor.EdgeMode;
       // EdgeColumn is only written when an edge is shown.
-      if (Settings.Editor.EdgeMode != SciEdit.SciEdgeVisualStyle.None)
+      if (Settings.Editor.EdgeMode != SciEdit.SciEdge.None)
         seEdit.EdgeColumn = Settings.Editor.EdgeColumn;
 
       seEdit.TabWidth = Settings.Editor.TabWidth;

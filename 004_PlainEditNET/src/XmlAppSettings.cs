@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Xml;
-using PlainEditNET.Settings;
+using static PlainEditNET.Settings;
 
 namespace PlainEditNET
 {
@@ -648,6 +648,10 @@ namespace PlainEditNET
 				}
 			}
 			return null;
+		}
+		public static string XmlGetAttribValueByName(System.Xml.XmlNode Node, string sAttribName, string sDefaultValue)
+		{
+			return XmlGetAttribValueByName(Node, sAttribName, sDefaultValue, false);
 		}
 		public static string XmlGetAttribValueByName(System.Xml.XmlNode Node, string sAttribName, string sDefaultValue, bool bCaseSensitiveTags)
 		{

@@ -249,7 +249,7 @@ namespace PlainEditNET
                 CPluginRecord oPlg = HlpMain.Plugins.GetPlugin(i);
                 if ((oPlg.IsActive) && (oPlg.EventHandle.AddSideBarPanel))
                 {
-                    oPlg.Instance.EventHandler((int)SciCallback.AddSideBarPanel);
+                    oPlg.Instance.EventHandler((int)PlainEditNetAPI.Enums.PluginEvents.AddSideBarPanel);
                 }
             }
             // plugins init (MainFormLoaded)
@@ -258,7 +258,7 @@ namespace PlainEditNET
                 CPluginRecord oPlg = HlpMain.Plugins.GetPlugin(i);
                 if ((oPlg.IsActive) && (oPlg.EventHandle.AppLoaded))
                 {
-                    oPlg.Instance.EventHandler((int)SciCallback.AppLoaded);
+                    oPlg.Instance.EventHandler((int)PlainEditNetAPI.Enums.PluginEvents.AppLoaded);
                 }
             }
         }
@@ -432,7 +432,7 @@ namespace PlainEditNET
                 CPluginRecord oPlg = HlpMain.Plugins.GetPlugin(i);
                 if ((oPlg.IsActive) && (oPlg.EventHandle.AppShown))
                 {
-                    oPlg.Instance.EventHandler((int)SciCallback.AppShown);
+                    oPlg.Instance.EventHandler((int)PlainEditNetAPI.Enums.PluginEvents.AppShown);
                 }
             }
 
@@ -865,7 +865,7 @@ namespace PlainEditNET
                         // The editor code page must be set before the text is assigned, so the
                         // content is interpreted as single-byte or UTF-8 to match the detected
                         // encoding.
-                        if (iDocInfo.FileEncodingOrig == SciEdit.DocumentEncoding.AnsiOrOEM)
+                        if (iDocInfo.FileEncodingOrig == SciEdit.FileEncoding.Default)
                         {
                             oSciEdit.CodePage = SciEdit.SciCodePage.SingleByte;
                         }

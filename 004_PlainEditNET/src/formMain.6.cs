@@ -3,8 +3,6 @@ using System.IO.Compression;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
-using PlainEditNET.PluginSystem;
-using PlainEditNET.ToolbarSystem;
 
 namespace PlainEditNET
 {

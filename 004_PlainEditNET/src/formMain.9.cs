@@ -7,7 +7,6 @@ namespace PlainEditNET
     using System.Xml;
 
     using PlainEditNetAPI;
-    using SysTrayItem = PlainEditNET.NotifyIcon;
 
     public partial class formMain : Form
     {

@@ -1380,7 +1380,7 @@ namespace PlainEditNET
 
             // SCI_TAB on a multi-line selection indents every selected line instead of replacing
             // the selection with a tab.
-            sciedit.SendCommand(Sci.SCI_TAB);
+            sciedit.SendCommand(SciEdit.SCI_TAB);
         }
 
 
@@ -1393,7 +1393,7 @@ namespace PlainEditNET
                 return;
             }
 
-            sciedit.SendCommand(Sci.SCI_BACKTAB);
+            sciedit.SendCommand(SciEdit.SCI_BACKTAB);
         }
 
         private void mnuFormatSortLinesAsc_Click(object sender, EventArgs e)

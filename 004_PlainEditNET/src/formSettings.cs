@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using IWin = IWshRuntimeLibrary;
 
 
-using PlainEditDlg;
 using PlainEditNetAPI;
 
 namespace PlainEditNET
