@@ -135,7 +135,7 @@ namespace PlainEditNET
         {
             if (string.IsNullOrEmpty(sFileName)) return "";
 
-            int p = sFileName.LastIndexOf('\\');
+            int p = sFileName.LastIndexOfAny(new char[] { '\\', '/' });
             if (p < 0) return "";
             return StrMid(sFileName, p + 1);
         }
@@ -153,7 +153,7 @@ namespace PlainEditNET
         {
             if (string.IsNullOrEmpty(sFileName)) return "";
 
-            int p = sFileName.LastIndexOf('\\');
+            int p = sFileName.LastIndexOfAny(new char[] { '\\', '/' });
             if (p < 0) return "";
             return StrLeft(sFileName, p);
         }
@@ -162,7 +162,7 @@ namespace PlainEditNET
         {
             if (string.IsNullOrEmpty(sFileName)) return "";
 
-            int p = sFileName.LastIndexOf('\\');
+            int p = sFileName.LastIndexOfAny(new char[] { '\\', '/' });
             if (p < 0) return "";
             return AddPathSlash(StrLeft(sFileName, p));
         }

@@ -9,8 +9,8 @@ namespace PlainEditNET
         [STAThread]
         static void Main(string[] args)
         {
-            //params
-            HlpMain.CmdLineArgs = args;
+            //params; files become full paths, since Settings.Initialize changes the working folder
+            HlpMain.CmdLineArgs = Array.ConvertAll(args, a => System.IO.File.Exists(a) ? System.IO.Path.GetFullPath(a) : a);
             //single instance check
             Mutex InstanceMutex = null;
             bool bInstanceExists = false;
@@ -49,7 +49,7 @@ namespace PlainEditNET
                     System.Runtime.InteropServices.Marshal.StructureToPtr(cdCmdLineParams, pCopyDataStruct, true);
                     // SendMessage returns only after the receiving window has handled the message,
                     // which is why the struct is freed right after.
-                    WinAPI.SendMessage((uint)FirstInstanceFocusHandle, WinAPI.WM_COPYDATA, 0, (uint)pCopyDataStruct);
+                    WinAPI.SendMessage(FirstInstanceFocusHandle, WinAPI.WM_COPYDATA, 0, pCopyDataStruct);
                     System.Runtime.InteropServices.Marshal.FreeHGlobal(pCopyDataStruct);
                     Fnc.SwitchToInstance(FirstInstanceFocusHandle);
                     HlpMain.LoadingMutex.ReleaseMutex();

@@ -20,6 +20,12 @@ namespace PlainEditNET
         [DllImport("SciLexer.dll", EntryPoint = "Scintilla_DirectFunction")]
         public static extern uint Perform(uint directPointer, uint message, uint wParam, uint lParam);
 
+        /// <summary>
+        /// The same call for messages that pass pointers, which keep their full width.
+        /// </summary>
+        [DllImport("SciLexer.dll", EntryPoint = "Scintilla_DirectFunction")]
+        public static extern uint Perform(uint directPointer, uint message, IntPtr wParam, IntPtr lParam);
+
         #region [SciEdit Class]
 
         /// <summary>
@@ -150,11 +156,10 @@ namespace PlainEditNET
         public struct SciTextRange
         {
             /// <summary>
-            /// Matches Sci_TextRange: the range followed by a pointer to the receiving buffer,
-            /// stored as a 32-bit value.
+            /// Matches Sci_TextRange: the range followed by a pointer to the receiving buffer.
             /// </summary>
             public SciCharRange CharacterRange;
-            public uint Text;
+            public IntPtr Text;
         }
 
         /// <summary>
@@ -172,9 +177,9 @@ namespace PlainEditNET
             /// rectangle, the page rectangle, then the range. FormatRange copies the struct
             /// unchanged.
             /// </summary>
-            public uint DC;
+            public IntPtr DC;
             /* DC HDC */
-            public uint DCTarget;
+            public IntPtr DCTarget;
             /* DC target HDC */
             public SciRectangle Rect;
             /* rectangle we want to draw onto */

@@ -37,6 +37,12 @@ namespace PlainEditNET
         private bool privUsePopupMenu;
 
         /// <summary>
+        /// The last two strings from PtrFromString, pinned until they are replaced.
+        /// </summary>
+        private GCHandle[] privStringPins = new GCHandle[2];
+        private int privStringPin;
+
+        /// <summary>
         /// Line count the line-number margin was last measured for. Once set it is never below 100.
         /// UpdateLineNumbers(false) skips re-measuring while it matches.
         /// </summary>
@@ -197,6 +203,7 @@ namespace PlainEditNET
 
         ~SciEdit()
         {
+            foreach (GCHandle h in this.privStringPins) if (h.IsAllocated) h.Free();
             WinAPI.FreeLibrary(this.privSciDLL);
         }
 
@@ -333,6 +340,30 @@ namespace PlainEditNET
         }
 
         /// <summary>
+        /// Execute a command whose lParam is a pointer (string, buffer or struct), passed in full
+        /// width.
+        /// </summary>
+        private uint SendEditor(uint message, uint wParam, IntPtr lParam)
+        {
+            return this.SendEditor(message, (IntPtr)wParam, lParam);
+        }
+
+        /// <summary>
+        /// Execute a command whose wParam and lParam may both be pointers.
+        /// </summary>
+        private uint SendEditor(uint message, IntPtr wParam, IntPtr lParam)
+        {
+            try
+            {
+                return Perform(this.privDirectPointerUInt32, message, wParam, lParam);
+            }
+            catch
+            {
+                return 0;
+            }
+        }
+
+        /// <summary>
         /// Execute a command with the first optional package.
         /// </summary>
         /// <param name="message">
@@ -388,69 +419,50 @@ namespace PlainEditNET
         /// <param name="iLength">A variable which contains the length of 
         /// the passed string.</param>
         /// <returns>The pointer to the string sText.</returns>
-        private unsafe uint PtrFromString(string sText, out uint iLength)
+        private IntPtr PtrFromString(string sText, out uint iLength)
         {
             byte[] btToString;
-            uint iPtrToString = 0;
-            // A fixed block over an empty array yields a null pointer. Null and empty strings are
-            // therefore replaced by two NUL characters, so there are always bytes to point at.
+            // Null and empty strings are replaced by two NUL characters, so there are always bytes to
+            // point at.
             if (string.IsNullOrEmpty(sText))
             {
                 sText = "\0\0";
             }
             // The bytes follow the editor's current code page: UTF-8 for SciCodePage.UTF8, the
-            // system ANSI code page otherwise. CodePage is queried from Scintilla on every call.
+            // system ANSI code page otherwise. CodePage is queried from Scintilla on every call. A NUL
+            // ends them for the messages that take no length.
             if (this.CodePage == SciCodePage.UTF8)
             {
-                btToString = Encoding.UTF8.GetBytes(sText);
+                btToString = Encoding.UTF8.GetBytes(sText + "\0");
             }
             else
             {
-                btToString = Encoding.Default.GetBytes(sText);
+                btToString = Encoding.Default.GetBytes(sText + "\0");
             }
-            
-            fixed (byte* pPtrToString = btToString)
-            {
-                // iLength is a byte count. For example, "ä" gives 2 under UTF-8 and 1 under a
-                // single-byte ANSI code page.
-                iLength = (uint)btToString.Length;
-                iPtrToString = (uint)pPtrToString;
-            }
-            btToString = null;
+            // iLength is a byte count without the NUL. For example, "ä" gives 2 under UTF-8 and 1
+            // under a single-byte ANSI code page.
+            iLength = (uint)btToString.Length - 1;
+            // The bytes stay pinned until the next string but one, so both strings of one message
+            // (SCI_SETPROPERTY) are still in place when it is sent.
+            this.privStringPin ^= 1;
+            if (this.privStringPins[this.privStringPin].IsAllocated) this.privStringPins[this.privStringPin].Free();
+            this.privStringPins[this.privStringPin] = GCHandle.Alloc(btToString, GCHandleType.Pinned);
             // The placeholder reports length 0, so callers that pass iLength send no characters. A
             // caller passing the literal "\0\0" is treated the same way.
             if ((iLength == 2) && (sText == "\0\0"))
             {
                 iLength = 0;
             }
-            return iPtrToString;
+            return this.privStringPins[this.privStringPin].AddrOfPinnedObject();
         }
 
         /// <summary>
         /// Same conversion without reporting a length, for messages that take no length argument.
         /// </summary>
-        private unsafe uint PtrFromString(string sText)
+        private IntPtr PtrFromString(string sText)
         {
-            uint iPtrToString = 0;
-            if (string.IsNullOrEmpty(sText))
-            {
-                sText = "\0\0";
-            }
-            if (this.CodePage == SciCodePage.UTF8)
-            {
-                fixed (byte* pPtrToString = Encoding.UTF8.GetBytes(sText))
-                {
-                    iPtrToString = (uint)pPtrToString;
-                }
-            }
-            else
-            {
-                fixed (byte* pPtrToString = Encoding.Default.GetBytes(sText))
-                {
-                    iPtrToString = (uint)pPtrToString;
-                }
-            }
-            return iPtrToString;
+            uint iLength;
+            return this.PtrFromString(sText, out iLength);
         }
 
         /// <summary>
@@ -699,7 +711,7 @@ namespace PlainEditNET
             uint i = 128;
             byte[] btBuffer = new byte[i + 1];
             fixed( byte* b = btBuffer) {
-                uint ii = this.SendEditor(SCI_STYLEGETFONT, (uint)iStyleNumber, (uint)b);
+                uint ii = this.SendEditor(SCI_STYLEGETFONT, (uint)iStyleNumber, (IntPtr)b);
                 string s = Encoding.UTF8.GetString(btBuffer, 0 , (int)i).Substring(0, (int)ii);
                 // This fallback matches the font the constructor gives style 0.
                 if ( string.IsNullOrEmpty(s)) s = "Courier New";
@@ -1185,7 +1197,7 @@ namespace PlainEditNET
             // Scintilla inserts iLength bytes at the caret and moves the caret to their end.
             if (string.IsNullOrEmpty(sText)) return;
             uint iLength = 0;
-            uint ptrToString = this.PtrFromString(sText, out iLength);
+            IntPtr ptrToString = this.PtrFromString(sText, out iLength);
             this.SendEditor(SCI_ADDTEXT, iLength, ptrToString);
         }
 
@@ -1199,7 +1211,7 @@ namespace PlainEditNET
             // selection.
             if (string.IsNullOrEmpty(sText)) return;
             uint iLength = 0;
-            uint ptrToString = this.PtrFromString(sText, out iLength);
+            IntPtr ptrToString = this.PtrFromString(sText, out iLength);
             this.SendEditor(SCI_APPENDTEXT, iLength, ptrToString);
         }
 
@@ -1246,7 +1258,7 @@ namespace PlainEditNET
 
                 fixed (byte* pText = btText)
                 {
-                    this.SendEditor(SCI_GETTEXT, textLength + 1, (uint)pText);
+                    this.SendEditor(SCI_GETTEXT, textLength + 1, (IntPtr)pText);
                 }
                 // Decoding uses the code page current at read time. The CodePage setter depends on
                 // this to read the text with the old code page.
@@ -1280,7 +1292,7 @@ namespace PlainEditNET
                 rTR = new SciTextRange();
                 rTR.CharacterRange.StartPos = iPosition;
                 rTR.CharacterRange.EndPos = iPosition + iLength;
-                rTR.Text = (uint)pBuffer;
+                rTR.Text = (IntPtr)pBuffer;
 
                 // SCI_GETTEXTRANGE needs a pointer to a Sci_TextRange, so the struct is copied
                 // into unmanaged memory and freed right after the synchronous call. Its Text field
@@ -1288,7 +1300,7 @@ namespace PlainEditNET
                 IntPtr ptrRTR = Marshal.AllocHGlobal(Marshal.SizeOf(rTR));
                 Marshal.StructureToPtr(rTR, ptrRTR, false);
 
-                this.SendEditor(SCI_GETTEXTRANGE, (uint)(iLength + 1), (uint)(int)ptrRTR);
+                this.SendEditor(SCI_GETTEXTRANGE, (uint)(iLength + 1), ptrRTR);
                 Marshal.FreeHGlobal(ptrRTR);
             }
             if (this.CodePage == SciCodePage.UTF8)
@@ -1315,12 +1327,12 @@ namespace PlainEditNET
                 rTR = new SciTextRange();
                 rTR.CharacterRange.StartPos = iPosition;
                 rTR.CharacterRange.EndPos = iPosition + iLength;
-                rTR.Text = (uint)pBuffer;
+                rTR.Text = (IntPtr)pBuffer;
 
                 IntPtr ptrRTR = Marshal.AllocHGlobal(Marshal.SizeOf(rTR));
                 Marshal.StructureToPtr(rTR, ptrRTR, false);
 
-                this.SendEditor(SCI_GETSTYLEDTEXT, (uint)(iLength + 1), (uint)(int)ptrRTR);
+                this.SendEditor(SCI_GETSTYLEDTEXT, (uint)(iLength + 1), ptrRTR);
                 Marshal.FreeHGlobal(ptrRTR);
             }
             // The result interleaves character and style bytes. It is decoded with the ANSI code
@@ -1690,7 +1702,7 @@ namespace PlainEditNET
                 byte[] btBuffer = new byte[iLength + 1];
                 fixed (byte* pBuffer = btBuffer)
                 {
-                    this.SendEditor(SCI_GETSELTEXT, 0, (uint)pBuffer);
+                    this.SendEditor(SCI_GETSELTEXT, 0, (IntPtr)pBuffer);
                 }
                 if (this.CodePage == SciCodePage.UTF8)
                     return Encoding.UTF8.GetString(btBuffer, 0, (int)iLength);
@@ -2258,7 +2270,7 @@ namespace PlainEditNET
         /// <param name="sLexerLang">The language of the lexer.</param>
         public void SetLexerLanguage(string sLexerLang)
         {
-            this.SendEditor(SCI_SETLEXERLANGUAGE, this.PtrFromString(sLexerLang));
+            this.SendEditor(SCI_SETLEXERLANGUAGE, this.PtrFromString(sLexerLang), IntPtr.Zero);
         }
 
         /// <summary>
@@ -2594,7 +2606,7 @@ namespace PlainEditNET
             Marshal.StructureToPtr(RTF, ptrRTF, false);
             // wParam 1 draws as well as measures. The result is the position after the last
             // character that fit, which becomes the start of the next page.
-            int iResult = (int)this.SendEditor(SCI_FORMATRANGE, 1, (uint)(int)ptrRTF);
+            int iResult = (int)this.SendEditor(SCI_FORMATRANGE, 1, ptrRTF);
             Marshal.FreeHGlobal(ptrRTF);
             return iResult;
         }
@@ -2973,7 +2985,7 @@ namespace PlainEditNET
             crResult.EndPos = -1;
 
             uint l = 0;
-            uint p = this.PtrFromString(sText, out l);
+            IntPtr p = this.PtrFromString(sText, out l);
 
             // Negative bounds mean "from the caret" and "to the end of the document", so (-1, -1)
             // searches from the caret to the end.
@@ -3024,7 +3036,7 @@ namespace PlainEditNET
             crResult.EndPos = -1;
 
             uint l = 0;
-            uint p = this.PtrFromString(sText, out l);
+            IntPtr p = this.PtrFromString(sText, out l);
 
             // Negative bounds get the same defaults as in SearchInTarget.
             if (crReplace.StartPos < 0)

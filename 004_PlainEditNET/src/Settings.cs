@@ -35,6 +35,9 @@ namespace PlainEditNET
       {
         Config.AppExeFile = System.Reflection.Assembly.GetExecutingAssembly().Location;
         Config.AppPath = Fnc.GetFilePath(Config.AppExeFile);
+        // %APPDATA% names the user's application-data folder, a variable that only Windows sets.
+        if (Environment.GetEnvironmentVariable("APPDATA") == null)
+          Environment.SetEnvironmentVariable("APPDATA", Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData));
         // The working directory is set to the executable's folder so that relative paths used
         // elsewhere resolve against the install folder, not the folder the program was started
         // from.

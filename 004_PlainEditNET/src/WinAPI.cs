@@ -52,6 +52,12 @@ namespace PlainEditNET
             uint lParam
             );
 
+        /// <summary>
+        /// The same call with a window handle and a pointer in lParam, both at full width.
+        /// </summary>
+        [DllImport("User32.dll")]
+        public static extern uint SendMessage(IntPtr hWnd, uint Msg, uint wParam, IntPtr lParam);
+
         [DllImport("user32.dll")]
         public static extern IntPtr CreateWindowEx(
             uint dwExStyle,

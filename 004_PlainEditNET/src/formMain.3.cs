@@ -379,8 +379,7 @@ namespace PlainEditNET
             int iAddDocCount = 0;
             for (int i = 0; i < HlpMain.CmdLineArgs.Length; i++)
             {
-                if ((!HlpMain.CmdLineArgs[i].StartsWith("/"))
-                    && (!HlpMain.CmdLineArgs[i].StartsWith("-"))
+                if ((!HlpMain.CmdLineArgs[i].StartsWith("-"))
                     && (File.Exists(HlpMain.CmdLineArgs[i])))
                 {
                     bCmdDocFound = true;
@@ -399,8 +398,7 @@ namespace PlainEditNET
             {
                 for (int i = 0; i < HlpMain.CmdLineArgs.Length; i++)
                 {
-                    if ((!HlpMain.CmdLineArgs[i].StartsWith("/"))
-                        && (!HlpMain.CmdLineArgs[i].StartsWith("-"))
+                    if ((!HlpMain.CmdLineArgs[i].StartsWith("-"))
                         && (File.Exists(HlpMain.CmdLineArgs[i])))
                     {
                         TabPage oTab = HlpMain.AddDoc(HlpMain.CmdLineArgs[i], null);

@@ -735,8 +735,8 @@ namespace PlainEditNET
             // The device context must be released after FormatRange; ReleaseHdc at the end pairs
             // with this call.
             IntPtr bDC = e.Graphics.GetHdc();
-            r.DC = (UInt32)(Int32)bDC;
-            r.DCTarget = (UInt32)(Int32)bDC;
+            r.DC = bDC;
+            r.DCTarget = bDC;
             r.Rect.Left = (Int32)((e.MarginBounds.Left * hundredthInchM) + marginLeft + gutterLeft);
             r.Rect.Top = (Int32)((e.MarginBounds.Top * hundredthInchY) + marginTop);
             r.Rect.Width = (Int32)((e.MarginBounds.Width * hundredthInchM) - marginRight);
