@@ -30,7 +30,7 @@ namespace StandIns
         public int Caret, Anchor, TargetStart, TargetEnd;
         class Step { public bool Ins; public int Pos, Group; public byte[] Data; }
         List<Step> steps = new List<Step>();
-        int done, savePoint, group, depth;
+        int done, savePoint, group, depth, typedEnd = -1;
         string[] found = new string[0];
         Regex rx;
         public string[] Fonts = new string[256], KeyWords = new string[9];
@@ -219,6 +219,7 @@ namespace StandIns
         {
             int m = data.Length, before = lines.Count;
             byte[] del = Bytes(pos, n);
+            typedEnd = -1;
             MoveGap(pos, m);
             gapEnd += n;
             Array.Copy(data, 0, buf, gap, m);
@@ -312,7 +313,19 @@ namespace StandIns
             if (!ReadOnly) SetSel(a + data.Length, a + data.Length);
         }
 
-        byte[] Eol { get { return Encoding.ASCII.GetBytes(new[] { "\r\n", "\r", "\n" }[Get(2030) % 3]); } }
+        /// <summary>Typing: replaces the selection, or in overtype the character at the caret (not a line end), with the
+        /// text; characters typed one after another are one undo action, as in Scintilla.</summary>
+        public void Type(byte[] data, bool overtype)
+        {
+            bool more = Caret == typedEnd && Caret == Anchor && done == steps.Count;
+            if (overtype && Caret == Anchor && Caret < LineEnd(LineFromPos(Caret))) Anchor = PosAfter(Caret);
+            if (more) depth++;
+            ReplaceSel(data);
+            if (more) depth--;
+            typedEnd = Caret;
+        }
+
+        public byte[] Eol { get { return Encoding.ASCII.GetBytes(new[] { "\r\n", "\r", "\n" }[Get(2030) % 3]); } }
 
         void ConvertEols(int mode)
         {
