@@ -298,6 +298,7 @@ namespace StandIns
 
         public void SetSel(int caret, int anchor)
         {
+            typedEnd = -1;
             Caret = Clamp(caret);
             Anchor = Clamp(anchor);
             if (Changed != null) Changed();
