@@ -781,7 +781,7 @@ namespace PlainEditNET
 		private void mnuSearch_DropDownOpening(object sender, EventArgs e)
 		{
 			mnuSearchSearch.Checked = !scHorizontal.Panel2Collapsed && (txtSearch.Focused || cmbSearch.Focused);
-			mnuSearchSearchNext.Enabled = (formMain.SearchProperties.Text.Length > 0);
+			mnuSearchSearchNext.Enabled = ((chkSearchRegEx.CheckState == CheckState.Indeterminate ? SearchPropertiesDotNet.Text : formMain.SearchProperties.Text).Length > 0);
 			mnuSearchSearchBack.Enabled = mnuSearchSearchNext.Enabled;
 			mnuSearchIncSearch.Checked = tbMainIncSearch.Focused;
 		}
@@ -836,7 +836,8 @@ namespace PlainEditNET
 		{
 			SciEdit Doc = HlpMain.GetActiveSciEdit();
 			if (Doc == null) return;
-			this.Search(Doc, formMain.SearchProperties.Backwards);
+			if (chkSearchRegEx.CheckState == CheckState.Indeterminate) this.SearchDotNet(Doc, SearchPropertiesDotNet.Backwards);
+			else this.Search(Doc, formMain.SearchProperties.Backwards);
 		}
 		
 		// Suchen / Rückwärts suchen
@@ -846,7 +847,8 @@ namespace PlainEditNET
 			if (Doc == null) return;
 			// Searching backwards inverts the stored direction, so it always searches opposite to
 			// Search Next.
-			this.Search(Doc, !formMain.SearchProperties.Backwards);
+			if (chkSearchRegEx.CheckState == CheckState.Indeterminate) this.SearchDotNet(Doc, !SearchPropertiesDotNet.Backwards);
+			else this.Search(Doc, !formMain.SearchProperties.Backwards);
 		}
 
 		// Suchen / Zum WÄ springen

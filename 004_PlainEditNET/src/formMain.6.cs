@@ -589,8 +589,9 @@ namespace PlainEditNET
 				li.Tag = iTabIndex;
 				lvResults.Items.Add(li);
 
-				//Nächster Suchpunkt ist das Zeichen hinter dem letzten Match
-				Source.StartPos = Result.EndPos;
+				//Nächster Suchpunkt ist das Zeichen hinter dem letzten Match; hinter einem leeren das nächste
+				if ((Result.EndPos == Result.StartPos) && (Result.EndPos >= SE.TextLength())) break;
+				Source.StartPos = (Result.EndPos > Result.StartPos) ? Result.EndPos : SE.PositionAfter(Result.EndPos);
 
 				//Zwischenstand anzeigen
 				if ((i % 100) == 0)
@@ -610,7 +611,7 @@ namespace PlainEditNET
 		}
 
 		/// <summary>
-		/// Regex variant of SearchDocAllHits. .NET char indexes are turned into UTF-8 byte offsets
+		/// Regex variant of SearchDocAllHits. .NET char indexes are turned into document positions
 		/// for the list, so rows carry the same kind of position as the Scintilla-flag search.
 		/// Compiled pays off because one pattern is run over the whole document.
 		/// </summary>
@@ -663,16 +664,16 @@ namespace PlainEditNET
 					i++;
 					
 					//Nur die Anzahl der Bytes im nicht zum Treffer gehörigen Teil des Dokuments ermitteln
-					CharBytePosInc = System.Text.Encoding.UTF8.GetByteCount(Fnc.StrMid(DocText, CharPos, AMatch.Index - CharPos));
+					CharBytePosInc = SE.GetSciTextLen(Fnc.StrMid(DocText, CharPos, AMatch.Index - CharPos));
 					CharPos = AMatch.Index;
 					CharBytePos = CharBytePos + CharBytePosInc;
-					// The length column holds the match length in UTF-8 bytes, not chars.
-					CharBytePosInc = System.Text.Encoding.UTF8.GetByteCount(AMatch.Value);
+					// The length column holds the match length in document bytes, not chars.
+					CharBytePosInc = SE.GetSciTextLen(AMatch.Value);
 					
 					li = new ListViewItem(SE.DocInfo.FileTitle);
-					// Unlike SearchDocAllHits, line and column are not turned 1-based here.
-					li.SubItems.Add((SE.LineFromPos(CharBytePos)).ToString("#,##0"));
-					li.SubItems.Add((SE.ColFromPos(CharBytePos)).ToString("#,##0"));
+					// As in SearchDocAllHits, line and column are shown 1-based.
+					li.SubItems.Add((SE.LineFromPos(CharBytePos) + 1).ToString("#,##0"));
+					li.SubItems.Add((SE.ColFromPos(CharBytePos) + 1).ToString("#,##0"));
 					lsi = li.SubItems.Add((CharBytePos + 1).ToString("#,##0"));
 					lsi.Tag = CharBytePos;
 					lsi = li.SubItems.Add(CharBytePosInc.ToString("#,##0"));
@@ -746,9 +747,6 @@ namespace PlainEditNET
 				{
 					SearchProperties.Text = cmbSearch.Text;
 				}
-				
-				//Ersetzen aktiviert?
-				tbMainSearch.Enabled = (SearchProperties.Text.Length > 0);
 				
 				//Suchoptionen
 				SearchProperties.Flags = SciEdit.SciSearchFlags.None;

@@ -22,7 +22,7 @@ namespace PlainEditNET
             // Multiline lets ^ and $ match at every line break inside the selection, not only at
             // its ends.
             RegexOptions r = RegexOptions.Multiline;
-            if (!SearchPropertiesDotNet.CaseSensitive)
+            if (!this.chkSearchMatchCase.Checked)
                 r |= RegexOptions.IgnoreCase;
 
             if (mSci.SelLength > 0)
@@ -135,6 +135,9 @@ namespace PlainEditNET
                                     searchRange.StartPos = foundRes.EndPos;
                                     searchRange.EndPos = mSci.TextLength();
                                     replaceCount++;
+                                    // After an empty hit the next search starts one character later; at the end it stops.
+                                    if (origResult.StartPos == origResult.EndPos)
+                                        if (foundRes.EndPos >= searchRange.EndPos) break; else searchRange.StartPos = mSci.PositionAfter(foundRes.EndPos);
                                 }
                                 else
                                 {
@@ -204,6 +207,9 @@ namespace PlainEditNET
                                     searchRange.EndPos = m2.TextLength();
                                 }
                                 replaceCount++;
+                                // After an empty hit the next search starts one character later; at the end it stops.
+                                if (origResult.StartPos == origResult.EndPos)
+                                    if (foundRes.EndPos >= searchRange.EndPos) break; else searchRange.StartPos = m2.PositionAfter(foundRes.EndPos);
                             }
                             else
                             {
@@ -357,8 +363,9 @@ namespace PlainEditNET
 
                                 // Matching resumes after the inserted text, not after the old
                                 // match, because txt has already been rewritten. Example: a match
-                                // at 5 of length 3 replaced by 6 characters resumes at 11.
-                                m = reg.Match(txt, m.Index + newmatch.Length);
+                                // at 5 of length 3 replaced by 6 characters resumes at 11; an empty
+                                // match resumes one character later, and at the end stops.
+                                m = (m.Length == 0 && m.Index + newmatch.Length >= txt.Length) ? Match.Empty : reg.Match(txt, m.Index + newmatch.Length + (m.Length == 0 ? 1 : 0));
                             }
                         }
                         finally
@@ -413,7 +420,7 @@ namespace PlainEditNET
 
                             // Same resume rule as in the all-files loop: index of the match plus
                             // the length of its replacement, measured in the rewritten txt.
-                            m = reg.Match(txt, m.Index + newmatch.Length);
+                            m = (m.Length == 0 && m.Index + newmatch.Length >= txt.Length) ? Match.Empty : reg.Match(txt, m.Index + newmatch.Length + (m.Length == 0 ? 1 : 0));
                         }
                     }
                     finally

@@ -360,7 +360,8 @@ namespace StandIns
         #region Search
 
         /// <summary>Scintilla's basic regular expressions in .NET syntax: \( \) groups (with POSIX ( )), \&lt; \&gt; word
-        /// boundaries, . any character but a line end, ^ and $ at the ends of the pattern anchor to lines.</summary>
+        /// boundaries, . any character but a line end, ^ and $ at the ends of the pattern anchor to lines. Scintilla
+        /// searches line by line, so negated sets and \s \D \W match no line end either.</summary>
         static string ToNetRegex(string p, bool posix)
         {
             StringBuilder sb = new StringBuilder();
@@ -374,7 +375,8 @@ namespace StandIns
                     else if (d == '<') sb.Append(@"\b(?=\w)");
                     else if (d == '>') sb.Append(@"\b(?<=\w)");
                     else if (d == 'b') sb.Append(@"\x08");
-                    else if ("123456789dDsSwWxaftnrv".IndexOf(d) >= 0) sb.Append('\\').Append(d);
+                    else if ("sDW".IndexOf(d) >= 0) sb.Append(new[] { @"[^\S\r\n]", @"[^\d\r\n]", @"[^\w\r\n]" }["sDW".IndexOf(d)]);
+                    else if ("123456789dSwxaftnrv".IndexOf(d) >= 0) sb.Append('\\').Append(d);
                     else sb.Append(Regex.Escape(d.ToString()));
                 }
                 else if (c == '(' || c == ')') sb.Append(posix ? c.ToString() : "\\" + c);
@@ -386,9 +388,10 @@ namespace StandIns
                     int j = i + 1;
                     if (j < p.Length && p[j] == '^') j++;
                     if (j < p.Length && p[j] == ']') j++;
+                    int k = j;
                     while (j < p.Length && p[j] != ']') j += p[j] == '\\' ? 2 : 1;
                     if (j >= p.Length) sb.Append(@"\[");
-                    else { sb.Append(p, i, j - i + 1); i = j; }
+                    else { sb.Append(p, i, k - i).Append(p[i + 1] == '^' ? @"\r\n" : "").Append(p, k, j - k + 1); i = j; }
                 }
                 else if ("{}|#^$ ".IndexOf(c) >= 0) sb.Append(Regex.Escape(c.ToString()));
                 else sb.Append(c);
@@ -410,7 +413,8 @@ namespace StandIns
             }
             else return -1;
             RegexOptions opt = RegexOptions.CultureInvariant | ((flags & 4) == 0 ? RegexOptions.IgnoreCase : 0);
-            if (rx == null || rx.ToString() != pat || rx.Options != opt) rx = new Regex(pat, opt);
+            try { if (rx == null || rx.ToString() != pat || rx.Options != opt) rx = new Regex(pat, opt); }
+            catch (ArgumentException) { return -1; } // an invalid regular expression finds nothing
             bool back = TargetStart > TargetEnd;
             int lo = Clamp(Math.Min(TargetStart, TargetEnd)), hi = Clamp(Math.Max(TargetStart, TargetEnd));
             for (int size = 4096; ; size *= 2)

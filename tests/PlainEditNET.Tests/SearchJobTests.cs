@@ -1,0 +1,236 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+using Xunit;
+
+namespace PlainEditNET.Tests
+{
+  /// <summary>
+  /// Group D (search) as a user reaches it: the search panel, find in Scintilla and .NET regex mode, all hits, replace,
+  /// the regex helper menu, incremental search, bookmarks, go to, matching bracket and cursor marks.
+  /// </summary>
+  public class SearchJobTests : IClassFixture<ProgramFixture>
+  {
+    const string Doc = "Alpha beta alphabet\r\nBETA (gamma) beta_x\r\nalpha [|] beta end";
+    readonly ProgramFixture p;
+
+    public SearchJobTests(ProgramFixture fixture) { p = fixture; }
+
+    /// <summary>Starts the program with one file per text and shows the search panel.</summary>
+    SciEdit Open(params string[] texts)
+    {
+      p.Start(true, texts.Select((t, i) =>
+      {
+        string file = p.Temp + "doc" + i + ".txt";
+        File.WriteAllText(file, t, Encoding.UTF8);
+        return file;
+      }).ToArray());
+      p.Ready();
+      Do(() => Item("mnuSearchSearch").PerformClick());
+      return p.Editor;
+    }
+
+    void Home() { SciEdit e = p.Editor; Do(() => { e.SelStart = 0; e.SelLength = 0; }); }
+    void Do(Action a) { p.Ui(() => { a(); return 0; }); }
+    T C<T>(string name) { return (T)p.Field(name); }
+    ToolStripItem Item(string name) { return C<ToolStripItem>(name); }
+
+    /// <summary>Fills the search panel: text, replacement, match case, regex box state, word position.</summary>
+    void Panel(string search, string replace = "", bool matchCase = false, CheckState regex = CheckState.Unchecked, int wordPos = 0)
+    {
+      Do(() =>
+      {
+        C<ComboBox>("cmbSearch").Text = search;
+        C<ComboBox>("cmbReplace").Text = replace;
+        C<CheckBox>("chkSearchMatchCase").Checked = matchCase;
+        C<CheckBox>("chkSearchRegEx").CheckState = regex;
+        C<ComboBox>("cmbSearchWordPos").SelectedIndex = wordPos;
+      });
+    }
+
+    /// <summary>Clicks a button or menu item that shows no message and returns the selection.</summary>
+    string Press(string item)
+    {
+      Do(() => Item(item).PerformClick());
+      return Sel();
+    }
+
+    /// <summary>The selection as "start-end:text".</summary>
+    string Sel()
+    {
+      SciEdit e = p.Editor;
+      return p.Ui(() => e.SelStart + "-" + e.SelEnd + ":" + e.SelText);
+    }
+
+    /// <summary>Clicks an item that shows a message box, answers it and returns its text.</summary>
+    string Answer(string item, DialogResult answer)
+    {
+      p.Click(item);
+      Form box = p.Dialog("MessageBoxForm");
+      string text = p.Ui(() => string.Join(" ", box.Controls.Cast<Control>().Select(c => c.Text)) + box.Text);
+      p.Ui(() => box.DialogResult = answer);
+      ProgramFixture.WaitFor(() => p.Ui(() => !box.Visible));
+      return text;
+    }
+
+    /// <summary>Exits without saving the changed documents, answering Yes to the question about several open ones.</summary>
+    void Quit()
+    {
+      Do(() => { foreach (TabPage t in C<TabControl>("tabEdit").TabPages) t.Controls.OfType<SciEdit>().First().DocInfo.IsChanged = false; });
+      p.Click("mnuFileExit");
+      ProgramFixture.WaitFor(() =>
+      {
+        Form box = p.Main.IsDisposed ? null : p.Ui(() => Application.OpenForms.OfType<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible));
+        if (box != null) p.Ui(() => box.DialogResult = DialogResult.Yes);
+        return p.Main.IsDisposed;
+      });
+    }
+
+    string[] Rows()
+    {
+      return p.Ui(() => C<ListView>("lvResults").Items.Cast<ListViewItem>()
+        .Select(i => string.Join("|", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Skip(1).Select(s => s.Text)) + "@" + i.Tag).ToArray());
+    }
+
+    [Fact]
+    public void D1_D9_SearchPanelOpensClosesAndItsOptionsLockEachOther()
+    {
+      Open(Doc);
+      SplitContainer sc = C<SplitContainer>("scHorizontal");
+      Assert.False(p.Ui(() => sc.Panel2Collapsed));
+      Assert.True(p.Ui(() => C<ComboBox>("cmbSearch").Focused));
+      Do(() => Item("mnuSearchSearch").PerformClick());
+      Assert.True(p.Ui(() => sc.Panel2Collapsed));
+      Do(() => Item("tbMainSearch").PerformClick());
+      Assert.False(p.Ui(() => sc.Panel2Collapsed));
+      Do(() => C<CheckBox>("chkSearchRegEx").CheckState = CheckState.Indeterminate);
+      Assert.False(p.Ui(() => C<ComboBox>("cmbSearchWordPos").Enabled));
+      Assert.Contains(".NET", p.Ui(() => C<CheckBox>("chkSearchRegEx").Text));
+      Do(() => { C<CheckBox>("chkSearchRegEx").CheckState = CheckState.Unchecked; C<CheckBox>("chkSearchAllFiles").Checked = true; });
+      Assert.True(p.Ui(() => C<ComboBox>("cmbSearchWordPos").Enabled && !C<CheckBox>("chkSearchAllHits").Enabled
+        && !C<ComboBox>("cmbSearchDirection").Enabled && !C<CheckBox>("chkSearchReplaceAllInSel").Enabled));
+      Do(() => C<CheckBox>("chkSearchMultiLine").Checked = true);
+      Assert.True(p.Ui(() => C<TextBox>("txtSearch").Visible && !C<ComboBox>("cmbSearch").Visible));
+      Quit();
+    }
+
+    [Fact]
+    public void D2_FindInScintillaModeHonoursCaseWordAndRegex()
+    {
+      Open(Doc);
+      Panel("beta");
+      Assert.Equal("6-10:beta", Press("btnSearch"));
+      Assert.Equal("21-25:BETA", Press("btnSearch"));
+      Panel("beta", matchCase: true);
+      Assert.Equal("34-38:beta", Press("btnSearch"));
+      Panel("alpha", wordPos: 2);
+      Home();
+      Assert.Equal("0-5:Alpha", Press("btnSearch"));
+      Assert.Equal("42-47:alpha", Press("btnSearch"));
+      Panel("bet", wordPos: 1);
+      Home();
+      Assert.Equal("6-9:bet", Press("btnSearch"));
+      Assert.Equal("21-24:BET", Press("btnSearch"));
+      // Scintilla's syntax: ( ) groups in POSIX mode, \< \> word bounds, [^...] and . stay within a line.
+      Panel(@"\<b[a-z]*\>", regex: CheckState.Checked);
+      Home();
+      Assert.Equal("6-10:beta", Press("btnSearch"));
+      Assert.Equal("21-25:BETA", Press("btnSearch"));
+      Panel(@"(a[^ ]*)$", regex: CheckState.Checked);
+      Home();
+      Assert.Equal("11-19:alphabet", Press("btnSearch"));
+      Quit();
+    }
+
+    [Fact]
+    public void D3_FindInDotNetRegexMode()
+    {
+      Open(Doc);
+      Panel(@"b\w+a\b", regex: CheckState.Indeterminate);
+      Assert.Equal("6-10:beta", Press("btnSearch"));
+      Assert.Equal("21-25:BETA", Press("btnSearch"));
+      Panel(@"b\w+a\b", matchCase: true, regex: CheckState.Indeterminate);
+      Assert.Equal("52-56:beta", Press("btnSearch"));
+      Quit();
+    }
+
+    [Fact]
+    public void D4_D5_AllHitsInTheDocumentAndInAllDocumentsAndTheJumpToAHit()
+    {
+      Open(Doc, "Ölbeta\nbeta");
+      Panel("beta");
+      Do(() => C<CheckBox>("chkSearchAllHits").Checked = true);
+      Press("btnSearch");
+      Assert.Equal(new[] { "1|3|4|4@1", "2|1|9|4@1" }, Rows());
+      Do(() => C<CheckBox>("chkSearchAllFiles").Checked = true);
+      Press("btnSearch");
+      Assert.Equal(new[] { "1|7|7|4@0", "2|1|22|4@0", "2|14|35|4@0", "3|11|53|4@0", "1|3|4|4@1", "2|1|9|4@1" }, Rows());
+      Panel(@"b.ta", regex: CheckState.Indeterminate);
+      Press("btnSearch");
+      Assert.Equal(new[] { "1|7|7|4@0", "2|1|22|4@0", "2|14|35|4@0", "3|11|53|4@0", "1|3|4|4@1", "2|1|9|4@1" }, Rows());
+      Do(() => C<ListView>("lvResults").Items[2].Selected = true);
+      Assert.Equal(0, p.Ui(() => C<TabControl>("tabEdit").SelectedIndex));
+      Assert.Equal("34-38:beta", Sel());
+      Quit();
+    }
+
+    [Fact]
+    public void D6_FindNextAndPreviousRepeatTheLastSearchInBothModes()
+    {
+      Open(Doc);
+      Panel("beta");
+      Press("btnSearch");
+      Assert.Equal("21-25:BETA", Press("mnuSearchSearchNext"));
+      Assert.Equal("6-10:beta", Press("mnuSearchSearchBack"));
+      Panel(@"\bbeta\b", regex: CheckState.Indeterminate);
+      Home();
+      Press("btnSearch");
+      Assert.Equal("21-25:BETA", Press("mnuSearchSearchNext"));
+      Assert.Equal("52-56:beta", Press("mnuSearchSearchNext"));
+      Assert.Equal("21-25:BETA", Press("mnuSearchSearchBack"));
+      Quit();
+    }
+
+    [Fact]
+    public void D7_ReplaceSelectionWithBackReferencesInBothModes()
+    {
+      Open(Doc);
+      Panel(@"(b)(eta)", @"\2\1", regex: CheckState.Checked);
+      Press("btnSearch");
+      Assert.Equal("21-25:BETA", Press("btnReplaceSel"));
+      Assert.StartsWith("Alpha etab alphabet", p.Editor.Text);
+      Panel(@"(b)(eta)", "$2$1", matchCase: true, regex: CheckState.Indeterminate);
+      Assert.Equal("34-38:beta", Press("btnReplaceSel"));
+      Assert.StartsWith("Alpha etab alphabet\r\nBETA", p.Editor.Text);
+      Assert.Equal("52-56:beta", Press("btnReplaceSel"));
+      Assert.Contains("etab_x", p.Editor.Text);
+      Quit();
+    }
+
+    [Fact]
+    public void D8_ReplaceAllInTheSelectionTheDocumentAndAllDocuments()
+    {
+      Open(Doc, "beta beta");
+      Do(() => C<TabControl>("tabEdit").SelectedIndex = 0);
+      SciEdit e = p.Editor, other = p.Ui(() => Editor(1));
+      Panel(@"(\<b)([a-z]*)", @"\2\1", regex: CheckState.Checked);
+      Do(() => { e.SelStart = 21; e.SelEnd = 40; C<CheckBox>("chkSearchReplaceAllInSel").Checked = true; });
+      Answer("btnReplaceAll", DialogResult.OK);
+      Assert.Equal("21-40:ETAB (gamma) etab_x", Sel());
+      Panel("etab", "beta");
+      Do(() => C<CheckBox>("chkSearchReplaceAllInSel").Checked = false);
+      Answer("btnReplaceAll", DialogResult.OK);
+      Assert.Equal(Doc.Replace("BETA", "beta"), p.Ui(() => e.Text));
+      Panel(@"\bbeta\b", "B", regex: CheckState.Indeterminate);
+      Do(() => C<CheckBox>("chkSearchAllFiles").Checked = true);
+      Answer("btnReplaceAll", DialogResult.OK);
+      Assert.Equal("Alpha B alphabet\r\nB (gamma) beta_x\r\nalpha [|] B end", p.Ui(() => e.Text));
+      Assert.Equal("B B", p.Ui(() => other.Text));
+      Quit();
+    }
+
+    SciEdit Editor(int tab) { return C<TabControl>("tabEdit").TabPages[tab].Controls.OfType<SciEdit>().First(); }
+  }
+}
