@@ -231,6 +231,139 @@ namespace PlainEditNET.Tests
       Quit();
     }
 
+    [Fact]
+    public void D10_RegexHelperMenuBuildsThePatternAndTheReplacement()
+    {
+      SciEdit e = Open(Doc);
+      Panel("beta", "x", regex: CheckState.Checked);
+      ComboBox s = C<ComboBox>("cmbSearch"), r = C<ComboBox>("cmbReplace");
+      ContextMenuStrip m = C<ContextMenuStrip>("pmnuTextBoxSR");
+      // Right-click into the field (with the selection given), then the menu item.
+      Func<ComboBox, string, int, int, string> use = (c, item, start, length) => p.Ui(() =>
+      {
+        c.Focus();
+        c.Select(start, length);
+        m.Show(c, 1, 1);
+        bool shown = Item("pmnuTextBoxSearch").Available == (c == s) && Item("pmnuTextBoxReplace").Available == (c == r);
+        Item(item).PerformClick();
+        m.Close();
+        return shown ? c.Text : "menu not shown";
+      });
+      Assert.Equal("(b)eta", use(s, "pmnuTextBoxSearchBrack", 0, 1));
+      Assert.Equal(@"(b)eta\>", use(s, "pmnuTextBoxSearchWordE", 6, 0));
+      Assert.Equal(@"\<(b)eta\>", use(s, "pmnuTextBoxSearchWordS", 0, 8));
+      Assert.Equal(@"x\1", use(r, "pmnuTextBoxReplace1", 1, 0));
+      Answer("btnReplaceAll", DialogResult.OK);
+      Assert.Equal("Alpha xb alphabet\r\nxB (gamma) beta_x\r\nalpha [|] xb end", p.Ui(() => e.Text));
+      Do(() => { C<CheckBox>("chkSearchRegEx").CheckState = CheckState.Indeterminate; r.Text = ""; });
+      Assert.Equal("$2", use(r, "pmnuTextBoxReplace2", 0, 0));
+      Do(() => C<CheckBox>("chkSearchRegEx").CheckState = CheckState.Unchecked);
+      Assert.Equal("menu not shown", use(s, "pmnuTextBoxSelAll", 0, 0));
+      Quit();
+    }
+
+    [Fact]
+    public void D11_IncrementalSearchFollowsTheTypedText()
+    {
+      SciEdit e = Open(Doc);
+      // A window wide enough that the field is on the toolbar, not in its overflow menu.
+      Do(() => p.Main.Width = 1400);
+      Do(() => Item("mnuSearchIncSearch").PerformClick());
+      ToolStripComboBox inc = C<ToolStripComboBox>("tbMainIncSearch");
+      Assert.True(p.Ui(() => inc.Focused));
+      Do(() => inc.Text = "be");
+      Assert.Equal("6-8:be", Sel());
+      Do(() => inc.Text = "beta");
+      Assert.Equal("6-10:beta", Sel());
+      Do(() => inc.Text = "betax");
+      Assert.Equal("6-10:beta", Sel());
+      Assert.Equal(System.Drawing.SystemColors.ControlDark, p.Ui(() => inc.BackColor));
+      Action<Keys> key = k => Do(() => typeof(formMain).GetMethod("tbMainIncSearch_KeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+        .Invoke(p.Main, new object[] { inc, new KeyEventArgs(k) }));
+      Do(() => inc.Text = "beta");
+      key(Keys.Return);
+      Assert.Equal("21-25:BETA", Sel());
+      key(Keys.Return | Keys.Shift);
+      Assert.Equal("6-10:beta", Sel());
+      Assert.Equal(System.Drawing.SystemColors.Window, p.Ui(() => inc.BackColor));
+      Do(() => inc.Text = "");
+      Assert.Equal("6-6:", Sel());
+      Quit();
+    }
+
+    [Fact]
+    public void D12_D13_BookmarksToggleJumpAndClear()
+    {
+      SciEdit e = Open(Doc);
+      Func<int, int, bool> isSet = (line, marker) => p.Ui(() => e.MarkerIsSet(line, marker));
+      Action<int> toLine = line => Do(() => { e.SelStart = e.PosFromLine(line); e.SelLength = 0; });
+      toLine(1);
+      Press("mnuSearchBookmarkSwitch");
+      toLine(2);
+      Press("mnuSearchBookmarkSwitch");
+      toLine(0);
+      Assert.Equal("21-21:", Press("mnuSearchBookmarkNext"));
+      Assert.Equal("42-42:", Press("mnuSearchBookmarkNext"));
+      Assert.Equal("42-42:", Press("mnuSearchBookmarkNext"));
+      Assert.Equal("21-21:", Press("mnuSearchBookmarkPrev"));
+      Press("mnuSearchBookmarkSwitch");
+      Assert.True(!isSet(1, 0) && isSet(2, 0));
+      Press("mnuSearchBookmarkDeleteAll");
+      Assert.False(isSet(2, 0));
+      toLine(2);
+      Press("mnuSearchBookmarkSetUnset3");
+      Press("mnuSearchBookmarkSetUnset5");
+      toLine(0);
+      Press("mnuSearchBookmarkSetUnset3");
+      Assert.True(isSet(0, 3) && !isSet(2, 3) && isSet(2, 5));
+      toLine(1);
+      Assert.Equal("0-0:", Press("mnuSearchBookmarkGoto3"));
+      Assert.Equal("42-42:", Press("mnuSearchBookmarkGoto5"));
+      Press("mnuSearchBookmarkUnsetAll");
+      Assert.True(!isSet(0, 3) && !isSet(2, 5));
+      Assert.Equal("42-42:", Press("mnuSearchBookmarkGoto3"));
+      Quit();
+    }
+
+    /// <summary>Opens the go-to dialog from the menu, types the number and confirms it.</summary>
+    string GoTo(string item, string number)
+    {
+      p.Click(item);
+      Form dlg = p.Dialog("formGotoDlg");
+      Do(() => { ((formGotoDlg)dlg).nudGoto.Text = number; ((Button)dlg.AcceptButton).PerformClick(); });
+      ProgramFixture.WaitFor(() => p.Ui(() => !dlg.Visible));
+      return Sel();
+    }
+
+    [Fact]
+    public void D14_GoToLineAndPositionWithANumberPastTheEnd()
+    {
+      Open(Doc);
+      Assert.Equal("21-21:", GoTo("mnuSearchGotoLine", "2"));
+      Assert.Equal("42-42:", GoTo("mnuSearchGotoLine", "99"));
+      Assert.Equal("7-7:", GoTo("mnuSearchGotoPos", "8"));
+      Assert.Equal("60-60:", GoTo("mnuSearchGotoPos", "999"));
+      Quit();
+    }
+
+    [Fact]
+    public void D15_D16_MatchingBracketAndCursorMarks()
+    {
+      SciEdit e = Open("a [|] b [|x y|] c\r\n(d [e]) [|]");
+      Assert.Equal("2-5:[|]", Press("mnuSearchCursorPosNext"));
+      Assert.Equal("8-15:[|x y|]", Press("mnuSearchCursorPosNext"));
+      Assert.Equal("27-30:[|]", Press("mnuSearchCursorPosNext"));
+      Assert.Equal("2-5:[|]", Press("mnuSearchCursorPosNext"));
+      Assert.Equal("27-30:[|]", Press("mnuSearchCursorPosPrev"));
+      Assert.Equal("8-15:[|x y|]", Press("mnuSearchCursorPosPrev"));
+      Do(() => { e.SelStart = 19; e.SelLength = 0; });
+      Assert.Equal("25-25:", Press("mnuSearchGotoMatchBracket"));
+      Assert.Equal("19-19:", Press("mnuSearchGotoMatchBracket"));
+      Do(() => { e.SelStart = 20; e.SelLength = 0; });
+      Assert.Equal("20-20:", Press("mnuSearchGotoMatchBracket"));
+      Quit();
+    }
+
     SciEdit Editor(int tab) { return C<TabControl>("tabEdit").TabPages[tab].Controls.OfType<SciEdit>().First(); }
   }
 }
