@@ -69,7 +69,7 @@ namespace PlainEditNET.Tests
     {
       p.Click(item);
       Form box = p.Dialog("MessageBoxForm");
-      string text = p.Ui(() => string.Join(" ", box.Controls.Cast<Control>().Select(c => c.Text)) + box.Text);
+      string text = p.Ui(() => box.Text + ": " + box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(box));
       p.Ui(() => box.DialogResult = answer);
       ProgramFixture.WaitFor(() => p.Ui(() => !box.Visible));
       return text;
@@ -361,6 +361,58 @@ namespace PlainEditNET.Tests
       Assert.Equal("19-19:", Press("mnuSearchGotoMatchBracket"));
       Do(() => { e.SelStart = 20; e.SelLength = 0; });
       Assert.Equal("20-20:", Press("mnuSearchGotoMatchBracket"));
+      Quit();
+    }
+
+    [Fact]
+    public void FindHandlesEmptyTextInvalidRegexNoHitAndWrapsInBothDirections()
+    {
+      SciEdit e = Open(Doc);
+      Panel("");
+      Assert.Equal("0-0:", Press("btnSearch"));
+      Assert.True(p.Ui(() => Item("tbMainSearch").Enabled));
+      Panel("(beta", regex: CheckState.Checked);
+      Assert.Contains("(beta", Answer("btnSearch", DialogResult.OK));
+      Panel("(beta", regex: CheckState.Indeterminate);
+      Assert.Contains("(beta", Answer("btnSearch", DialogResult.OK));
+      Assert.Equal("0-0:", Sel());
+      Panel("delta");
+      Assert.Contains("delta", Answer("btnSearch", DialogResult.OK));
+      // Backwards from the top: asked, then the last hit; forwards past the last hit: asked, No keeps the selection.
+      Panel("alpha", wordPos: 2);
+      Do(() => C<ComboBox>("cmbSearchDirection").SelectedIndex = 1);
+      Answer("btnSearch", DialogResult.Yes);
+      Assert.Equal("42-47:alpha", Sel());
+      Assert.Equal("0-5:Alpha", Press("btnSearch"));
+      Do(() => C<ComboBox>("cmbSearchDirection").SelectedIndex = 0);
+      Assert.Equal("42-47:alpha", Press("btnSearch"));
+      Answer("btnSearch", DialogResult.No);
+      Assert.Equal("42-47:alpha", Sel());
+      Do(() => C<CheckBox>("chkSearchStartAtTopBottom").Checked = true);
+      Assert.Equal("0-5:Alpha", Press("btnSearch"));
+      Assert.False(p.Ui(() => C<CheckBox>("chkSearchStartAtTopBottom").Checked));
+      Panel(@"alpha\b", regex: CheckState.Indeterminate);
+      Assert.Equal("0-5:Alpha", Press("btnSearch"));
+      Assert.Equal("42-47:alpha", Press("mnuSearchSearchNext"));
+      Answer("mnuSearchSearchNext", DialogResult.Yes);
+      Assert.Equal("0-5:Alpha", Sel());
+      Quit();
+    }
+
+    [Fact]
+    public void EmptyHitsEndTheAllHitsListAndReplaceAll()
+    {
+      SciEdit e = Open(Doc);
+      Panel("$", ";", regex: CheckState.Checked);
+      Do(() => C<CheckBox>("chkSearchAllHits").Checked = true);
+      Press("btnSearch");
+      Assert.Equal(new[] { "1|20|20|0@0", "2|20|41|0@0", "3|19|61|0@0" }, Rows());
+      Answer("btnReplaceAll", DialogResult.OK);
+      Assert.Equal("Alpha beta alphabet;\r\nBETA (gamma) beta_x;\r\nalpha [|] beta end;", p.Ui(() => e.Text));
+      Panel("x*", "-", regex: CheckState.Indeterminate);
+      Do(() => { e.Text = "ab"; C<CheckBox>("chkSearchReplaceAllInSel").Checked = false; });
+      Answer("btnReplaceAll", DialogResult.OK);
+      Assert.Equal("-a-b-", p.Ui(() => e.Text));
       Quit();
     }
 
