@@ -113,6 +113,8 @@ namespace PlainEditNET.Tests
         && !C<ComboBox>("cmbSearchDirection").Enabled && !C<CheckBox>("chkSearchReplaceAllInSel").Enabled));
       Do(() => C<CheckBox>("chkSearchMultiLine").Checked = true);
       Assert.True(p.Ui(() => C<TextBox>("txtSearch").Visible && !C<ComboBox>("cmbSearch").Visible));
+      Do(() => { C<CheckBox>("chkSearchAllFiles").Checked = false; C<TextBox>("txtSearch").Text = "alphabet\r\nbeta"; });
+      Assert.Equal("11-25:alphabet\r\nBETA", Press("btnSearch"));
       Quit();
     }
 
