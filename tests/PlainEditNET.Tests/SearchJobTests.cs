@@ -267,7 +267,7 @@ namespace PlainEditNET.Tests
     [Fact]
     public void D11_IncrementalSearchFollowsTheTypedText()
     {
-      SciEdit e = Open(Doc);
+      Open(Doc);
       // A window wide enough that the field is on the toolbar, not in its overflow menu.
       Do(() => p.Main.Width = 1400);
       Do(() => Item("mnuSearchIncSearch").PerformClick());
@@ -369,14 +369,16 @@ namespace PlainEditNET.Tests
     [Fact]
     public void FindHandlesEmptyTextInvalidRegexNoHitAndWrapsInBothDirections()
     {
-      SciEdit e = Open(Doc);
+      Open(Doc);
       Panel("");
       Assert.Equal("0-0:", Press("btnSearch"));
       Assert.True(p.Ui(() => Item("tbMainSearch").Enabled));
+      // An invalid pattern finds nothing in Scintilla mode; .NET mode says it is invalid.
       Panel("(beta", regex: CheckState.Checked);
-      Assert.Contains("(beta", Answer("btnSearch", DialogResult.OK));
+      string notFound = Answer("btnSearch", DialogResult.OK);
       Panel("(beta", regex: CheckState.Indeterminate);
-      Assert.Contains("(beta", Answer("btnSearch", DialogResult.OK));
+      string invalid = Answer("btnSearch", DialogResult.OK);
+      Assert.True(notFound.Contains("(beta") && invalid.Contains("(beta") && notFound.Split(':')[0] != invalid.Split(':')[0], notFound + invalid);
       Assert.Equal("0-0:", Sel());
       Panel("delta");
       Assert.Contains("delta", Answer("btnSearch", DialogResult.OK));
