@@ -175,24 +175,20 @@ namespace PlainEditNET
         {
             // GetFileName returns "" for a path with no backslash, so a bare "x.txt" gives "".
             string sName = GetFileName(sFileName);
-            string sExt = GetFileExt(sFileName);
-
-            int p1 = sName.Length - sExt.Length - 1;
+            int p1 = sName.LastIndexOf('.');
             if (p1 < 0) p1 = sName.Length;
 
             return sName.Substring(0, p1);
         }
 
         /// <summary>
-        /// Replaces the text after the last dot and keeps that dot. Example: "a.txt" with "md"
-        /// gives "a..md", because the new extension also gets its own leading dot.
+        /// Replaces the last dot and the text after it. Example: "a.txt" with "md" gives "a.md".
         /// </summary>
         public static string ReplaceFileExt(string sFileName, string sNewExt)
         {
             if (!sNewExt.StartsWith(".")) sNewExt = "." + sNewExt;
 
-            string sExt = GetFileExt(sFileName);
-            int p = sFileName.Length - sExt.Length;
+            int p = sFileName.LastIndexOf('.');
             if (p < 0) p = sFileName.Length;
 
             return sFileName.Substring(0, p) + sNewExt;
@@ -884,15 +880,16 @@ namespace PlainEditNET
                         // then skipped.
                         if (FFP.IgnoreBinary && di.IsBinary) continue;
             
-                        // WholeWords alone also goes through Regex, and Search is used as the
-                        // pattern as it stands. Singleline lets '.' cross line breaks.
+                        // WholeWords alone also goes through Regex, with \b around Search as the
+                        // replace does. Singleline lets '.' cross line breaks.
                         if (FFP.RegExp || FFP.WholeWords)
                         {
                             Regex r;
+                            string sRegex = FFP.WholeWords ? @"\b" + FFP.Search + @"\b" : FFP.Search;
                             if (FFP.CaseSensitive)
-                                r = new Regex(FFP.Search, RegexOptions.Multiline | RegexOptions.Singleline);
+                                r = new Regex(sRegex, RegexOptions.Multiline | RegexOptions.Singleline);
                             else
-                                r = new Regex(FFP.Search, RegexOptions.IgnoreCase | RegexOptions.Multiline | RegexOptions.Singleline);
+                                r = new Regex(sRegex, RegexOptions.IgnoreCase | RegexOptions.Multiline | RegexOptions.Singleline);
 
                             if (!r.IsMatch(sContents)) continue;
                         }

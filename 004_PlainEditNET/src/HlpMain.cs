@@ -642,8 +642,6 @@ namespace PlainEditNET
 
       // initialize eol mode from document info
       SE.EOLMode = DI.LineEndingOrig;
-      // convert line-endings
-      SE.ConvertEOLs(SE.EOLMode);
 
       // set document info
       SE.DocInfo.FileEncodingOrig = DI.FileEncodingOrig;
@@ -661,6 +659,8 @@ namespace PlainEditNET
       if (sText != null)
       {
         SE.Text = sText;
+        // convert line-endings
+        SE.ConvertEOLs(SE.EOLMode);
         // FileName is set only when text was loaded. New documents keep it null, which SaveDoc
         // uses to route to SaveDocAs.
         SE.DocInfo.FileName = sFileName;
@@ -1062,13 +1062,13 @@ namespace PlainEditNET
       // set byte order mask
       if (SE.DocInfo.FileEncodingSave == SciEdit.FileEncoding.UTF8)
         SE.DocInfo.ByteOrderMaskSave = !Settings.General.SaveNoBomUTF8;
-      // After these settings-based values, any non-empty file name makes the original mark state
-      // win for this save.
+      // After these settings-based values, a named file saved in its original encoding keeps its
+      // original mark state.
       if (SE.DocInfo.FileEncodingSave == SciEdit.FileEncoding.UnicodeLE ||
           SE.DocInfo.FileEncodingSave == SciEdit.FileEncoding.UnicodeBE)
         SE.DocInfo.ByteOrderMaskSave = !Settings.General.SaveNoBomUnicode;
-      // reset bom if filename nonblank
-      if (SE.DocInfo.FileName != "")
+      // reset bom if filename nonblank and encoding unchanged
+      if (SE.DocInfo.FileName != "" && SE.DocInfo.FileEncodingSave == SE.DocInfo.FileEncodingOrig)
         SE.DocInfo.ByteOrderMaskSave = SE.DocInfo.ByteOrderMaskOrig;
 
 
@@ -2135,7 +2135,7 @@ namespace PlainEditNET
             if (newSE != null)
               SE = newSE;
           }
-          sData = sData.Remove(iPlaceholder, 6);
+          sData = sData.Remove(iPlaceholder, 8);
         }
       }
 

@@ -42,8 +42,8 @@ namespace PlainEditNET
                     WinAPI.COPYDATA cdCmdLineParams = new WinAPI.COPYDATA();
                     cdCmdLineParams.dwData = 0;
                     // The +1 counts the null that StringToHGlobalAnsi appends. For example, args
-                    // "a.txt" and "b.txt" join to 11 characters, so cbData is 12.
-                    cdCmdLineParams.cbData = (uint)(DataParams.Length + 1);
+                    // "a.txt" and "b.txt" join to 11 bytes, so cbData is 12.
+                    cdCmdLineParams.cbData = (uint)(System.Text.Encoding.Default.GetByteCount(DataParams) + 1);
                     cdCmdLineParams.lpData = System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(DataParams);
                     IntPtr pCopyDataStruct = System.Runtime.InteropServices.Marshal.AllocHGlobal(System.Runtime.InteropServices.Marshal.SizeOf(cdCmdLineParams));
                     System.Runtime.InteropServices.Marshal.StructureToPtr(cdCmdLineParams, pCopyDataStruct, true);
@@ -51,8 +51,10 @@ namespace PlainEditNET
                     // which is why the struct is freed right after.
                     WinAPI.SendMessage(FirstInstanceFocusHandle, WinAPI.WM_COPYDATA, 0, pCopyDataStruct);
                     System.Runtime.InteropServices.Marshal.FreeHGlobal(pCopyDataStruct);
+                    System.Runtime.InteropServices.Marshal.FreeHGlobal(cdCmdLineParams.lpData);
                     Fnc.SwitchToInstance(FirstInstanceFocusHandle);
-                    HlpMain.LoadingMutex.ReleaseMutex();
+                    // After a timed-out wait this thread does not own the mutex, and releasing throws.
+                    try { HlpMain.LoadingMutex.ReleaseMutex(); } catch { }
                     return;
                 }
             }

@@ -95,8 +95,11 @@ namespace PlainEditNET
       this.lvDocs.Sort();
       if (this.lvDocs.Items.Count > 0)
       {
-        this.lvDocs.Items[0].Selected = true;
-        this.lvDocs.Items[0].Focused = true;
+        // The row of the current tab is selected, so a refresh does not bring another tab to the front.
+        ListViewItem objSel = this.lvDocs.Items[0];
+        foreach (ListViewItem objRow in this.lvDocs.Items) if (Convert.ToInt32(objRow.Tag) == HlpMain.pubTabEdit.SelectedIndex) objSel = objRow;
+        objSel.Selected = true;
+        objSel.Focused = true;
       }
       // for adjusting the dialog size:
       this.Height += 1;
@@ -160,8 +163,8 @@ namespace PlainEditNET
     private void tbDocSave_Click(object sender, EventArgs e)
     {
       this.Cursor = Cursors.WaitCursor;
-      // -1 targets the current tab, which is the one the selected row last brought to the front.
-      HlpMain.SaveDoc(-1);
+      // Every selected row's tab is saved.
+      foreach (ListViewItem objRow in this.lvDocs.SelectedItems) HlpMain.SaveDoc(Convert.ToInt32(objRow.Tag));
       this.UpdateDocList();
       this.Cursor = Cursors.Default;
     }
@@ -169,7 +172,9 @@ namespace PlainEditNET
     private void tbDocClose_Click(object sender, EventArgs e)
     {
       this.Cursor = Cursors.WaitCursor;
-      HlpMain.CloseDoc(-1);
+      // Every selected row's tab is closed, the highest tab index first so the others keep theirs.
+      for (int i = HlpMain.pubTabEdit.TabCount - 1; i >= 0; i--)
+        foreach (ListViewItem objRow in this.lvDocs.SelectedItems) if (Convert.ToInt32(objRow.Tag) == i) HlpMain.CloseDoc(i);
       this.UpdateDocList();
       this.Cursor = Cursors.Default;
     }

@@ -1204,6 +1204,9 @@ namespace PlainEditNET
             {
                 return false;
             }
+            // The file is written back in the encoding and mark state it was read with.
+            DocInfo.FileEncodingSave = DocInfo.FileEncodingOrig;
+            DocInfo.ByteOrderMaskSave = DocInfo.ByteOrderMaskOrig;
 
             String sSearch = FFP.Search;
             String sReplace = FFP.Replace;
@@ -1241,8 +1244,6 @@ namespace PlainEditNET
                     // doubled into a literal "$1", e.g. "\1-x" becomes "$1-x".
                     sReplace = Regex.Replace(sReplace, @"\\(\d)", @"$$$1");
                 }
-
-                sSearch = Regex.Replace(sSearch, @"\\(\d)", @"$$$1");
 
                 Regex rx;
 

@@ -135,6 +135,8 @@ namespace PlainEditNET
                                                               == FileAttributes.Hidden);
             chkAttrOffline.Checked = ((fileInfo.Attributes & FileAttributes.Offline)
                                                               == FileAttributes.Offline);
+            chkAttrSystem.Checked = ((fileInfo.Attributes & FileAttributes.System)
+                                                             == FileAttributes.System);
             chkAttrReadOnly.Checked = ((fileInfo.Attributes & FileAttributes.ReadOnly)
                                                              == FileAttributes.ReadOnly);
             chkAttrTemp.Checked = ((fileInfo.Attributes & FileAttributes.Temporary)

@@ -257,7 +257,10 @@ namespace PlainEditNET
 			dlgOpen.FileName = "";
 			dlgOpen.RestoreDirectory = true;
 			dlgOpen.InitialDirectory = Settings.Config.UserDataPath;
-			if (dlgOpen.ShowDialog() == DialogResult.OK)
+			DialogResult dlgResult = dlgOpen.ShowDialog();
+			// The session title is taken off again, so later Open/Save dialogs don't show it.
+			dlgOpen.Title = "";
+			if (dlgResult == DialogResult.OK)
 			{
 				// Ergebnis holen
 				String sFileName = dlgOpen.FileName;
@@ -302,7 +305,10 @@ namespace PlainEditNET
 			dlgSave.Filter = Lng.Str("General.Filter.Session", "Arbeitssitzung (*.session)") + "|*.session";
 			dlgSave.FileName = "";
 			dlgSave.InitialDirectory = Settings.Config.UserDataPath;
-			if (dlgSave.ShowDialog() == DialogResult.OK)
+			DialogResult dlgResult = dlgSave.ShowDialog();
+			// The session title is taken off again, so later Open/Save dialogs don't show it.
+			dlgSave.Title = "";
+			if (dlgResult == DialogResult.OK)
 			{
 				// Ergebnis holen
 				String sFileName = dlgSave.FileName;
@@ -554,9 +560,9 @@ namespace PlainEditNET
 			this.Cursor = Cursors.WaitCursor;
 			// Appending cut: the previous clipboard text is read first, then joined in front of
 			// the newly cut text and written back.
-			String OldClip = Clipboard.GetText();
+			String OldClip = Clipboard.GetText() + Doc.SelText;
 			Doc.Cut();
-			Clipboard.SetText(OldClip + Clipboard.GetText());
+			if (OldClip != "") Clipboard.SetText(OldClip);
 			this.Cursor = Cursors.Default;
 		}
 
@@ -580,9 +586,9 @@ namespace PlainEditNET
 			this.Cursor = Cursors.WaitCursor;
 			// Same append scheme as mnuEditCutAdd_Click, but copying without removing the
 			// selection.
-			String OldClip = Clipboard.GetText();
+			String OldClip = Clipboard.GetText() + Doc.SelText;
 			Doc.Copy();
-			Clipboard.SetText(OldClip + Clipboard.GetText());
+			if (OldClip != "") Clipboard.SetText(OldClip);
 			this.Cursor = Cursors.Default;
 		}
 

@@ -84,6 +84,7 @@ namespace PlainEditNET
                     HlpMain.PrintingPageCurrent = 0;
                     ppPrintPreview.Document.DefaultPageSettings.Margins = new Margins(0, 0, 0, 0);
                     ppPrintPreview.Document.DefaultPageSettings.Landscape = Settings.Printing.IsLandscape;
+                    privTotalPageCount = -1;
                     ppPrintPreview.InvalidatePreview();
                 }
             }
@@ -240,8 +241,8 @@ namespace PlainEditNET
         /// <returns>Total page number or 0.</returns>
         private int PageCount()
         {
-            // The count is read once and then cached for every later call, because it is only
-            // refreshed while the value is 0 or less.
+            // The count is read once and then cached until page setup changes the pages; it is
+            // also refreshed while the value is 0 or less.
             if (privTotalPageCount <= 0)
             {
                 Type tpPpControl = typeof(System.Windows.Forms.PrintPreviewControl);
@@ -250,6 +251,8 @@ namespace PlainEditNET
                 // the count is 0.
                 System.Reflection.FieldInfo fiPageInfo =
                       tpPpControl.GetField("pageInfo",
+                      System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance) ??
+                      tpPpControl.GetField("page_infos",
                       System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
                 PreviewPageInfo[] list =
                       (PreviewPageInfo[])fiPageInfo.GetValue(ppPrintPreview);
