@@ -1303,9 +1303,9 @@ namespace PlainEditNET
       {
         // At most 5 parts are taken. RemoveEmptyEntries drops empty fields.
         aSes = lsSessionData[i].Split(new char[] { '|' }, 5, StringSplitOptions.RemoveEmptyEntries);
-        // Entries whose first field starts with "/" or "-" are skipped, as are missing files.
+        // Entries whose first field starts with "-" are skipped, as are missing files (as on the
+        // command line: here a full path starts with "/").
         if (aSes.Length >= 1 &&
-            !aSes[0].StartsWith("/") &&
             !aSes[0].StartsWith("-") &&
             File.Exists(aSes[0]))
         {

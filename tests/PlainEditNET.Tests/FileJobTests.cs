@@ -47,6 +47,9 @@ namespace PlainEditNET.Tests
       ProgramFixture.WaitFor(() => p.Main.IsDisposed);
     }
 
+    /// <summary>A private field of a dialog the program shows.</summary>
+    static T Of<T>(Form f, string name) { return (T)f.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(f); }
+
     /// <summary>Types a name into the open or save dialog the program shows and confirms it.</summary>
     void Pick(string dialog, string file)
     {
@@ -180,6 +183,143 @@ namespace PlainEditNET.Tests
       });
       ProgramFixture.WaitFor(() => TabCount == 0);
       Assert.Equal("changed 2", File.ReadAllText(p.Temp + "2.txt"));
+      p.Close();
+    }
+
+    [Fact]
+    public void B4_FindsSearchesAndReplacesInFilesThenOpensThem()
+    {
+      Directory.CreateDirectory(p.Temp + "tree/sub");
+      string a = Write("tree/sub/a.txt", "an apple a day", Encoding.Unicode), b = Write("tree/b.txt", "pineapple", Encoding.ASCII);
+      Write("tree/c.log", "apple", Encoding.ASCII);
+      p.Start(true);
+      p.Ready();
+      p.Click("mnuFileFileFind");
+      Form ff = p.Dialog("formFileFind");
+      Func<string[]> found = () => p.Ui(() => Of<ListBox>(ff, "lstFilesFound").Items.Cast<string>().Select(x => Path.GetFileName(x.Replace('\\', '/'))).OrderBy(x => x).ToArray());
+      p.Ui(() =>
+      {
+        Of<TextBox>(ff, "txtDirectory").Text = p.Temp + "tree/";
+        Of<ComboBox>(ff, "cmbFileMask").Text = "*.txt";
+        Of<CheckBox>(ff, "chkSearchSubDirs").Checked = true;
+        Of<Button>(ff, "btnFind").PerformClick();
+        return 0;
+      });
+      Assert.Equal(new[] { "a.txt", "b.txt" }, found());
+      p.Ui(() =>
+      {
+        Of<TabControl>(ff, "tcFind").SelectedIndex = 1;
+        Of<ComboBox>(ff, "cmbSearch").Text = "apple";
+        Of<CheckBox>(ff, "chkSearchWholeWords").Checked = true;
+        Of<Button>(ff, "btnSearch").PerformClick();
+        return 0;
+      });
+      Assert.Equal(new[] { "a.txt" }, found());
+      p.Ui(() => { Of<TabControl>(ff, "tcFind").SelectedIndex = 2; Of<ComboBox>(ff, "cmbReplace").Text = "pear"; ff.BeginInvoke((Action)(() => Of<Button>(ff, "btnReplace").PerformClick())); return 0; });
+      Answer(DialogResult.OK);
+      Assert.Equal(new byte[] { 0xFF, 0xFE }.Concat(Encoding.Unicode.GetBytes("an pear a day")), File.ReadAllBytes(a));
+      Assert.Equal("pineapple", File.ReadAllText(b));
+      p.Ui(() => { Of<Button>(ff, "btnOpenAll").PerformClick(); return 0; });
+      ProgramFixture.WaitFor(() => TabCount == 2);
+      Assert.Equal("an pear a day", p.Editor.Text);
+      Quit();
+    }
+
+    [Fact]
+    public void B5_ReopensRecentFilesFromTheMenuAndTheDialog()
+    {
+      string a = Write("recent1.txt", "first", Encoding.ASCII), b = Write("recent2.txt", "second", Encoding.ASCII);
+      p.Start(true, a, b);
+      p.Ready();
+      p.Click("mnuFileCloseAll");
+      ProgramFixture.WaitFor(() => TabCount == 0);
+      Assert.Equal(new[] { b, a }, p.Ui(() => Settings.General.RecentOpenedDocs.ToArray()));
+      Run("mnuFileReOpen_DropDownOpening");
+      p.Ui(() => { ((ToolStripMenuItem)p.Field("mnuFileReOpen")).DropDownItems[3].PerformClick(); return 0; });
+      ProgramFixture.WaitFor(() => TabCount == 1);
+      Assert.Equal("first", p.Editor.Text);
+      p.Click("mnuFileReOpenSelect");
+      Form dlg = p.Dialog("formReOpen");
+      p.Ui(() =>
+      {
+        ListView docs = Of<ListView>(dlg, "lvDocs");
+        Assert.Equal("recent2.txt", docs.Items[1].Text);
+        docs.Items[1].Selected = true;
+        Of<Button>(dlg, "btnOk").PerformClick();
+        return 0;
+      });
+      ProgramFixture.WaitFor(() => TabCount == 2 && p.Editor.Text == "second");
+      Quit();
+    }
+
+    [Fact]
+    public void B12_A10_SessionsAreSavedLoadedAndRestoredOnStart()
+    {
+      string a = Write("s1.txt", "one two", Encoding.ASCII), b = Write("s2.txt", "three", Encoding.ASCII), ses = p.Temp + "work";
+      p.Start(true, a, b);
+      p.Ready();
+      p.Ui(() => { Tabs.SelectedIndex = 0; p.Editor.SelStart = 4; p.Editor.SelLength = 3; return 0; });
+      p.Click("mnuFileSessionSave");
+      Pick("dlgSave", ses);
+      ProgramFixture.WaitFor(() => File.Exists(ses + ".session"));
+      Assert.Equal("PlainEdit.NET Session File 1.0\r\n" + a + "|4|3|1\r\n" + b + "|0|0|0\r\n", File.ReadAllText(ses + ".session"));
+      p.Click("mnuFileCloseAll");
+      ProgramFixture.WaitFor(() => TabCount == 0);
+      p.Ui(() => Settings.General.RestoreCursorSel = true);
+      p.Click("mnuFileSessionLoad");
+      Pick("dlgOpen", ses + ".session");
+      ProgramFixture.WaitFor(() => TabCount == 2);
+      Assert.Equal("two", p.Ui(() => p.Editor.SelText));
+      Assert.Equal("", p.Ui(() => ((FileDialog)p.Field("dlgOpen")).Title));
+      File.WriteAllText(ses + ".session", "no session");
+      p.Click("mnuFileSessionLoad");
+      Pick("dlgOpen", ses + ".session");
+      Answer(DialogResult.OK);
+      p.Ui(() => Settings.General.RestoreLastSession = true);
+      Quit();
+      p.Start(true);
+      p.Ready();
+      Assert.Equal(2, TabCount);
+      Assert.Equal("s1.txt", p.Ui(() => Tabs.SelectedTab.Text));
+      Quit();
+      p.Start(true, Write("s3.txt", "four", Encoding.ASCII));
+      p.Ready();
+      Assert.Equal(new[] { "s3.txt" }, p.Ui(() => Tabs.TabPages.Cast<TabPage>().Select(t => t.Text).ToArray()));
+      p.Close();
+    }
+
+    [Fact]
+    public void B16_B17_FilePropertiesAndTheDocumentList()
+    {
+      string a = Write("p1.txt", "abc", Encoding.ASCII), b = Write("p2.txt", "def", Encoding.ASCII);
+      p.Start(true, a, b);
+      p.Ready();
+      p.Click("mnuFileProperties");
+      Form prop = p.Dialog("formFileProp");
+      p.Ui(() =>
+      {
+        Assert.Equal(b, Of<TextBox>(prop, "txtFileName").Text);
+        Assert.StartsWith("3 ", Of<TextBox>(prop, "txtFileSize").Text);
+        Assert.Equal("4ED9407630EB1000C0F6B63842DEFA7D", Of<TextBox>(prop, "txtMD5File").Text);
+        prop.Close();
+        return 0;
+      });
+      p.Ui(() => { p.Editor.SelText = "x"; Tabs.SelectedIndex = 0; p.Editor.SelText = "y"; return 0; });
+      p.Click("mnuViewDocList");
+      Form list = p.Dialog("formDocList");
+      p.Ui(() =>
+      {
+        ListView docs = Of<ListView>(list, "lvDocs");
+        Assert.Equal(new[] { "p1.txt" }, docs.SelectedItems.Cast<ListViewItem>().Select(i => i.Text).ToArray());
+        Assert.Equal(new[] { 1, 1 }, docs.Items.Cast<ListViewItem>().Select(i => i.StateImageIndex).ToArray());
+        Of<ToolStripButton>(list, "tbDocSelAll").PerformClick();
+        Of<ToolStripButton>(list, "tbDocSave").PerformClick();
+        return 0;
+      });
+      Assert.Equal("yabc", File.ReadAllText(a));
+      Assert.Equal("xdef", File.ReadAllText(b));
+      p.Ui(() => { Of<ToolStripButton>(list, "tbDocSelAll").PerformClick(); Of<ToolStripButton>(list, "tbDocClose").PerformClick(); return 0; });
+      ProgramFixture.WaitFor(() => TabCount == 0 && !p.Ui(() => list.Visible));
       p.Close();
     }
   }
