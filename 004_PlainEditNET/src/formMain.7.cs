@@ -632,7 +632,7 @@ namespace PlainEditNET
             Double marginTop = (Settings.Printing.Margins.Top / (double)10) * dpiY / 2.54;
             Double marginRight = (Settings.Printing.Margins.Right / (double)10) * dpiX / 2.54;
             Double marginBottom = (Settings.Printing.Margins.Bottom / (double)10) * dpiY / 2.54;
-            Double gutterLeft = (Settings.Printing.Margins.Gutter / (double)10) * dpiY / 2.54;
+            Double gutterLeft = (Settings.Printing.Margins.Gutter / (double)10) * dpiX / 2.54;
 
             // Header and footer use page units of hundredths of an inch: millimetres * 10 / 2.54.
             // Example: 10 mm gives about 39.4.

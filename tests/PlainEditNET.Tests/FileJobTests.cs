@@ -1,4 +1,6 @@
 using System;
+using System.Drawing;
+using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -48,7 +50,7 @@ namespace PlainEditNET.Tests
     }
 
     /// <summary>A private field of a dialog the program shows.</summary>
-    static T Of<T>(Form f, string name) { return (T)f.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(f); }
+    internal static T Of<T>(Form f, string name) { return (T)f.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(f); }
 
     /// <summary>Types a name into the open or save dialog the program shows and confirms it.</summary>
     void Pick(string dialog, string file)
@@ -320,6 +322,61 @@ namespace PlainEditNET.Tests
       Assert.Equal("xdef", File.ReadAllText(b));
       p.Ui(() => { Of<ToolStripButton>(list, "tbDocSelAll").PerformClick(); Of<ToolStripButton>(list, "tbDocClose").PerformClick(); return 0; });
       ProgramFixture.WaitFor(() => TabCount == 0 && !p.Ui(() => list.Visible));
+      p.Close();
+    }
+  }
+}
+namespace PlainEditNET.Tests
+{
+  /// <summary>B13 page setup, B14 the pages the preview shows, B15 print (no printer is here).</summary>
+  public class FileJobPrintTests : IClassFixture<ProgramFixture>
+  {
+    readonly ProgramFixture p;
+    public FileJobPrintTests(ProgramFixture fixture) { p = fixture; }
+
+    [Fact]
+    public void B13_B14_B15_PageSetupPagesAndPrint()
+    {
+      File.WriteAllText(p.Temp + "long.txt", string.Join("\r\n", Enumerable.Range(1, 150).Select(i => "Line " + i)));
+      p.Start(true, p.Temp + "long.txt");
+      p.Ready();
+      p.Click("mnuFilePageSetup");
+      Form setup = p.Dialog("formPageSetup");
+      p.Ui(() =>
+      {
+        FileJobTests.Of<CheckBox>(setup, "chkLandscape").Checked = false;
+        FileJobTests.Of<ComboBox>(setup, "cmbUnit").SelectedIndex = 1;
+        FileJobTests.Of<NumericUpDown[]>(setup, "nudMargins")[0].Value = 1;
+        ((Button)setup.AcceptButton).PerformClick();
+        return 0;
+      });
+      ProgramFixture.WaitFor(() => !p.Ui(() => setup.Visible));
+      Assert.Equal(25, Settings.Printing.Margins.Left);
+      Assert.False(Settings.Printing.IsLandscape);
+      // The pages as the preview and the printer get them: drawn by the program's PrintPage handler through FORMATRANGE.
+      int pages = 0, inked = 0;
+      PrintPageEventArgs e;
+      do
+      {
+        using (Bitmap page = new Bitmap(850, 1100))
+        using (Graphics g = Graphics.FromImage(page))
+        {
+          g.Clear(Color.White);
+          e = new PrintPageEventArgs(g, new Rectangle(50, 50, 750, 1000), new Rectangle(0, 0, 850, 1100), null);
+          p.Ui(() => typeof(formMain).GetMethod("document_PrintPage", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(p.Main, new object[] { null, e }));
+          pages++;
+          for (int y = 0; y < 1100; y += 2) for (int x = 0; x < 850; x += 2) if (page.GetPixel(x, y).R < 128) { inked++; y = 1100; break; }
+        }
+      } while (e.HasMorePages && pages < 20);
+      Assert.InRange(pages, 3, 19);
+      Assert.Equal(pages, inked);
+      // Without an installed printer the preview menu item stays off; print hands the document to the print controller.
+      p.Ui(() => typeof(formMain).GetMethod("mnuFile_DropDownOpening", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(p.Main, new object[] { null, EventArgs.Empty }));
+      Assert.Equal(p.Ui(() => ((PrintDialog)p.Field("dlgPrint")).PrinterSettings.IsValid), p.Ui(() => ((ToolStripItem)p.Field("mnuFilePrintPreview")).Enabled));
+      p.Click("mnuFilePrint");
+      Form print = p.Dialog("DialogForm");
+      Assert.NotNull(p.Ui(() => ((PrintDialog)p.Field("dlgPrint")).Document));
+      p.Ui(() => { ((Button)print.CancelButton).PerformClick(); return 0; });
       p.Close();
     }
   }
