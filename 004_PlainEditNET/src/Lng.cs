@@ -48,7 +48,7 @@ internal class Lng
 				// Strips the 4-character ".lng" extension, then the folder part.
 				// "C:\lng\English.lng" becomes "English".
 				n	= sLng.Substring(0, sLng.Length - 4);
-				n	= n.Substring(n.LastIndexOf('\\') + 1);
+				n	= n.Substring(n.LastIndexOfAny(new char[] { '\\', '/' }) + 1);
 
 				mI	= mnuItem.DropDownItems.Add(n, null, onClick);
 				((ToolStripMenuItem)mI).Checked	= (n == CurrentLanguage);
@@ -77,7 +77,7 @@ internal class Lng
 			foreach (string sLng in sLngs)
 			{
 				n	= sLng.Substring(0, sLng.Length - 4);
-				n	= n.Substring(n.LastIndexOf('\\') + 1);
+				n	= n.Substring(n.LastIndexOfAny(new char[] { '\\', '/' }) + 1);
 
 				cmbComboBox.Items.Add(n);
 			}
@@ -299,9 +299,9 @@ internal class Lng
 			{ return ""; }
 
 		int	i
-			= sFileName.LastIndexOf('\\');
+			= sFileName.LastIndexOfAny(new char[] { '\\', '/' });
 
-		// A name without a backslash yields "", which the mask regex in GetFiles will not match.
+		// A name without a backslash or slash yields "", which the mask regex in GetFiles will not match.
 		if (i < 0)
 			{ return ""; }
 

@@ -324,6 +324,68 @@ namespace PlainEditNET.Tests
       ProgramFixture.WaitFor(() => TabCount == 0 && !p.Ui(() => list.Visible));
       p.Close();
     }
+
+    [Fact]
+    public void A4_ClosingGoesToTheTrayAndItsMenuShowsAndExits()
+    {
+      p.Start(true, Write("t.txt", "tray", Encoding.ASCII));
+      p.Ready();
+      p.Ui(() => { Settings.General.CloseAction = 1; Settings.General.CloseActionMinToSysTray = true; p.Main.Close(); return 0; });
+      Assert.False(p.Ui(() => p.Main.Visible));
+      Assert.True(p.Ui(() => ((NotifyIcon)p.Field("notifyMain")).Visible));
+      Assert.Equal(1, TabCount);
+      p.Click("pmnuNotifyShow");
+      ProgramFixture.WaitFor(() => p.Ui(() => p.Main.Visible && !((NotifyIcon)p.Field("notifyMain")).Visible));
+      p.Ui(() => { p.Main.Close(); return 0; });
+      p.Click("pmnuNotifyExit");
+      ProgramFixture.WaitFor(() => p.Main.IsDisposed);
+    }
+
+    [Fact]
+    public void A5_A6_DroppedFilesOpenAndTheWindowKeepsItsPlace()
+    {
+      string a = Write("d1.txt", "dropped one", Encoding.ASCII), b = Write("d2.txt", "dropped two", Encoding.ASCII);
+      p.Start(true);
+      p.Ready();
+      p.Ui(() =>
+      {
+        DragEventArgs drop = new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { a, b }), 0, 10, 10, DragDropEffects.Copy, DragDropEffects.Copy);
+        typeof(Control).GetMethod("OnDragDrop", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(p.Main, new object[] { drop });
+        return 0;
+      });
+      Assert.Equal(new[] { "d1.txt", "d2.txt" }, p.Ui(() => Tabs.TabPages.Cast<TabPage>().Skip(1).Select(t => t.Text).ToArray()));
+      Assert.Equal("dropped two", p.Editor.Text);
+      p.Ui(() => { p.Main.Bounds = new Rectangle(40, 30, 700, 500); return 0; });
+      Quit();
+      p.Start(true);
+      p.Ready();
+      Assert.Equal(new Rectangle(40, 30, 700, 500), p.Ui(() => p.Main.Bounds));
+      p.Close();
+    }
+
+    [Fact]
+    public void A7_A8_LanguageSwitchAndEscape()
+    {
+      p.Start(true);
+      p.Ready();
+      p.Ui(() => { ((ToolStripMenuItem)p.Field("mnuLanguage")).DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "English").PerformClick(); return 0; });
+      Assert.Equal("&File", p.Status("mnuFile"));
+      Assert.Equal("Language", p.Status("mnuLanguage"));
+      Assert.Equal("Ln 0, Col 0, Pos 0 (Sel 0)", p.Status("ssStatusPos"));
+      p.Ui(() => { p.Editor.SelText = "ab"; return 0; });
+      ProgramFixture.WaitFor(() => p.Status("ssStatusSize") == "2 bytes");
+      Assert.Equal("English", Settings.General.Language);
+      p.Ui(() => { ((ToolStripMenuItem)p.Field("mnuLanguage")).DropDownItems[0].PerformClick(); return 0; });
+      Assert.Equal("&Datei", p.Status("mnuFile"));
+      // Escape closes the bottom bar first, then the window (setting 3).
+      Action esc = () => p.Main.BeginInvoke((Action)(() => typeof(formMain).GetMethod("formMain_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(p.Main, new object[] { null, new KeyEventArgs(Keys.Escape) })));
+      p.Ui(() => { Settings.General.CloseWithEsc = 3; ((SplitContainer)p.Field("scHorizontal")).Panel2Collapsed = false; return 0; });
+      esc();
+      ProgramFixture.WaitFor(() => p.Ui(() => ((SplitContainer)p.Field("scHorizontal")).Panel2Collapsed));
+      esc();
+      Answer(DialogResult.No);
+      ProgramFixture.WaitFor(() => p.Main.IsDisposed);
+    }
   }
 }
 namespace PlainEditNET.Tests
