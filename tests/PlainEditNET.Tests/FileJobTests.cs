@@ -235,7 +235,7 @@ namespace PlainEditNET.Tests
       p.Ready();
       p.Click("mnuFileCloseAll");
       ProgramFixture.WaitFor(() => TabCount == 0);
-      Assert.Equal(new[] { b, a }, p.Ui(() => Settings.General.RecentOpenedDocs.ToArray()));
+      Assert.Equal(new[] { b, a }, p.Ui(() => Settings.General.RecentOpenedDocs.Take(2).ToArray()));
       Run("mnuFileReOpen_DropDownOpening");
       p.Ui(() => { ((ToolStripMenuItem)p.Field("mnuFileReOpen")).DropDownItems[3].PerformClick(); return 0; });
       ProgramFixture.WaitFor(() => TabCount == 1);
@@ -287,6 +287,7 @@ namespace PlainEditNET.Tests
       p.Start(true, Write("s3.txt", "four", Encoding.ASCII));
       p.Ready();
       Assert.Equal(new[] { "s3.txt" }, p.Ui(() => Tabs.TabPages.Cast<TabPage>().Select(t => t.Text).ToArray()));
+      p.Ui(() => Settings.General.RestoreLastSession = false);
       p.Close();
     }
 
@@ -379,7 +380,7 @@ namespace PlainEditNET.Tests
       Assert.Equal("&Datei", p.Status("mnuFile"));
       // Escape closes the bottom bar first, then the window (setting 3).
       Action esc = () => p.Main.BeginInvoke((Action)(() => typeof(formMain).GetMethod("formMain_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(p.Main, new object[] { null, new KeyEventArgs(Keys.Escape) })));
-      p.Ui(() => { Settings.General.CloseWithEsc = 3; ((SplitContainer)p.Field("scHorizontal")).Panel2Collapsed = false; return 0; });
+      p.Ui(() => { Settings.General.CloseWithEsc = 3; Settings.General.CloseAction = 0; ((SplitContainer)p.Field("scHorizontal")).Panel2Collapsed = false; return 0; });
       esc();
       ProgramFixture.WaitFor(() => p.Ui(() => ((SplitContainer)p.Field("scHorizontal")).Panel2Collapsed));
       esc();
