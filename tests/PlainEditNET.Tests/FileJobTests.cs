@@ -41,11 +41,11 @@ namespace PlainEditNET.Tests
       p.Ui(() => box.DialogResult = r);
     }
 
-    /// <summary>Exits with several documents open, confirming the warning.</summary>
-    void Quit()
+    /// <summary>Exits, giving these answers to the questions asked (several documents open, save changes).</summary>
+    void Quit(params DialogResult[] answers)
     {
       p.Click("mnuFileExit");
-      Answer(DialogResult.Yes);
+      foreach (DialogResult r in answers) Answer(r);
       ProgramFixture.WaitFor(() => p.Main.IsDisposed);
     }
 
@@ -68,8 +68,10 @@ namespace PlainEditNET.Tests
     [Fact]
     public void B1_B18_NewDocumentAndFileMenuState()
     {
-      p.Start(true, Write("a.txt", "alpha", new UTF8Encoding(false)));
+      p.Start(true, Write("a.txt", "alpha\r\nbeta\ngamma", new UTF8Encoding(false)));
       p.Ready();
+      // Mixed line ends are made those of the first one found.
+      Assert.Equal("alpha\r\nbeta\r\ngamma", p.Editor.Text);
       p.Click("mnuFileNewNew");
       ProgramFixture.WaitFor(() => TabCount == 2);
       Assert.Equal("", p.Editor.Text);
@@ -92,6 +94,7 @@ namespace PlainEditNET.Tests
       string tpl = Path.GetDirectoryName(typeof(formMain).Assembly.Location) + "/Templates/Document/";
       Directory.CreateDirectory(tpl);
       File.WriteAllText(tpl + "Letter.txt", "%UNIX%%UNILE%Dear %CURSOR%,%b%100$%$ yours");
+      File.WriteAllText(tpl + "Memo", "%NEWDOC%<b>%SELECT%</b>");
       try
       {
         p.Start(true);
@@ -104,9 +107,15 @@ namespace PlainEditNET.Tests
         Assert.Equal(SciEdit.FileEncoding.UnicodeLE, p.Ui(() => e.DocInfo.FileEncodingSave));
         Assert.Equal(SciEdit.SciLineEnding.Unix, p.Ui(() => e.DocInfo.LineEndingSave));
         Assert.False(p.Ui(() => e.DocInfo.IsChanged));
-        Quit();
+        // A content template with %NEWDOC% goes into a new document of its own, around the selection.
+        Assert.Contains("Memo", p.Ui(() => ((ToolStripMenuItem)p.Field("mnuFileNew")).DropDownItems.Cast<ToolStripItem>().Select(i => i.Text).ToArray()));
+        Assert.True(p.Ui(() => HlpMain.InsertTemplate(tpl + "Memo", false)));
+        Assert.Equal(3, TabCount);
+        Assert.Equal("<b></b>", p.Editor.Text);
+        Assert.Equal(3, p.Ui(() => p.Editor.CurrentPos));
+        Quit(DialogResult.Yes, DialogResult.No);
       }
-      finally { File.Delete(tpl + "Letter.txt"); }
+      finally { File.Delete(tpl + "Letter.txt"); File.Delete(tpl + "Memo"); }
     }
 
     [Fact]
@@ -224,7 +233,7 @@ namespace PlainEditNET.Tests
       p.Ui(() => { Of<Button>(ff, "btnOpenAll").PerformClick(); return 0; });
       ProgramFixture.WaitFor(() => TabCount == 2);
       Assert.Equal("an pear a day", p.Editor.Text);
-      Quit();
+      Quit(DialogResult.Yes);
     }
 
     [Fact]
@@ -251,7 +260,7 @@ namespace PlainEditNET.Tests
         return 0;
       });
       ProgramFixture.WaitFor(() => TabCount == 2 && p.Editor.Text == "second");
-      Quit();
+      Quit(DialogResult.Yes);
     }
 
     [Fact]
@@ -278,12 +287,12 @@ namespace PlainEditNET.Tests
       Pick("dlgOpen", ses + ".session");
       Answer(DialogResult.OK);
       p.Ui(() => Settings.General.RestoreLastSession = true);
-      Quit();
+      Quit(DialogResult.Yes);
       p.Start(true);
       p.Ready();
       Assert.Equal(2, TabCount);
       Assert.Equal("s1.txt", p.Ui(() => Tabs.SelectedTab.Text));
-      Quit();
+      Quit(DialogResult.Yes);
       p.Start(true, Write("s3.txt", "four", Encoding.ASCII));
       p.Ready();
       Assert.Equal(new[] { "s3.txt" }, p.Ui(() => Tabs.TabPages.Cast<TabPage>().Select(t => t.Text).ToArray()));
@@ -357,7 +366,7 @@ namespace PlainEditNET.Tests
       Assert.Equal(new[] { "d1.txt", "d2.txt" }, p.Ui(() => Tabs.TabPages.Cast<TabPage>().Skip(1).Select(t => t.Text).ToArray()));
       Assert.Equal("dropped two", p.Editor.Text);
       p.Ui(() => { p.Main.Bounds = new Rectangle(40, 30, 700, 500); return 0; });
-      Quit();
+      Quit(DialogResult.Yes);
       p.Start(true);
       p.Ready();
       Assert.Equal(new Rectangle(40, 30, 700, 500), p.Ui(() => p.Main.Bounds));
@@ -386,6 +395,76 @@ namespace PlainEditNET.Tests
       esc();
       Answer(DialogResult.No);
       ProgramFixture.WaitFor(() => p.Main.IsDisposed);
+    }
+
+    [Fact]
+    public void B7_SaveMakesABackupCopyFirst()
+    {
+      string file = Write("b.txt", "old", Encoding.ASCII);
+      p.Start(true, file);
+      p.Ready();
+      p.Ui(() => { Settings.Backup.Active = Settings.Backup.ReplaceExt = true; Settings.Backup.FileExt = "bak"; p.Editor.SelText = "new "; return 0; });
+      p.Click("mnuFileSave");
+      Answer(DialogResult.Yes);
+      ProgramFixture.WaitFor(() => File.ReadAllText(file) == "new old");
+      Assert.Equal("old", File.ReadAllText(p.Temp + "b.bak"));
+      // An existing copy is kept when the user says no; the file is still saved.
+      p.Ui(() => { Settings.Backup.DontAsk = true; Settings.Backup.ReplaceExt = false; p.Editor.SelText = "x"; return 0; });
+      File.WriteAllText(file + ".bak", "keep");
+      p.Click("mnuFileSave");
+      Answer(DialogResult.No);
+      ProgramFixture.WaitFor(() => File.ReadAllText(file) == "new xold");
+      Assert.Equal("keep", File.ReadAllText(file + ".bak"));
+      p.Ui(() => Settings.Backup.Active = false);
+      p.Close();
+    }
+
+    [Fact]
+    public void LoadFileTellsEncodingMarkLineEndAndBinary()
+    {
+      Settings.General.NoBomAutoUnicode = Settings.General.NoBomAutoUTF8 = true;
+      Settings.General.WarnOnBinaryFiles = false;
+      Func<string, byte[], SciEdit.DocumentInfo> load = (name, bytes) =>
+      {
+        File.WriteAllBytes(p.Temp + name, bytes);
+        string text;
+        SciEdit.DocumentInfo di;
+        Assert.Equal(0, HlpMain.LoadFile(p.Temp + name, out text, out di));
+        Assert.Equal("a\u00e9", text.Replace("\r", "").Replace("\n", "").Replace("！", ""));
+        return di;
+      };
+      Func<SciEdit.DocumentInfo, string> info = di => di.FileEncodingOrig + " " + di.ByteOrderMaskOrig + " " + di.LineEndingOrig + " " + di.IsBinary;
+      Assert.Equal("UTF8 True Windows False", info(load("1", new byte[] { 0xEF, 0xBB, 0xBF, 0x61, 0x0D, 0x0A, 0xC3, 0xA9 })));
+      Assert.Equal("UnicodeLE True Unix False", info(load("2", new byte[] { 0xFF, 0xFE, 0x61, 0, 0x0A, 0, 0xE9, 0 })));
+      Assert.Equal("UnicodeBE True MacIntosh False", info(load("3", new byte[] { 0xFE, 0xFF, 0, 0x61, 0, 0x0D, 0, 0xE9 })));
+      Assert.Equal("UnicodeLE False Windows False", info(load("4", new byte[] { 0x61, 0, 0xE9, 0 })));
+      Assert.Equal("UTF8 False Unix False", info(load("5", new byte[] { 0x61, 0x0A, 0xC3, 0xA9 })));
+      Settings.General.NoBomAutoUTF8 = Settings.General.NoBomAutoUnicode = false;
+      SciEdit.DocumentInfo bin = load("6", new byte[] { 0x61, 0x00, 0x0A, 0xC3, 0xA9, 0x00 });
+      Assert.Equal("Default False Unix True", info(bin));
+      bin.FileEncodingSave = bin.FileEncodingOrig;
+      Assert.Equal(0, HlpMain.SaveFile(p.Temp + "7", "a！\né", bin));
+      Assert.Equal(File.ReadAllBytes(p.Temp + "6").Take(5), File.ReadAllBytes(p.Temp + "7"));
+      string none;
+      SciEdit.DocumentInfo missing;
+      Assert.Equal(-1, HlpMain.LoadFile(p.Temp + "nothing", out none, out missing));
+      Assert.Null(none);
+    }
+
+    [Fact]
+    public void C3_CopyAndAppendKeepsTheClipboardWhenNothingIsSelected()
+    {
+      p.Start(true);
+      p.Ready();
+      p.Ui(() => { Clipboard.SetText("one "); p.Editor.SelText = "two"; p.Editor.SelStart = 0; p.Editor.SelLength = 3; return 0; });
+      p.Click("mnuEditCopyAdd");
+      ProgramFixture.WaitFor(() => p.Ui(() => Clipboard.GetText()) == "one two");
+      p.Ui(() => { p.Editor.SelLength = 0; return 0; });
+      p.Click("mnuEditCutAdd");
+      p.Ui(() => 0);
+      Assert.Equal("one two", p.Ui(() => Clipboard.GetText()));
+      Assert.Equal("two", p.Editor.Text);
+      Quit(DialogResult.No);
     }
   }
 }
