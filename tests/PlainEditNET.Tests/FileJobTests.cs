@@ -39,6 +39,7 @@ namespace PlainEditNET.Tests
     {
       Form box = p.Dialog("MessageBoxForm");
       p.Ui(() => box.DialogResult = r);
+      ProgramFixture.WaitFor(() => p.Main.IsDisposed || !box.Visible);
     }
 
     /// <summary>Exits, giving these answers to the questions asked (several documents open, save changes).</summary>
@@ -55,7 +56,7 @@ namespace PlainEditNET.Tests
     /// <summary>Types a name into the open or save dialog the program shows and confirms it.</summary>
     void Pick(string dialog, string file)
     {
-      p.Dialog("DialogForm");
+      Form dlg = p.Dialog("DialogForm");
       p.Ui(() =>
       {
         Func<string, object> f = n => typeof(FileDialog).GetField(n, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(p.Field(dialog));
@@ -63,6 +64,7 @@ namespace PlainEditNET.Tests
         ((Button)f("openSaveButton")).PerformClick();
         return 0;
       });
+      ProgramFixture.WaitFor(() => !p.Ui(() => dlg.Visible));
     }
 
     [Fact]
@@ -181,6 +183,7 @@ namespace PlainEditNET.Tests
       p.Click("mnuFileCloseAll");
       Form dlg = p.Dialog("formCloseDlg");
       p.Ui(() => { dlg.DialogResult = DialogResult.Cancel; return 0; });
+      ProgramFixture.WaitFor(() => !p.Ui(() => dlg.Visible));
       Assert.Equal(2, TabCount);
       p.Click("mnuFileCloseAll");
       dlg = p.Dialog("formCloseDlg");
