@@ -109,10 +109,20 @@ namespace PlainEditNET.Tests
         Assert.Equal(SciEdit.FileEncoding.UnicodeLE, p.Ui(() => e.DocInfo.FileEncodingSave));
         Assert.Equal(SciEdit.SciLineEnding.Unix, p.Ui(() => e.DocInfo.LineEndingSave));
         Assert.False(p.Ui(() => e.DocInfo.IsChanged));
+        p.Click("mnuFileNewDocTemplate");
+        Form choose = p.Dialog("formTemplates");
+        p.Ui(() =>
+        {
+          FileJobTests.Of<ListView>(choose, "lvTemplates").Items.Cast<ListViewItem>().First(i => i.Text == "Letter").Selected = true;
+          FileJobTests.Of<Button>(choose, "btnOk").PerformClick();
+          return 0;
+        });
+        ProgramFixture.WaitFor(() => TabCount == 3);
+        Assert.Equal("Dear ,\n100% yours", p.Editor.Text);
         // A content template with %NEWDOC% goes into a new document of its own, around the selection.
         Assert.Contains("Memo", p.Ui(() => ((ToolStripMenuItem)p.Field("mnuFileNew")).DropDownItems.Cast<ToolStripItem>().Select(i => i.Text).ToArray()));
         Assert.True(p.Ui(() => HlpMain.InsertTemplate(tpl + "Memo", false)));
-        Assert.Equal(3, TabCount);
+        Assert.Equal(4, TabCount);
         Assert.Equal("<b></b>", p.Editor.Text);
         Assert.Equal(3, p.Ui(() => p.Editor.CurrentPos));
         Quit(DialogResult.Yes, DialogResult.No);
@@ -166,11 +176,18 @@ namespace PlainEditNET.Tests
     }
 
     [Fact]
-    public void B10_ClosesAllButCurrentAndAllWithTheCloseDialog()
+    public void B10_B11_ClosesByMiddleClickAllButCurrentAndAllWithTheCloseDialog()
     {
       p.Start(true, Write("1.txt", "1", Encoding.ASCII), Write("2.txt", "2", Encoding.ASCII), Write("3.txt", "3", Encoding.ASCII));
       p.Ready();
       ProgramFixture.WaitFor(() => TabCount == 3);
+      p.Ui(() =>
+      {
+        Rectangle tab = Tabs.GetTabRect(2);
+        typeof(Control).GetMethod("OnMouseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Tabs, new object[] { new MouseEventArgs(MouseButtons.Middle, 1, tab.X + 5, tab.Y + 5, 0) });
+        return 0;
+      });
+      Assert.Equal(new[] { "1.txt", "2.txt" }, p.Ui(() => Tabs.TabPages.Cast<TabPage>().Select(t => t.Text).ToArray()));
       p.Ui(() => Tabs.SelectedIndex = 1);
       p.Click("mnuFileCloseAllButCurrent");
       ProgramFixture.WaitFor(() => TabCount == 1);
