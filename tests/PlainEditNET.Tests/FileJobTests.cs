@@ -280,6 +280,12 @@ namespace PlainEditNET.Tests
         return 0;
       });
       ProgramFixture.WaitFor(() => TabCount == 2 && p.Editor.Text == "second");
+      // A recent file that is gone is reported and taken off the list.
+      File.Delete(a);
+      Run("mnuFileReOpen_DropDownOpening");
+      p.Main.BeginInvoke((Action)(() => ((ToolStripMenuItem)p.Field("mnuFileReOpen")).DropDownItems.Cast<ToolStripItem>().First(i => i.Text.EndsWith("recent1.txt")).PerformClick()));
+      Answer(DialogResult.OK);
+      Assert.DoesNotContain(a, p.Ui(() => Settings.General.RecentOpenedDocs.ToArray()));
       Quit(DialogResult.Yes);
     }
 
