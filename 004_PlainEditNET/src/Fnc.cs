@@ -645,7 +645,7 @@ namespace PlainEditNET
 
         public static bool IsMailAddress(String sAddress)
         {
-            return System.Text.RegularExpressions.Regex.IsMatch(sAddress, @"^[_a-z0-9-]+(\.[_a-z0-9-]+)*@[a-z0-9-]+(\.[a-z0-9-]+)*(\.[a-z]{2,6})$");
+            return System.Text.RegularExpressions.Regex.IsMatch(sAddress, @"^[_a-z0-9-]+(\.[_a-z0-9-]+)*@[a-z0-9-]+(\.[a-z0-9-]+)*(\.[a-z]{2,6})$", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
         }
 
         /// <summary>

@@ -254,7 +254,7 @@ namespace PlainEditNET {
             this.colLen.Text =                                      Lng.Str("Main.colLen", "Länge");
             this.lblResults.Text =                                 Lng.Str("Main.lblResults", "Treffer: {0}", "0");
             //----StatusBar-------------------------------------------------------------------
-            ssStatusPos.Text =                                      Lng.Str("Main.ssStatusPos", "Ze {0}, Sp {1}, Pos {2} (Mark {3})", "0\0\0\0");
+            ssStatusPos.Text =                                      Lng.Str("Main.ssStatusPos", "Ze {0}, Sp {1}, Pos {2} (Mark {3})", "0\00\00\00");
             ssStatusSize.Text =                                     Lng.Str("Main.ssStatusSize", "{0} Byte", "0");
             ssStatusFileName.Text =                                 Lng.Str("Main.ssStatusFileName", "Unbenannt");
             //----ToolBar---------------------------------------------------------------------
@@ -274,7 +274,7 @@ namespace PlainEditNET {
             this.tbMainGotoLine.ToolTipText =                       Lng.Str("Main.tbMainGotoLine", "Gehe zu Zeile...");
             this.tbMainSyntax.ToolTipText =                         Lng.Str("Main.tbMainSyntax", "Syntaxhervorhebung");
             this.tbMainReplaceHtmlSpChars.ToolTipText =                 Lng.Str("Main.tbMainReplaceHtmlSpChars", "Benannte HTML-Sonderzeichen ersetzen");
-            this.tbMainUseXHtmlTags.Text =                          Lng.Str("Main.tbMainUseXHtmlTags", "XHTML-Tags verwenden");
+            this.tbMainUseXHtmlTags.ToolTipText =                          Lng.Str("Main.tbMainUseXHtmlTags", "XHTML-Tags verwenden");
             this.tbMainWordWrap.ToolTipText =                       Lng.Str("Main.tbMainWordWrap", "Zeilenumbruch");
             //----SideBar---------------------------------------------------------------------------------------------------------------
             this.pmnuSideClose.Text =                           Lng.Str("Main.pmnuSideClose", "Au&sblenden");

@@ -670,9 +670,9 @@ namespace PlainEditNET
             formInputDlg frm = new formInputDlg();
             frm.Text = Lng.Str("Settings.DlgTemplateNewTitle", "Neue Textvorlage erstellen");
             frm.lblInput.Text = Lng.Str("Settings.DlgTemplateNewText", "Bitte geben Sie einen Namen für die neuen Textvorlage an:");
-            // Names must start with a lower-case letter and go on with lower-case letters, digits
-            // or underscores.
-            frm.pubMatchRegEx = @"^[a-z][a-z\d_]*$";
+            // Names must start with a letter and go on with letters, digits or underscores; they
+            // are lower-cased below.
+            frm.pubMatchRegEx = @"^[a-zA-Z][a-zA-Z\d_]*$";
             frm.pubMatchDescription = Lng.Str("Settings.DlgTemplateFormat", "Namen für Textvorlagen müssen mit einem Bustaben beginnen und dürfen nur Buchstaben und Zahlen enthalten.");
             DialogResult dlgRes = DialogResult.OK;
             try
@@ -723,7 +723,7 @@ namespace PlainEditNET
             formInputDlg frm = new formInputDlg();
             frm.Text = Lng.Str("Settings.DlgTemplateRenameTitle", "Textvorlage umbenennen");
             frm.lblInput.Text = Lng.Str("Settings.DlgTemplateRenameText", "Bitte geben Sie den neuen Namen für die Textvorlage \"{0}\" an:", cmbTemplateName.Text);
-            frm.pubMatchRegEx = @"^[a-z][a-z\d_]*$";
+            frm.pubMatchRegEx = @"^[a-zA-Z][a-zA-Z\d_]*$";
             frm.pubMatchDescription = Lng.Str("Settings.DlgTemplateFormat", "Namen für Textvorlagen müssen mit einem Bustaben beginnen und dürfen nur Buchstaben und Zahlen enthalten.");
             // The dialog starts with the current name.
             frm.txtInput.Text = cmbTemplateName.Text;

@@ -2655,8 +2655,8 @@ namespace PlainEditNET
       ToolStripMenuItem tsItem = new ToolStripMenuItem();
       tsItem.Text = Lng.Str("General.Syntax.None", "Keine");
       tsItem.Click += ehMenuItemClick;
-      // Tag holds the index into Highlighters. "None" uses 0.
-      tsItem.Tag = 0;
+      // Tag holds the index into Highlighters. "None" uses -1, which selects DEFAULT.
+      tsItem.Tag = -1;
       mnuSyntax.DropDownItems.Add(tsItem);
 
       // Syntax descriptors from HighLighterManager

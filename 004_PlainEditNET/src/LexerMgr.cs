@@ -393,7 +393,7 @@ namespace PlainEditNET
                     // replacement adds is not escaped again.
                     string spattern = sfilter.Replace(".", "\\.").Replace("*", ".*").Replace("?", ".");
                     if (System.Text.RegularExpressions.Regex.IsMatch(
-                        sFileName, "^" + spattern + "$", System.Text.RegularExpressions.RegexOptions.IgnoreCase))
+                        Fnc.GetFileName(sFileName), "^" + spattern + "$", System.Text.RegularExpressions.RegexOptions.IgnoreCase))
                     {
                         string slangname = filter.LexerName;
                         return slangname;

@@ -583,6 +583,8 @@ namespace PlainEditNET
             // result depends on font and zoom, which is why the zoom members pass true.
             this.SetMarginWidth(SciMargin.LineNumber, (int)this.SendEditor(SCI_TEXTWIDTH, (uint)STYLE_LINENUMBER,
                 "_" + iNumLines.ToString()));
+            // A hidden line-number margin keeps the new width but stays hidden.
+            this.SetMarginVisible(SciMargin.LineNumber, this.GetMarginVisible(SciMargin.LineNumber));
         }
 
         /// <summary>

@@ -241,6 +241,7 @@ namespace PlainEditNET
         {
           // Each name goes through Lng.Str with a German fallback text, so the text shown depends
           // on the language file. The filter patterns themselves are not translated.
+          Lng.LoadLanguage(General.Language);
           General.Filters.Add(new CFilter { Name = Lng.Str("PreDef.Filter.All", "Alle Dateien (*.*)"), Filter = "*.*" });
           General.Filters.Add(new CFilter { Name = Lng.Str("PreDef.Filter.TXT", "Textateien (*.txt)"), Filter = "*.txt", DefExt = "txt", LexerName = "" });
           General.Filters.Add(new CFilter { Name = Lng.Str("PreDef.Filter.WebAll", "Webseiten (alle)"),
@@ -843,9 +844,9 @@ namespace PlainEditNET
 
     /// <summary>
     /// Font and colors of the fixed editor style. The font is stored as separate parts so that it
-    /// can be rebuilt for saving.
+    /// can be rebuilt for saving. A value type, so the settings dialog edits its own copy.
     /// </summary>
-    public class CStyle
+    public struct CStyle
     {
       public System.String FontName;
       public int FontSize;

@@ -367,6 +367,11 @@ namespace PlainEditNET
     /// </summary>
     private void mnuInternTabMoveRight_Click(object sender, EventArgs e)
     {
+      if (tabEdit.TabCount < 1)
+      {
+        return;
+      }
+
       int iActTabIdx = tabEdit.SelectedIndex;
       TabPage workTab = tabEdit.TabPages[iActTabIdx];
       // After the removal TabCount is one less, so an index equal to TabCount is still a valid
@@ -393,6 +398,11 @@ namespace PlainEditNET
     /// </summary>
     private void mnuInternTabMoveLeft_Click(object sender, EventArgs e)
     {
+      if (tabEdit.TabCount < 1)
+      {
+        return;
+      }
+
       int iActTabIdx = tabEdit.SelectedIndex;
       TabPage workTab = tabEdit.TabPages[iActTabIdx];
       tabEdit.TabPages.RemoveAt(iActTabIdx);

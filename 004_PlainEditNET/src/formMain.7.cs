@@ -249,7 +249,7 @@ namespace PlainEditNET
             finally
             {
                 this.Cursor = Cursors.Default;
-                this.btnReplaceAll.Text = Lng.Str("Main.btnReplaceAll", "Alle Ersetzen");
+                this.btnReplaceAll.Text = Lng.Str("Main.btnReplaceAll", "Alle ersetzen");
                 // Tag is cleared in finally so the next run does not start in a cancelled state.
                 this.btnReplaceAll.Tag = null;
             }
@@ -441,7 +441,7 @@ namespace PlainEditNET
             finally
             {
                 this.Cursor = Cursors.Default;
-                this.btnReplaceAll.Text = Lng.Str("Main.btnReplaceAll", "Alle Ersetzen");
+                this.btnReplaceAll.Text = Lng.Str("Main.btnReplaceAll", "Alle ersetzen");
                 this.btnReplaceAll.Tag = null;
             }
         }

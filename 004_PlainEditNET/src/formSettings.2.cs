@@ -560,6 +560,7 @@ namespace PlainEditNET
             btnRecentDocsClear.TabIndex = 53;
             btnRecentDocsClear.Text = "Liste löschen";
             btnRecentDocsClear.UseVisualStyleBackColor = true;
+            btnRecentDocsClear.Click += new EventHandler(btnRecentDocsClear_Click);
 
             // lblEntries1
             lblEntries1.AutoSize = true;
@@ -666,6 +667,7 @@ namespace PlainEditNET
             cmbCloseAction.Name = "cmbCloseAction";
             cmbCloseAction.Size = new Size(312, 21);
             cmbCloseAction.TabIndex = 57;
+            cmbCloseAction.SelectedIndexChanged += new EventHandler(cmbCloseAction_SelectedIndexChanged);
 
             // chkWarnCloseMultiDoc
             chkWarnCloseMultiDoc.AutoSize = true;

@@ -397,9 +397,9 @@ namespace PlainEditNET
 						;
 					}
 					else if (iTag == 8) {
-						this.lvApps.Columns[1].Width = 
+						this.lvApps.Columns[0].Width = 
 							  this.lvApps.ClientSize.Width
-							- this.lvApps.Columns[0].Width
+							- this.lvApps.Columns[1].Width
 							- this.lvApps.Columns[2].Width
 							- this.lvApps.Columns[3].Width
 							- this.lvApps.Columns[4].Width;
@@ -494,6 +494,7 @@ namespace PlainEditNET
 				privFixedStyle.FontCharset = this.dlgFont.Font.GdiCharSet;
 				privFixedStyle.FontBold = ((this.dlgFont.Font.Style & FontStyle.Bold) == FontStyle.Bold);
 				privFixedStyle.FontItalic = ((this.dlgFont.Font.Style & FontStyle.Italic) == FontStyle.Italic);
+				privFixedStyle.ColorFore = this.dlgFont.Color;
 				this.txtFixedFont.Text = privFixedStyle.FontName + ", " + privFixedStyle.FontSize.ToString() + "px";
 			}
 		}
