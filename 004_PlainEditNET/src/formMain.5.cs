@@ -374,6 +374,9 @@ namespace PlainEditNET
 
       int iActTabIdx = tabEdit.SelectedIndex;
       TabPage workTab = tabEdit.TabPages[iActTabIdx];
+      // The focus moves to the tab strip first, so no control on the page is left active while
+      // the page is out of the collection (Mono then selects a tab at the old, now stale index).
+      tabEdit.Focus();
       // After the removal TabCount is one less, so an index equal to TabCount is still a valid
       // Insert position, namely the end.
       tabEdit.TabPages.RemoveAt(iActTabIdx);
@@ -405,6 +408,9 @@ namespace PlainEditNET
 
       int iActTabIdx = tabEdit.SelectedIndex;
       TabPage workTab = tabEdit.TabPages[iActTabIdx];
+      // The focus moves to the tab strip first, so no control on the page is left active while
+      // the page is out of the collection (Mono then selects a tab at the old, now stale index).
+      tabEdit.Focus();
       tabEdit.TabPages.RemoveAt(iActTabIdx);
 
       iActTabIdx -= 1;
