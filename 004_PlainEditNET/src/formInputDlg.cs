@@ -135,9 +135,9 @@ namespace PlainEditNET
 
 		private void btnOk_Click(object sender, EventArgs e)
 		{
-			// OK is set first so the dialog closes by default; each failed check resets it to
-			// None, which keeps the form open and returns focus to the text box.
-			this.DialogResult = DialogResult.OK;
+			// OK is set only after both checks pass (under Mono a modal form set to OK closes even
+			// when a failed check resets it to None); a failed check keeps the form open and returns
+			// focus to the text box.
 
 			//Text auf Gültigkeit prüfen
 			if (pubIsRegExPattern) {
@@ -164,8 +164,10 @@ namespace PlainEditNET
 					MessageBox.Show(Lng.Str("InputDlg.MsgInvalidText", "Der eingegebene Text entspricht nicht den Vorgaben." + "\\w\\w" + "{0}", pubMatchDescription), Lng.Str("InputDlg.MsgInvalidTitle", "Ungültige Eingabe"), MessageBoxButtons.OK, MessageBoxIcon.Error);
 					txtInput.Focus();
 					this.DialogResult = System.Windows.Forms.DialogResult.None;
+					return;
 				}
 			}
+			this.DialogResult = DialogResult.OK;
 		}
 
 		private void txtInput_KeyPress(object sender, KeyPressEventArgs e)

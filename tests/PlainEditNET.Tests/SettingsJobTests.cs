@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.ComponentModel;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -32,6 +33,12 @@ namespace PlainEditNET.Tests
       ProgramFixture.WaitFor(() => p.Ui(() => !box.Visible));
       return text;
     }
+
+    /// <summary>Clicks a button of a dialog without waiting, since it may open a modal window.</summary>
+    void Press(Form dlg, string button) { p.Main.BeginInvoke((Action)(() => C<Component>(dlg, button).GetType().GetMethod("PerformClick").Invoke(C<Component>(dlg, button), null))); }
+
+    /// <summary>Shows a page of the settings dialog by its tree node.</summary>
+    void Page(Form dlg, string node) { Ui(() => { TreeView tree = C<TreeView>(dlg, "tvOpt"); tree.SelectedNode = tree.Nodes.Find(node, true)[0]; }); }
 
     string NewFile(string name, string text)
     {
@@ -132,6 +139,174 @@ namespace PlainEditNET.Tests
       Ui(() => { Pick(dlg, "formMain.mnuFileNewNew"); Call(dlg, "btnDefault_Click"); C<Button>(dlg, "btnOk").PerformClick(); });
       ProgramFixture.WaitFor(() => p.Ui(() => dlg.IsDisposed));
       Assert.Equal(Keys.Control | Keys.N, Shortcut("mnuFileNewNew"));
+      p.Close();
+    }
+
+    [Fact]
+    public void H6_H18_SettingsPagesOkWriteSettingsXmlReadBackOnNextStart()
+    {
+      p.Start(true, NewFile("a.log", "x"));
+      p.Ready();
+      Settings.General.RecentOpenedDocs.Add(p.Temp + "a.log");
+      p.Click("mnuExtrasSettings");
+      Form dlg = p.Dialog("formSettings");
+      Ui(() =>
+      {
+        TreeView tree = C<TreeView>(dlg, "tvOpt");
+        foreach (var page in new[] { "tnSettings:pnlGeneral", "tnGeneral3:pnlGeneral3", "tnGeneral1:pnlGeneral1", "tnGeneral2:pnlGeneral2",
+          "tnIntegrate:pnlIntegrate", "tnEditor:pnlEditor", "tnEditView:pnlEditView", "tnTemplates:pnlTemplates", "tnFilter:pnlFilter", "tnApps:pnlApps" })
+        {
+          tree.SelectedNode = tree.Nodes.Find(page.Split(':')[0], true)[0];
+          Assert.True(C<Panel>(dlg, page.Split(':')[1]).Visible, page);
+        }
+        C<CheckBox>(dlg, "chkShowFullPathInTitle").Checked = true;
+        C<ComboBox>(dlg, "cmbCloseAction").SelectedIndex = 1;
+        Assert.True(C<CheckBox>(dlg, "chkCloseActionMinToSysTray").Enabled);
+        C<CheckBox>(dlg, "chkAutoReadOnly").Checked = false;
+        C<TextBox>(dlg, "txtBackupExt").Text = "old";
+        C<NumericUpDown>(dlg, "nudTabWidth").Value = 3;
+        C<NumericUpDown>(dlg, "nudEdgeColumn").Value = 72;
+        Call(dlg, "btnFixedFontDefault_Click");
+        // file filter page: a new filter for *.log with the INI highlighter
+        Call(dlg, "tbFilterNew_Click");
+        C<TextBox>(dlg, "txtFilterName").Text = "Logs";
+        Call(dlg, "txtFilterName_Leave");
+        C<TextBox>(dlg, "txtFilterFilter").Text = "*.log";
+        Call(dlg, "txtFilterFilter_Leave");
+        C<ComboBox>(dlg, "cmbFilterSyntax").SelectedItem = "INI";
+        // programs page: a new program on shortcut slot 3
+        Call(dlg, "pmnuAppsNew_Click");
+        C<TextBox>(dlg, "txtAppName").Text = "Shell";
+        Call(dlg, "txtAppName_Leave");
+        C<TextBox>(dlg, "txtAppFilename").Text = "/bin/sh";
+        Call(dlg, "txtAppFilename_Leave");
+        C<ComboBox>(dlg, "cmbAppShortcut").SelectedIndex = 3;
+        Call(dlg, "cmbAppShortcut_Leave");
+      });
+      // recent list clear (H18)
+      Page(dlg, "tnSettings");
+      Press(dlg, "btnRecentDocsClear");
+      Answer();
+      Assert.Empty(Settings.General.RecentOpenedDocs);
+      // text templates: a name the dialog refuses, then one with capitals that it takes in lower case
+      Press(dlg, "tbTemplateNew");
+      Form input = p.Dialog("formInputDlg");
+      Ui(() => C<TextBox>(input, "txtInput").Text = "1 x");
+      Press(input, "btnOk");
+      Answer();
+      Assert.True(p.Ui(() => input.Visible));
+      Ui(() => C<TextBox>(input, "txtInput").Text = "Gruss");
+      Press(input, "btnOk");
+      ProgramFixture.WaitFor(() => p.Ui(() => C<ComboBox>(dlg, "cmbTemplateName").Text) == "gruss");
+      Ui(() =>
+      {
+        C<TextBox>(dlg, "txtTemplateMenuText").Text = "Gruß";
+        Call(dlg, "txtTemplateMenuText_Leave");
+        C<TextBox>(dlg, "txtTemplateBefore").Text = "Viele Grüße";
+        Call(dlg, "txtTemplateBefore_Leave");
+        C<Button>(dlg, "btnOk").PerformClick();
+      });
+      ProgramFixture.WaitFor(() => p.Ui(() => dlg.IsDisposed));
+      Assert.Equal("Courier New", Settings.Editor.StyleFixed.FontName);
+      p.Close();
+      Assert.Contains("Logs", File.ReadAllText(p.Temp + "data/Settings.xml"));
+      // read back on the next start: the filter picks the highlighter, the program is in the menu
+      p.Start(true, p.Temp + "a.log");
+      p.Ready();
+      Assert.True(Settings.General.ShowFullPathInTitle);
+      Assert.Equal(1, Settings.General.CloseAction);
+      Assert.False(Settings.General.AutoReadOnly);
+      Assert.Equal("old", Settings.Backup.FileExt);
+      Assert.Equal(3, Settings.Editor.TabWidth);
+      Assert.Equal(72, Settings.Editor.EdgeColumn);
+      Assert.Equal(9, p.Ui(() => p.Editor.Lexer));
+      Assert.Equal(3, Settings.General.Applications.Single(a => a.Name == "Shell").ShortCutNumber);
+      Assert.Equal("Shell", p.Ui(() => ((ToolStripMenuItem)p.Field("mnuExtrasApplications")).DropDownItems[0].Text));
+      Assert.Equal("Gruß", p.Ui(() => ((ToolStripMenuItem)p.Field("mnuInsertTextTemplate")).DropDownItems[0].Text));
+      // Cancel keeps the font and every other value
+      Settings.Editor.StyleFixed.FontSize = 14;
+      p.Click("mnuExtrasSettings");
+      dlg = p.Dialog("formSettings");
+      Ui(() =>
+      {
+        Assert.True(C<CheckBox>(dlg, "chkShowFullPathInTitle").Checked);
+        Assert.Equal("Logs", C<ListView>(dlg, "lvFilter").Items.Cast<ListViewItem>().Last().Text);
+        Call(dlg, "btnFixedFontDefault_Click");
+        C<CheckBox>(dlg, "chkShowFullPathInTitle").Checked = false;
+        C<Button>(dlg, "btnCancel").PerformClick();
+      });
+      ProgramFixture.WaitFor(() => p.Ui(() => dlg.IsDisposed));
+      Assert.Equal(14, Settings.Editor.StyleFixed.FontSize);
+      Assert.True(Settings.General.ShowFullPathInTitle);
+      p.Close();
+    }
+
+    [Fact]
+    public void H17_IntegrationThroughTheRegistryAndShortcuts()
+    {
+      string cwd = Environment.CurrentDirectory;
+      p.Start(true);
+      p.Ready();
+      p.Click("mnuExtrasSettings");
+      Form dlg = p.Dialog("formSettings");
+      string app = @"HKEY_CURRENT_USER\Software\Classes\Applications\PlainEditNET.exe\shell\open\command";
+      string ext = @"HKEY_CURRENT_USER\Software\Microsoft\Windows\CurrentVersion\Explorer\FileExts\";
+      try
+      {
+        // No Send To and Programs folders under Mono: both shortcuts are one file in the working folder.
+        Environment.CurrentDirectory = p.Temp;
+        Page(dlg, "tnIntegrate");
+        Ui(() =>
+        {
+          Call(dlg, "btnAssocSelAll_Click");
+          C<CheckBox>(dlg, "chkIntegrateContextUser").Checked = true;
+          C<CheckBox>(dlg, "chkIntegrateSendTo").Checked = true;
+          C<CheckBox>(dlg, "chkIntegratePrograms").Checked = true;
+        });
+        Press(dlg, "btnAssociateNow");
+        Answer();
+        string first = p.Ui(() => C<CheckedListBox>(dlg, "lstAssociate").Items[0].ToString());
+        Assert.Contains("PlainEditNET.exe", (string)Registry.GetValue(app, "", ""));
+        Assert.Equal("PlainEditNET.exe", Registry.GetValue(ext + first, "Application", ""));
+        Assert.Contains("PlainEditNET.exe", (string)Registry.GetValue(@"HKEY_CURRENT_USER\Software\Classes\*\shell\PlainEdit.NET\Command", "", ""));
+        Assert.Contains("TargetPath=" + Settings.Config.AppExeFile, File.ReadAllText(p.Temp + "PlainEdit.NET.lnk"));
+        // and all of it removed again
+        Ui(() =>
+        {
+          Call(dlg, "btnAssocSelNone_Click");
+          C<CheckBox>(dlg, "chkIntegrateContextUser").Checked = false;
+          C<CheckBox>(dlg, "chkIntegrateSendTo").Checked = false;
+          C<CheckBox>(dlg, "chkIntegratePrograms").Checked = false;
+        });
+        Press(dlg, "btnAssociateNow");
+        Answer();
+        Assert.Null(Registry.GetValue(app, "", null));
+        Assert.Equal("", Registry.GetValue(ext + first, "Application", ""));
+        Assert.False(File.Exists(p.Temp + "PlainEdit.NET.lnk"));
+      }
+      finally { Environment.CurrentDirectory = cwd; }
+      Ui(() => C<Button>(dlg, "btnCancel").PerformClick());
+      p.Close();
+    }
+
+    [Fact]
+    public void H19_H23_HelpWebsiteMailDonateAndAbout()
+    {
+      p.Start(true);
+      p.Ready();
+      // these hand a file or an address to the system, which has no help viewer, browser or mail program here
+      p.Click("mnuHelpHelp");
+      Assert.Equal("Hilfe", Answer());
+      p.Click("mnuHelpWebsite");
+      Assert.Equal("Standard-Webbrowser nicht gefunden", Answer());
+      p.Click("mnuHelpEMail");
+      Assert.Equal("Standard-Mailclient nicht gefunden", Answer());
+      p.Click("mnuHelpDonate");
+      Assert.Equal("Standard-Webbrowser nicht gefunden", Answer());
+      p.Click("mnuHelpAbout");
+      Form about = p.Dialog("formAbout");
+      Ui(() => about.Close());
+      ProgramFixture.WaitFor(() => p.Ui(() => about.IsDisposed));
       p.Close();
     }
   }
