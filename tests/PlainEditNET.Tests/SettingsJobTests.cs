@@ -63,6 +63,7 @@ namespace PlainEditNET.Tests
       p.Click("mnuExtrasStartWithDefault");
       ProgramFixture.WaitFor(() => File.Exists(script + ".out"));
       // H2: the application item with its placeholders
+      Settings.General.Applications.Clear();
       Settings.General.Applications.Add(new Settings.CApplication { Name = "Shell", FileName = "/bin/sh", Params = "-c \"echo '%1D|%1P|%1N|%1E|%1T|%1' > %1D/placeholders\"" });
       Ui(() => typeof(formMain).GetMethod("UpdateApplicationsMenu", Any).Invoke(p.Main, null));
       Ui(() => typeof(formMain).GetMethod("mnuExtras_DropDownOpening", Any).Invoke(p.Main, new object[] { null, EventArgs.Empty }));
