@@ -79,6 +79,7 @@ namespace PlainEditNET.Tests
       Ui(() => { p.Editor.Text = "<Info@Example.ORG>"; p.Editor.SelectAll(); });
       p.Click("mnuExtrasExecuteSelection");
       Answer();
+      Assert.True(Fnc.IsMailAddress("Info@Example.ORG"));
       Ui(() => { p.Editor.SetSavePoint(); p.Editor.DocInfo.IsChanged = false; });
       Settings.General.WarnCloseMultiDoc = false;
       p.Close();
@@ -168,11 +169,11 @@ namespace PlainEditNET.Tests
         C<NumericUpDown>(dlg, "nudTabWidth").Value = 3;
         C<NumericUpDown>(dlg, "nudEdgeColumn").Value = 72;
         Call(dlg, "btnFixedFontDefault_Click");
-        // file filter page: a new filter for *.log with the INI highlighter
+        // file filter page: a new filter with the INI highlighter; its mask is matched against the file name only
         Call(dlg, "tbFilterNew_Click");
         C<TextBox>(dlg, "txtFilterName").Text = "Logs";
         Call(dlg, "txtFilterName_Leave");
-        C<TextBox>(dlg, "txtFilterFilter").Text = "*.log";
+        C<TextBox>(dlg, "txtFilterFilter").Text = "?.log";
         Call(dlg, "txtFilterFilter_Leave");
         C<ComboBox>(dlg, "cmbFilterSyntax").SelectedItem = "INI";
         // programs page: a new program on shortcut slot 3

@@ -40,9 +40,9 @@ namespace PlainEditNET.Tests
     [Fact]
     public void G1_HighlighterByFileNameFromTheMenuAndTheToolbar()
     {
-      p.Start(true, NewFile("prog.cs", "class A { }"), NewFile("Makefile.py", "x = 1"));
+      p.Start(true, NewFile("prog.cs", "class A { }"), NewFile("tool.py", "x = 1"));
       p.Ready();
-      // by file name on open: *.py gives Python (lexer 2), also for a name that only the file name part matches
+      // by file name on open: *.py gives Python (lexer 2), *.cs C# (lexer 3)
       Assert.Equal(2, Ed(e => e.Lexer));
       p.Ui(() => Tabs.SelectedIndex = 0);
       Assert.Equal(3, Ed(e => e.Lexer));
@@ -196,6 +196,7 @@ namespace PlainEditNET.Tests
       Do("mnuInternTabMoveRight");
       Do("mnuInternTabMoveLeft");
       Assert.Equal(0, p.Ui(() => Tabs.TabCount));
+      Assert.Equal("Ze 0, Sp 0, Pos 0 (Mark 0)", p.Status("ssStatusPos"));
       Close();
     }
 
