@@ -274,7 +274,7 @@ namespace PlainEditNET {
             this.tbMainGotoLine.ToolTipText =                       Lng.Str("Main.tbMainGotoLine", "Gehe zu Zeile...");
             this.tbMainSyntax.ToolTipText =                         Lng.Str("Main.tbMainSyntax", "Syntaxhervorhebung");
             this.tbMainReplaceHtmlSpChars.ToolTipText =                 Lng.Str("Main.tbMainReplaceHtmlSpChars", "Benannte HTML-Sonderzeichen ersetzen");
-            this.tbMainUseXHtmlTags.Text =                          Lng.Str("Main.tbMainUseXHtmlTags", "XHTML-Tags verwenden");
+            this.tbMainUseXHtmlTags.ToolTipText =                          Lng.Str("Main.tbMainUseXHtmlTags", "XHTML-Tags verwenden");
             this.tbMainWordWrap.ToolTipText =                       Lng.Str("Main.tbMainWordWrap", "Zeilenumbruch");
             //----SideBar---------------------------------------------------------------------------------------------------------------
             this.pmnuSideClose.Text =                           Lng.Str("Main.pmnuSideClose", "Au&sblenden");
