@@ -196,7 +196,7 @@ namespace PlainEditNET.Tests
       Do("mnuInternTabMoveRight");
       Do("mnuInternTabMoveLeft");
       Assert.Equal(0, p.Ui(() => Tabs.TabCount));
-      Assert.Equal("Ze 0, Sp 0, Pos 0 (Mark 0)", p.Status("ssStatusPos"));
+      Assert.Equal("Ln 0, Col 0, Pos 0 (Sel 0)", p.Status("ssStatusPos"));
       Close();
     }
 
@@ -205,7 +205,7 @@ namespace PlainEditNET.Tests
     {
       p.Start(true, NewFile("page.html", "Text"));
       p.Ready();
-      Assert.StartsWith("Ze 1, Sp 1, Pos 1", p.Status("ssStatusPos"));
+      Assert.StartsWith("Ln 1, Col 1, Pos 1", p.Status("ssStatusPos"));
       p.Ui(() => { p.Editor.SelectAll(); return 0; });
       if (p.Ui(() => ((SplitContainer)p.Field("scVertical")).Panel1Collapsed)) Do("mnuViewShowSideBar");
       Do("tbSideSnip");
