@@ -442,7 +442,8 @@ namespace PlainEditNET
         /// <summary>
         /// Quoted-printable encoding of the encoded bytes. Bytes below 33 or above 126 and '='
         /// become "=XX", except CR, LF and space. A tab or space right before CR or LF is escaped.
-        /// A soft break "=\r\n" is added once 75 output bytes have been counted.
+        /// A soft break "=\r\n" is added before a piece that would make the line longer than 75
+        /// characters, so no line passes 76 with its "=".
         /// </summary>
         public static string EncodeQP(string _ToEncode, Encoding encEncoding)
         {
@@ -463,12 +464,12 @@ namespace PlainEditNET
                         if (bArray[i].ToString("X").Length < 2)
                         {
                             strHexValue = "0" + bArray[i].ToString("X");
-                            sb.Append("=" + strHexValue);
+                            AppendQP(sb, "=" + strHexValue, ref count);
                         }
                         else
                         {
                             strHexValue = bArray[i].ToString("X");
-                            sb.Append("=" + strHexValue);
+                            AppendQP(sb, "=" + strHexValue, ref count);
                         }
                         continue;
                     }
@@ -478,24 +479,30 @@ namespace PlainEditNET
                     // Tab before a line break is written "=09" and space before a line break
                     // "=20", so that trailing whitespace is kept.
                     if ((bArray[i] == 9 && bArray[i + 1] == 10) || (bArray[i] == 9 && bArray[i + 1] == 13))
-                        sb.Append("=0" + bArray[i].ToString("X"));
+                        AppendQP(sb, "=0" + bArray[i].ToString("X"), ref count);
                     else if ((bArray[i] == 32 && bArray[i + 1] == 10) || (bArray[i] == 32 && bArray[i + 1] == 13))
-                        sb.Append("=" + bArray[i].ToString("X"));
-                    else sb.Append(Convert.ToChar(bArray[i]));
+                        AppendQP(sb, "=" + bArray[i].ToString("X"), ref count);
+                    else AppendQP(sb, Convert.ToChar(bArray[i]).ToString(), ref count);
                 }
                 else
-                    sb.Append(Convert.ToChar(bArray[i]));
-                // The count goes up once per input byte, even when three characters were written
-                // for it.
-                if (count == 75)
-                {
-                    sb.Append("=\r\n");
-                    count = 0;
-                }
-                count++;
+                    AppendQP(sb, Convert.ToChar(bArray[i]).ToString(), ref count);
 
             }
             return sb.ToString();
+        }
+
+        // Appends one encoded piece; count is the length of the current output line, which CR and LF end.
+        private static void AppendQP(StringBuilder sb, string sPiece, ref int count)
+        {
+            if (sPiece == "\r" || sPiece == "\n")
+                count = -1;
+            else if (count + sPiece.Length > 75)
+            {
+                sb.Append("=\r\n");
+                count = 0;
+            }
+            sb.Append(sPiece);
+            count += sPiece.Length;
         }
 
         /// <summary>

@@ -1840,8 +1840,8 @@ namespace PlainEditNET
       // select first line until last line end
       int iStart = SE.PosFromLine(SE.LineFromPos(SE.SelStart));
       int iEnd;
-      // Same rule: a selection ending at column 0 excludes that line.
-      if (SE.SelEnd == SE.PosFromLine(SE.LineFromPos(SE.SelEnd)))
+      // Same rule: a selection ending at column 0 excludes that line; a caret without selection keeps its line.
+      if (SE.SelLength > 0 && SE.SelEnd == SE.PosFromLine(SE.LineFromPos(SE.SelEnd)))
         iEnd = SE.LineEndPosition(SE.LineFromPos(SE.SelEnd) - 1);
       else
         iEnd = SE.LineEndPosition(SE.LineFromPos(SE.SelEnd));
@@ -2135,7 +2135,7 @@ namespace PlainEditNET
             if (newSE != null)
               SE = newSE;
           }
-          sData = sData.Remove(iPlaceholder, 6);
+          sData = sData.Remove(iPlaceholder, 8);
         }
       }
 
@@ -2801,7 +2801,7 @@ namespace PlainEditNET
 
       string sLine;
       string[] aLine;
-      // Entries fill slots 128..255 in file order. The CharIdx column does not choose the slot.
+      // Each entry goes into the slot its CharIdx column names; at most 128 entries are read.
       int iLine = 128;
       CSpecialChar sChar;
       try
@@ -2835,7 +2835,7 @@ namespace PlainEditNET
             else
               sChar.UniCode = sChar.CharIdx;
 
-            pubSpecialChars[iLine] = sChar;
+            pubSpecialChars[sChar.CharIdx] = sChar;
             iLine++;
             // Loading stops after 128 entries. Further lines are ignored.
             if (iLine > 255) break;
@@ -2861,12 +2861,12 @@ namespace PlainEditNET
     /// <returns></returns>
     private static string GetHtmlNameFromSpecialCharsTable(char chChar)
     {
-      // Chars above 255 are looked up by UniCode in slots 128..254. Others index the table
+      // Chars above 255 are looked up by UniCode in slots 128..255. Others index the table
       // directly.
       if (chChar > (char)255)
       {
         // find UniCode char
-        for (int i = 128; i < 255; i++)
+        for (int i = 128; i < 256; i++)
         {
           if (pubSpecialChars[i] != null)
           {
@@ -2875,7 +2875,7 @@ namespace PlainEditNET
           }
         }
       }
-      else
+      else if (pubSpecialChars[(int)chChar] != null)
       {
         // char is in range of table
         return pubSpecialChars[(int)chChar].HtmlName;
@@ -2916,7 +2916,7 @@ namespace PlainEditNET
               //-- Umwandlung mit HTML-Namen
               sHtmlName = GetHtmlNameFromSpecialCharsTable(sText[i]);
               // Without a table name the char falls back to a numeric entity.
-              if (sHtmlName != null)
+              if (!String.IsNullOrEmpty(sHtmlName))
                 sbResult.Append("&" + sHtmlName + ";");
               else
                 sbResult.Append("&#" + Convert.ToInt32(sText[i]).ToString() + ";");

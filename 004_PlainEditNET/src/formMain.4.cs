@@ -551,6 +551,9 @@ namespace PlainEditNET
 			SciEdit Doc = HlpMain.GetActiveSciEdit();
 			if (Doc == null) return;
 
+			// Without a selection nothing is cut, so the clipboard would be doubled.
+			if (Doc.SelLength == 0) return;
+
 			this.Cursor = Cursors.WaitCursor;
 			// Appending cut: the previous clipboard text is read first, then joined in front of
 			// the newly cut text and written back.
@@ -576,6 +579,8 @@ namespace PlainEditNET
 		{
 			SciEdit Doc = HlpMain.GetActiveSciEdit();
 			if (Doc == null) return;
+
+			if (Doc.SelLength == 0) return;
 
 			this.Cursor = Cursors.WaitCursor;
 			// Same append scheme as mnuEditCutAdd_Click, but copying without removing the

@@ -1028,6 +1028,7 @@ namespace PlainEditNET
 			this.mnuInsertClipBeforeLine.Name = "mnuInsertClipBeforeLine";
 			this.mnuInsertClipBeforeLine.Click += this.mnuInsertClipBeforeLine_Click;
 			this.mnuInsertClipAfterLine.Name = "mnuInsertClipAfterLine";
+			this.mnuInsertClipAfterLine.Click += this.mnuInsertClipAfterLine_Click;
 			this.mnuInsertClipBeforeSel.Name = "mnuInsertClipBeforeSel";
 			this.mnuInsertClipBeforeSel.Click += this.mnuInserClipBeforeSel_Click;
 			this.mnuInsertClipAfterSel.Name = "mnuInsertClipAfterSel";

@@ -507,6 +507,43 @@ namespace PlainEditNET
 
 
 
+        private void mnuInsertClipAfterLine_Click(object sender, EventArgs e)
+        {
+            SciEdit sciedit = HlpMain.GetActiveSciEdit();
+            if (sciedit == null)
+            {
+                return;
+            }
+
+            try
+            {
+                Cursor = Cursors.WaitCursor;
+
+                string[] ActiveLines = HlpMain.SelFullLinesAndGetLinesOrAllArray(sciedit);
+                if (ActiveLines == null)
+                {
+                    return;
+                }
+
+                // The same clipboard text is put behind every line.
+                string ClipText = Clipboard.GetText();
+
+                for (int i = 0; i < ActiveLines.Length; i++)
+                {
+                    ActiveLines[i] = ActiveLines[i] + ClipText;
+                }
+
+                HlpMain.SetSelOrAll(sciedit, ActiveLines);
+            }
+            finally
+            {
+                Refresh();
+                Cursor = Cursors.Default;
+            }
+        }
+
+
+
         private void mnuInserClipBeforeSel_Click(object sender, EventArgs e)
         {
             Cursor = Cursors.WaitCursor;
@@ -1487,13 +1524,17 @@ namespace PlainEditNET
 
             // get full lines
             string sel = HlpMain.SelFullLinesAndGetLines(sciedit);
-            // The last line of a document has no line separator. Adding one keeps the moved block
+            // The selected lines end without their line separator. Adding one keeps the moved block
             // ending in a separator. Extending the selection by its length makes the deletion
-            // below also remove the separator that now belongs to the moved block.
+            // below also remove the separator that now belongs to the moved block; the last line
+            // of a document has none after it, so the one before it is removed instead.
             if (!sel.EndsWith(sciedit.GetEOLStr()))
             {
                 sel += sciedit.GetEOLStr();
-                sciedit.SelLength += sciedit.GetEOLStr().Length;
+                if (sciedit.SelEnd == sciedit.TextLength())
+                    sciedit.SelStart -= sciedit.GetEOLStr().Length;
+                else
+                    sciedit.SelLength += sciedit.GetEOLStr().Length;
             }
 
             // delete 
@@ -1516,8 +1557,8 @@ namespace PlainEditNET
             }
 
             // moving the last line is not possible or does not make sense
-            int line2 = sciedit.LineFromPos(sciedit.SelStart);
-            // A selection starting on the document's last line has no line below it to move past.
+            int line2 = sciedit.LineFromPos(Math.Max(sciedit.SelStart, sciedit.SelEnd - 1));
+            // A selection ending on the document's last line has no line below it to move past.
             if (line2 >= sciedit.LineFromPos(sciedit.TextLength()))
             {
                 return;
@@ -1536,6 +1577,11 @@ namespace PlainEditNET
 
             // insert at start of the following line
             int pos = sciedit.PosFromLine(sciedit.LineFromPos(sciedit.SelEnd) + 1);
+            // Below the last line, which has no line separator, the separator goes in front of the block.
+            if (sciedit.LineFromPos(sciedit.SelEnd) + 1 == sciedit.LineCount)
+            {
+                sel = sciedit.GetEOLStr() + sel.Substring(0, sel.Length - sciedit.GetEOLStr().Length);
+            }
             sciedit.InsertTextAtPos(sel, pos);
             sciedit.SelStart = pos;
             sciedit.SelLength = sel.Length;
