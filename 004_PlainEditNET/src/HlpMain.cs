@@ -2217,7 +2217,7 @@ namespace PlainEditNET
           sHL = sData.Substring(iPlaceholder + 8, iPlaceholderEnd - iPlaceholder - 8);
         }
         else
-          iPlaceholderEnd = 0;
+          iPlaceholderEnd = iPlaceholder + 7;  // unterminated: only "%SYNTAX:" goes
         SE.SetHighlighter(sHL);
         sData = sData.Remove(iPlaceholder, (iPlaceholderEnd - iPlaceholder + 1));
       }
@@ -2426,7 +2426,7 @@ namespace PlainEditNET
           if (iEnd > -1)
             sPlaceHolder = sText.Substring(iStart + 10, iEnd - iStart - 10);
           else
-            iEnd = 0;
+            iEnd = iStart + 9;  // unterminated: only "%DATETIME:" goes
 
           // The placeholder is removed before formatting. An invalid format inserts nothing,
           // leaving the placeholder simply deleted.
@@ -2454,7 +2454,7 @@ namespace PlainEditNET
           if (iEnd > -1)
             sPlaceHolder = sText.Substring(iStart + 13, iEnd - iStart - 13);
           else
-            iEnd = 0;
+            iEnd = iStart + 12;  // unterminated: only "%UTCDATETIME:" goes
 
           sText = sText.Remove(iStart, iEnd - iStart + 1);
 

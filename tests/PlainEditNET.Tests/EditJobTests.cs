@@ -307,7 +307,7 @@ namespace PlainEditNET.Tests
       Directory.CreateDirectory(p.Temp + "data/Templates");
       File.WriteAllText(p.Temp + "data/Templates/TextTemplates.xml", "<?xml version=\"1.0\" encoding=\"utf-8\"?><Templates>" +
         "<h1><MenuText>Überschrift</MenuText><Before>&lt;h1&gt;</Before><Select>Titel</Select><After>&lt;/h1&gt;%b%</After></h1>" +
-        "<sig><MenuText>Gruß</MenuText><Before>Gruß aus %FILENAME%</Before></sig></Templates>");
+        "<sig><MenuText>Gruß</MenuText><Before>Gruß aus %FILENAME%</Before><After> (%DATETIME:</After></sig></Templates>");
       J.Start(Jobs.Lines);
       J.Call("mnuInsert_DropDownOpening");
       var menu = J.Get<ToolStripMenuItem>("mnuInsertTextTemplate");
@@ -321,7 +321,9 @@ namespace PlainEditNET.Tests
       J.Text = "Ende sig";
       J.Select(8, 0);
       Assert.True((bool)J.Call("SciEdit_KeyDownEvent", p.Editor, key("formMain.SciEdit.TextTemplate")));
-      Assert.Equal("Ende Gruß aus jobs.txt", J.Text);
+      // A date placeholder without its closing % gives the date in the standard form.
+      Assert.StartsWith("Ende Gruß aus jobs.txt (", J.Text);
+      Assert.Equal(DateTime.Now.Date, DateTime.Parse(J.Text.Substring(24)).Date);
       // XHTML toggle: menu and toolbar button change together, the <br> hotkey follows them.
       J.Text = "";
       J.Do("mnuFormatUseXHtmlTags");
