@@ -286,6 +286,21 @@ namespace PlainEditNET.Tests
         p.Ui(() => { items[2].PerformClick(); return 0; });
         Assert.Equal("eins\r\n<b>zwei</b>\r\ndrei", J.Text);
         Assert.Equal("zwei", J.Sel);
+        // The same template through the templates window.
+        J.Do("mnuInsertContentTemplateSelect");
+        Form dlg = p.Dialog("formTemplates");
+        p.Ui(() =>
+        {
+          Func<string, object> f = n => dlg.GetType().GetField(n, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dlg);
+          var tree = (TreeView)f("tvTemplates");
+          tree.SelectedNode = tree.Nodes[0];
+          var list = (ListView)f("lvTemplates");
+          Assert.Equal(2, list.Items.Count);
+          list.Items[0].Selected = true;
+          ((Button)f("btnOk")).PerformClick();
+          return 0;
+        });
+        ProgramFixture.WaitFor(() => J.Text == "eins\r\n<b><b>zwei</b></b>\r\ndrei");
         p.Ui(() => { items[3].PerformClick(); return 0; });
         Assert.Equal(2, p.Ui(() => ((TabControl)p.Field("tabEdit")).TabCount));
         Assert.Equal("Neu in : !", J.Text);
