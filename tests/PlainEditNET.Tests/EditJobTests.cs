@@ -36,15 +36,15 @@ namespace PlainEditNET.Tests
     /// <summary>Clicks the menu item and waits until its handler has run (or shows a dialog).</summary>
     public void Do(string item) { p.Click(item); p.Ui(() => 0); }
 
-    /// <summary>Clicks the menu item and answers its input dialog with this text.</summary>
+    /// <summary>Clicks the menu item and answers its input dialog with this text, or cancels it (null).</summary>
     public void Do(string item, string input)
     {
       Do(item);
       Form dlg = p.Dialog("formInputDlg");
       p.Ui(() =>
       {
-        ((TextBox)dlg.Controls["txtInput"]).Text = input;
-        ((Button)dlg.Controls["btnOk"]).PerformClick();
+        ((TextBox)dlg.Controls["txtInput"]).Text = input ?? "";
+        if (input == null) dlg.DialogResult = DialogResult.Cancel; else ((Button)dlg.Controls["btnOk"]).PerformClick();
         return 0;
       });
       // The handler goes on once the dialog's loop has ended and hidden it.
@@ -219,9 +219,7 @@ namespace PlainEditNET.Tests
       J.Text = "";
       J.Do("mnuInsertConsoleOutput", "echo eins; echo zwei >&2; echo drei");
       Assert.Equal("eins\ndrei\n", J.Text);
-      J.Do("mnuInsertConsoleOutput");   // cancelled: nothing is inserted
-      Form dlg = p.Dialog("formInputDlg");
-      p.Ui(() => dlg.DialogResult = DialogResult.Cancel);
+      J.Do("mnuInsertConsoleOutput", null);   // cancelled: nothing is inserted
       Assert.Equal("eins\ndrei\n", J.Text);
       J.Close();
     }

@@ -134,9 +134,7 @@ namespace PlainEditNET.Tests
       J.Do("mnuFormatDeleteLinesContain", "e");
       Assert.Equal("  \r\nApfel rot\r\nKirsche Rot\r\n\r\npflaume", J.Text);
       // Cancelled dialog: nothing is deleted.
-      J.Do("mnuFormatDeleteLinesMatch");
-      Form dlg = p.Dialog("formInputDlg");
-      p.Ui(() => dlg.DialogResult = DialogResult.Cancel);
+      J.Do("mnuFormatDeleteLinesMatch", null);
       Assert.Equal("  \r\nApfel rot\r\nKirsche Rot\r\n\r\npflaume", J.Text);
       J.Close();
     }
