@@ -131,6 +131,7 @@ namespace PlainEditNET
         {
             // Settings must be initialized and loaded before anything below reads Settings.General
             // or Settings.Config.
+            HlpMain.Plugins.Host = this;
             Settings.Initialize();
             Settings.LoadFromFile();
 
