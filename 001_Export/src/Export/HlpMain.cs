@@ -404,7 +404,7 @@ namespace Export
             if (ssDefaultStyle.Italic == true)
                 sBodyStyle = sBodyStyle + "font-style:italic;";
             else
-                sBodyStyle = sBodyStyle + "font-style:none;";
+                sBodyStyle = sBodyStyle + "font-style:normal;";
 
             if (ssDefaultStyle.Bold == true)
                 sBodyStyle = sBodyStyle + "font-weight:bold;";
@@ -440,7 +440,7 @@ namespace Export
                     if (ssLineNumberStyle.Italic == true)
                         sLinesColor = sLinesColor + "font-style:italic;";
                     else
-                        sLinesColor = sLinesColor + "font-style:none;";
+                        sLinesColor = sLinesColor + "font-style:normal;";
 
                     if (ssLineNumberStyle.Bold == true)
                         sLinesColor = sLinesColor + "font-weight:bold;";
@@ -627,7 +627,7 @@ namespace Export
                         if (oldStyle.Italic == true)
                             sSpanStyle = sSpanStyle + "font-style:italic;";
                         else
-                            sSpanStyle = sSpanStyle + "font-style:none;";
+                            sSpanStyle = sSpanStyle + "font-style:normal;";
 
                         if (oldStyle.Bold == true)
                             sSpanStyle = sSpanStyle + "font-weight:bold;";
@@ -929,7 +929,7 @@ namespace Export
                     if (ssLineNumberStyle.Italic == true)
                         sLinesColor = sLinesColor + "font-style:italic;";
                     else
-                        sLinesColor = sLinesColor + "font-style:none;";
+                        sLinesColor = sLinesColor + "font-style:normal;";
 
                     if (ssLineNumberStyle.Bold == true)
                         sLinesColor = sLinesColor + "font-weight:bold;";
@@ -1104,7 +1104,7 @@ namespace Export
                         if (oldStyle.Italic == true)
                             sSpanStyle = sSpanStyle + "font-style:italic;";
                         else
-                            sSpanStyle = sSpanStyle + "font-style:none;";
+                            sSpanStyle = sSpanStyle + "font-style:normal;";
 
                         if (oldStyle.Bold == true)
                             sSpanStyle = sSpanStyle + "font-weight:bold;";

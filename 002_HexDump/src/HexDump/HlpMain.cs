@@ -296,7 +296,7 @@ namespace HexDump
           nBlockSize = 0;
         }
 
-        if (nBlockSize == HDO.BytesPerBlock)
+        else if (nBlockSize == HDO.BytesPerBlock)
         {
           sbDump.Append(' ');
           nBlockSize = 0;

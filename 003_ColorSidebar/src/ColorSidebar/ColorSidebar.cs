@@ -87,6 +87,8 @@ namespace ColorSidebar
         if (sColor.StartsWith("#"))
         {
           sColor = sColor.Remove(0, 1);
+          // The short form "#abc" stands for "#aabbcc".
+          sColor = Regex.Replace(sColor, "^(.)(.)(.)$", "$1$1$2$2$3$3");
           // Extra characters after the sixth are dropped, so "#FF0000AA" is read as FF0000.
           if (sColor.Length > 6) sColor = sColor.Remove(6);
           if (sColor.Length < 6) sColor = sColor.PadRight(6, '0');
@@ -97,7 +99,7 @@ namespace ColorSidebar
         {
           // Reached only after a leading '#' was stripped and the rest cut or zero-padded to
           // exactly six characters, so the three Substring calls cannot run past the end. Example:
-          // "#abc" becomes "abc000", giving red 171, green 192, blue 0.
+          // "#ab" becomes "ab0000", giving red 171, green 0, blue 0.
           r = Convert.ToByte(sColor.Substring(0, 2), 16);
           g = Convert.ToByte(sColor.Substring(2, 2), 16);
           b = Convert.ToByte(sColor.Substring(4, 2), 16);

@@ -98,12 +98,11 @@ namespace TextConverter {
         HlpMain.Settings.LastOptions.Single.Case = (EOutputCase)AS.GetValueInt("LastOptions.Single.Case", (int)EOutputCase.UpperCase);
         HlpMain.Settings.LastOptions.Single.Length = AS.GetValueString("LastOptions.Single.Length", "2");
         // A length that isn't a number throws here and ends the load with false, leaving the
-        // values read so far already set. An empty stored length also throws, even though "" is
-        // what an out-of-range value becomes.
+        // values read so far already set.
         int iCheckNumValue = Convert.ToInt32(HlpMain.Settings.LastOptions.Single.Length);
-        // "" makes the format "X" or "D" with no padding; 1..99 is the width the format string
+        // "0" makes the format "X0" or "D0" with no padding; 1..99 is the width the format string
         // accepts. With "2", a byte of 10 becomes "0A".
-        if (iCheckNumValue < 1 || iCheckNumValue > 99) HlpMain.Settings.LastOptions.Single.Length = "";
+        if (iCheckNumValue < 1 || iCheckNumValue > 99) HlpMain.Settings.LastOptions.Single.Length = "0";
         HlpMain.Settings.LastOptions.Single.Prefix = AS.GetValueString("LastOptions.Single.Prefix", @"\x");
         HlpMain.Settings.LastOptions.Single.Suffix = AS.GetValueString("LastOptions.Single.Suffix", "");
 
@@ -111,7 +110,7 @@ namespace TextConverter {
         HlpMain.Settings.LastOptions.Double.Case = (EOutputCase)AS.GetValueInt("LastOptions.Double.Case", (int)EOutputCase.UpperCase);
         HlpMain.Settings.LastOptions.Double.Length = AS.GetValueString("LastOptions.Double.Length", "4");
         iCheckNumValue = Convert.ToInt32(HlpMain.Settings.LastOptions.Double.Length);
-        if (iCheckNumValue < 1 || iCheckNumValue > 99) HlpMain.Settings.LastOptions.Double.Length = "";
+        if (iCheckNumValue < 1 || iCheckNumValue > 99) HlpMain.Settings.LastOptions.Double.Length = "0";
         HlpMain.Settings.LastOptions.Double.Prefix = AS.GetValueString("LastOptions.Double.Prefix", @"\u");
         HlpMain.Settings.LastOptions.Double.Suffix = AS.GetValueString("LastOptions.Double.Suffix", "");
 

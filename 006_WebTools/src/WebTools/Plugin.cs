@@ -224,9 +224,9 @@ namespace WebTools
 							case 4000:
 								SelText = APIWrapper.GetSelText();
 								if (SelText.Length > 0) { 
-    							    // The selection is used as the tag name for both ends, so "b"
-    							    // gives "<b>" and "</b>".
-    							    APIWrapper.InsertTag("<" + SelText + ">", "", "</" + SelText + ">"); 
+    							    // The selection opens the tag and its first word closes it, so
+    							    // "a href=x" gives "<a href=x>" and "</a>".
+    							    APIWrapper.InsertTag("<" + SelText + ">", "", "</" + SelText.Split(' ')[0] + ">"); 
     							}
 								break; 
 							 

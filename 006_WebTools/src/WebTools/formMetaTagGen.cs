@@ -23,7 +23,7 @@ namespace WebTools {
 			// The blank first entry leaves the charset tag out, because an empty cmbCharset.Text
 			// skips it.
 			cmbCharset.Items.Add("");
-			cmbCharset.Items.Add("BG2312");
+			cmbCharset.Items.Add("GB2312");
 			cmbCharset.Items.Add("US-ASCII"); //us-ascii
 			cmbCharset.Items.Add("Windows-1252");
 			cmbCharset.Items.Add("ISO-8859-1"); //Latin-1 Western European
@@ -433,7 +433,7 @@ namespace WebTools {
 					// Two passes: the attribute-encoded text is then run through HtmlSpCharEncode.
 					return APIWrapper.HtmlSpCharEncode(HttpUtility.HtmlAttributeEncode(sText), false);
 				case 5:
-					return HttpUtility.HtmlEncode(sText);
+					return APIWrapper.HtmlSpCharEncode(HttpUtility.HtmlAttributeEncode(sText), true);
 				default:
 					return sText;
 			}

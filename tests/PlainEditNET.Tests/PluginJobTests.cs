@@ -1,0 +1,218 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace PlainEditNET.Tests
+{
+  /// <summary>
+  /// The plug-in jobs as the user runs them: the program loads the five plug-ins from the list the first-run dialog
+  /// writes, the jobs are started from the Plugins menu or the side bar and their results are read from the editor.
+  /// </summary>
+  public class PluginJobTests : IClassFixture<ProgramFixture>
+  {
+    readonly ProgramFixture p;
+    public PluginJobTests(ProgramFixture fixture) { p = fixture; }
+
+    /// <summary>Starts the program with the first-run plug-in list and one document holding this text.</summary>
+    void Start(string text)
+    {
+      Directory.CreateDirectory(p.Temp + "data");
+      File.WriteAllText(p.Temp + "data/Plugins.dat", string.Concat(new[] { "ColorSidebar", "Export", "HexDump", "WebTools", "TextConverter" }
+        .Select(n => "%PENET_APPDIR%\\Plugins\\" + n + "\\" + n + ".dll\r\n")));
+      File.WriteAllText(p.Temp + "doc.txt", text);
+      p.Start(true, p.Temp + "doc.txt");
+      p.Ready();
+    }
+
+    /// <summary>Opens the Plugins menu and its sub-menus along the path and clicks the last item without waiting.</summary>
+    void Menu(params string[] path)
+    {
+      p.Main.BeginInvoke((Action)(() =>
+      {
+        ToolStripMenuItem m = (ToolStripMenuItem)p.Field("mnuPlugins");
+        foreach (string s in path)
+        {
+          m.ShowDropDown();
+          m = m.DropDownItems.OfType<ToolStripMenuItem>().First(i => i.Text == s);
+        }
+        m.PerformClick();
+      }));
+    }
+
+    static T F<T>(object o, string name) { return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o); }
+
+    /// <summary>Runs this on the UI thread with the open dialog of this type, then presses its button without waiting.</summary>
+    void InDialog(string type, string button, Action<Form> set)
+    {
+      Form d = p.Dialog(type);
+      p.Ui(() => { set(d); return 0; });
+      p.Main.BeginInvoke((Action)(() => F<Button>(d, button).PerformClick()));
+    }
+
+    string ActiveTab { get { return p.Ui(() => ((TabControl)p.Field("tabEdit")).SelectedTab.Text); } }
+
+    /// <summary>Ends the program without the save and close-all questions, so the plug-ins get Dispose (1002).</summary>
+    void Quit()
+    {
+      p.Ui(() =>
+      {
+        foreach (TabPage t in ((TabControl)p.Field("tabEdit")).TabPages) t.Controls.OfType<SciEdit>().First().DocInfo.IsChanged = false;
+        Settings.General.WarnCloseMultiDoc = false;
+        return 0;
+      });
+      p.Close();
+    }
+
+    string Text { get { return p.Ui(() => p.Editor.Text); } }
+
+    void Select(int start, int length) { p.Ui(() => { p.Editor.SelStart = start; p.Editor.SelLength = length; return 0; }); }
+
+    /// <summary>Presses a button of the message box that is open now, returning its text.</summary>
+    string Answer(DialogResult r)
+    {
+      Form box = p.Dialog("MessageBoxForm");
+      return p.Ui(() => { string t = F<string>(box, "msgbox_text"); box.DialogResult = r; return t; });
+    }
+
+    /// <summary>The file or colour dialog behind its open window.</summary>
+    static object Owner(Form dlg) { return typeof(CommonDialog).GetNestedType("DialogForm", BindingFlags.NonPublic).GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dlg); }
+
+    /// <summary>Picks this file in the plug-in's open or save dialog that is open now.</summary>
+    void PickFile(string file)
+    {
+      Form dlg = p.Dialog("DialogForm");
+      p.Ui(() =>
+      {
+        object fd = Owner(dlg);
+        Func<string, object> f = n => typeof(FileDialog).GetField(n, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(fd);
+        ((ComboBox)f("fileNameComboBox")).Text = file;
+        ((Button)f("openSaveButton")).PerformClick();
+        return 0;
+      });
+    }
+
+    [Fact]
+    public void P1_ExportWritesHtmlToANewDocumentAFileAndTheClipboard()
+    {
+      Start("a<b\r\nc");
+      Menu("Export...");
+      InDialog("Export.formSettings", "btnOk", d => F<ComboBox>(d, "cmbOutputTarget").SelectedIndex = 1);
+      ProgramFixture.WaitFor(() => ActiveTab == "HtmlExport_doc.txt.html");
+      string html = Text;
+      Assert.Contains(".style0 {font-family:", html);
+      Assert.Contains("<span class=linenumber>2</span><span class=linenumberspace>&nbsp;</span><span class=\"style0\">c</span>", html);
+      Assert.DoesNotContain("font-style:none", html);
+      p.Ui(() => ((TabControl)p.Field("tabEdit")).SelectedIndex = 0);
+      Menu("Export...");
+      InDialog("Export.formSettings", "btnOk", d => { F<ComboBox>(d, "cmbOutputTarget").SelectedIndex = 0; F<RadioButton>(d, "rbHtmlStyleCss").Checked = true; });
+      PickFile(p.Temp + "out.html");
+      ProgramFixture.WaitFor(() => File.Exists(p.Temp + "out.html"));
+      Console.WriteLine(File.ReadAllText(p.Temp + "out.html"));
+      Menu("Export...");
+      InDialog("Export.formSettings", "btnOk", d => F<ComboBox>(d, "cmbOutputTarget").SelectedIndex = 2);
+      ProgramFixture.WaitFor(() => p.Ui(() => Clipboard.ContainsText()));
+      Assert.Equal(File.ReadAllText(p.Temp + "out.html"), p.Ui(() => Clipboard.GetText()));
+      Quit();
+      Assert.Contains("<LastOutputTarget>2<", File.ReadAllText(p.Temp + "data/Plugins/Export/Export.xml"));
+    }
+
+    [Fact]
+    public void P2_HexDumpWritesTheDumpIntoANewDocument()
+    {
+      Start("ABCDEFGHIJKLMNOPQRS");
+      Menu("HexDump...");
+      InDialog("HexDump.formMain", "btnOk", d => F<NumericUpDown>(d, "nudBytesPerBlock").Value = 0);
+      ProgramFixture.WaitFor(() => ActiveTab == "HexDump_doc.txt");
+      Assert.Equal("00  4142434445464748494A4B4C4D4E4F50  ABCDEFGHIJKLMNOP\r\n10  515253                            QRS", Text.TrimEnd());
+      Quit();
+      Assert.Contains("<BytesPerBlock>0<", File.ReadAllText(p.Temp + "data/Plugins/HexDump/HexDump.xml"));
+    }
+
+    [Fact]
+    public void P3_ColorSidebarImportsAColourAndInsertsItInThreeFormats()
+    {
+      Start("#abc ");
+      p.Click("mnuViewShowSideBar");
+      Control side = p.Ui(() =>
+      {
+        ((ToolStrip)p.Field("tbSide")).Items.Cast<ToolStripItem>().First(i => i.Text == "Color").PerformClick();
+        return (Control)p.Field("pnlSide");
+      });
+      Action<string> click = n => p.Ui(() => { ((Button)side.Controls.Find(n, true)[0]).PerformClick(); return 0; });
+      Select(0, 4);
+      click("btnImportColor");
+      Select(5, 0);
+      p.Ui(() => ((CheckBox)side.Controls.Find("chkLowerCase", true)[0]).Checked = false);
+      click("btnInsertColorHexRgbCss");
+      p.Ui(() => ((CheckBox)side.Controls.Find("chkLowerCase", true)[0]).Checked = true);
+      click("btnInsertColorHexRgb");
+      click("btnInsertColorDecRgb");
+      Assert.Equal("#abc #AABBCCaabbcc170,187,204", Text);
+      Quit();
+      Console.WriteLine(File.ReadAllText(p.Temp + "data/Plugins/ColorSidebar/ColorSidebar.xml"));
+    }
+
+    [Fact]
+    public void P4_TextConverterWritesTheTextAsValues()
+    {
+      Start("Aé");
+      Menu("TextConverter");
+      InDialog("TextConverter.formMain", "btnOk", d => F<NumericUpDown>(d, "nudSingleLength").Value = 0);
+      ProgramFixture.WaitFor(() => Text != "Aé");
+      Console.WriteLine(Text);
+      Quit();
+      Console.WriteLine(File.ReadAllText(p.Temp + "data/Plugins/TextConverter/TextConverter.xml"));
+    }
+
+    [Fact]
+    public void P5_WebToolsTextTools()
+    {
+      Start("Mail a.b@c.de, see http://x.org/p?q=1 now");
+      Menu("WebTools", "Extract", "E-mail addresses");
+      ProgramFixture.WaitFor(() => ActiveTab == "EMailAddrs_doc.txt");
+      Assert.Equal("a.b@c.de", Text.Trim());
+      p.Ui(() => ((TabControl)p.Field("tabEdit")).SelectedIndex = 0);
+      Menu("WebTools", "Extract", "Web addresses (URLs)");
+      ProgramFixture.WaitFor(() => ActiveTab == "URLs_doc.txt");
+      Assert.Equal("http://x.org/p?q=1", Text.Trim());
+      p.Ui(() => ((TabControl)p.Field("tabEdit")).SelectedIndex = 0);
+      Menu("WebTools", "Replace e-mail addresses", "Format: name [AT] domain [DOT] tld");
+      ProgramFixture.WaitFor(() => Text.StartsWith("Mail a [DOT] b [AT] c [DOT] de, see"));
+      p.Ui(() => p.Editor.Text = "a href=x");
+      Select(0, 8);
+      Menu("WebTools", "Create tag from selection");
+      ProgramFixture.WaitFor(() => Text == "<a href=x></a>");
+      p.Ui(() => p.Editor.Text = "<a><b>x</b></a>");
+      Menu("WebTools", "XML tools", "Validate XML document");
+      Assert.Contains("is valid", Answer(DialogResult.OK));
+      Menu("WebTools", "XML tools", "Format XML document");
+      ProgramFixture.WaitFor(() => Text.Contains("  <b>x</b>"));
+      Quit();
+    }
+
+    [Fact]
+    public void P5_WebToolsDialogTools()
+    {
+      File.WriteAllBytes(p.Temp + "dot.png", new byte[] { 1, 2, 3 });
+      Start("");
+      Menu("WebTools", "Insert file as Base64 data attribute...");
+      PickFile(p.Temp + "dot.png");
+      ProgramFixture.WaitFor(() => Text == "data:image/png;base64,AQID");
+      p.Ui(() => p.Editor.Text = "");
+      Menu("WebTools", "Meta-Tag Generator...");
+      InDialog("formMetaTagGen", "btnOk", d => { F<TextBox>(d, "txtAuthor").Text = "Jörg & Co"; F<ComboBox>(d, "cmbEncoding").SelectedIndex = 5; });
+      ProgramFixture.WaitFor(() => Text != "");
+      Console.WriteLine(Text);
+      p.Ui(() => p.Editor.Text = "");
+      Menu("WebTools", "Insert HTML color...");
+      Form cd = p.Dialog("DialogForm");
+      p.Ui(() => { object c = Owner(cd); F<Panel>(c, "selectedColorPanel").BackColor = System.Drawing.Color.FromArgb(255, 128, 0); F<Button>(c, "okButton").PerformClick(); return 0; });
+      ProgramFixture.WaitFor(() => Text == "#ff8000");
+      Quit();
+      Console.WriteLine(File.ReadAllText(p.Temp + "data/Plugins/WebTools/WebTools.xml"));
+    }
+  }
+}
