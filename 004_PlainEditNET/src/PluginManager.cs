@@ -78,9 +78,10 @@ namespace PlainEditNET
         {
             CPluginRecord r = new CPluginRecord();
             r.AssemblyPath = sPath;
+            // Loaded by the system's own separators, so that the runtime also finds the plug-in's .config file beside it.
             try
             {
-                Type t = Array.Find(Assembly.LoadFrom(sPath).GetExportedTypes(), x => x.IsClass && !x.IsAbstract && typeof(IPlugin).IsAssignableFrom(x));
+                Type t = Array.Find(Assembly.LoadFrom(sPath.Replace('\\', System.IO.Path.DirectorySeparatorChar)).GetExportedTypes(), x => x.IsClass && !x.IsAbstract && typeof(IPlugin).IsAssignableFrom(x));
                 if (t == null) return r;
                 IPlugin p = (IPlugin)Activator.CreateInstance(t);
                 r.Instance = p;

@@ -95,6 +95,72 @@ namespace PlainEditNET.Tests
     }
 
     [Fact]
+    public void J1_FirstRunLoadsTheFivePluginsIntoThePluginsMenuAndSendsTheFileByMail()
+    {
+      File.WriteAllText(p.Temp + "doc.txt", "x");
+      Environment.SetEnvironmentVariable("PLAINEDIT_OUTBOX", p.Temp);
+      p.Start(false, p.Temp + "doc.txt");
+      Form config = p.Dialog("formConfig");
+      // Posted to the dialog's UI thread (the main window is still loading).
+      config.BeginInvoke((Action)(() =>
+      {
+        F<RadioButton>(config, "rbUserDataUserDef").Checked = true;
+        F<TextBox>(config, "txtUserDataUserDef").Text = p.Temp + "first/";
+        F<Button>(config, "btnOk").PerformClick();
+      }));
+      p.Ready();
+      Assert.Equal(new[] { 0, 0, 0, 0, 0 }, p.Ui(() => Enumerable.Range(0, HlpMain.Plugins.Count).Select(i => HlpMain.Plugins.GetPlugin(i).State).ToArray()));
+      ToolStripMenuItem web = p.Ui(() =>
+      {
+        ToolStripMenuItem m = (ToolStripMenuItem)p.Field("mnuPlugins");
+        Assert.Equal(new[] { "Export...", "HexDump...", "WebTools", "TextConverter" }, m.DropDownItems.Cast<ToolStripItem>().Select(i => i.Text));
+        m.ShowDropDown();
+        ToolStripMenuItem w = (ToolStripMenuItem)m.DropDownItems[2];
+        w.ShowDropDown();
+        return w;
+      });
+      // WebTools' menu state: sending needs a saved file, a tag needs a selection.
+      Assert.True(p.Ui(() => web.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "Send file as attachment").Enabled));
+      Assert.False(p.Ui(() => web.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "Create tag from selection").Enabled));
+      Menu("WebTools", "Send file as attachment");
+      ProgramFixture.WaitFor(() => Directory.GetFiles(p.Temp, "mail-*.txt").Length == 1);
+      Assert.Contains("Attachment: " + p.Temp + "doc.txt", File.ReadAllText(Directory.GetFiles(p.Temp, "mail-*.txt")[0]));
+      Quit();
+      foreach (string n in new[] { "ColorSidebar", "Export", "HexDump", "WebTools", "TextConverter" })
+        Assert.True(File.Exists(p.Temp + "first/Plugins/" + n + "/" + n + ".xml"), n);
+    }
+
+    [Fact]
+    public void J8_SettingsPagePluginsListsInformsOrdersRemovesAndAdds()
+    {
+      Start("x");
+      p.Click("mnuExtrasSettings");
+      Form d = p.Dialog("PlainEditNET.formSettings");
+      ListView lv = p.Ui(() => F<ListView>(d, "lvPlugins"));
+      Func<string[]> names = () => p.Ui(() => lv.Items.Cast<ListViewItem>().Select(i => i.Text + " " + i.SubItems[2].Text).ToArray());
+      Console.WriteLine(string.Join("|", names()));
+      Action<string> press = b => p.Main.BeginInvoke((Action)(() => F<ToolStripButton>(d, b).PerformClick()));
+      p.Ui(() => lv.Items[1].Selected = true);
+      Console.WriteLine(p.Ui(() => F<Label>(d, "lblPluginNameText").Text + "|" + F<Label>(d, "lblPluginDescText").Text));
+      press("tbPluginsUp");
+      ProgramFixture.WaitFor(() => names()[0].StartsWith("Export"));
+      p.Ui(() => lv.Items[2].Selected = true);
+      press("tbPluginsDelete");
+      Answer(DialogResult.Yes);
+      ProgramFixture.WaitFor(() => names().Length == 4);
+      Assert.True(File.Exists(p.Temp + "data/Plugins/HexDump/HexDump.xml"));
+      press("tbPluginsAdd");
+      PickFile(Path.GetDirectoryName(typeof(formMain).Assembly.Location) + "/Plugins/HexDump/HexDump.dll");
+      Console.WriteLine(Answer(DialogResult.OK));
+      ProgramFixture.WaitFor(() => names().Length == 5);
+      Console.WriteLine(string.Join("|", names()));
+      p.Main.BeginInvoke((Action)(() => F<Button>(d, "btnOk").PerformClick()));
+      Console.WriteLine(Answer(DialogResult.OK));
+      Console.WriteLine(File.ReadAllText(p.Temp + "data/Plugins.dat"));
+      Quit();
+    }
+
+    [Fact]
     public void P1_ExportWritesHtmlToANewDocumentAFileAndTheClipboard()
     {
       Start("a<b\r\nc");
