@@ -136,27 +136,27 @@ namespace PlainEditNET.Tests
       Start("x");
       p.Click("mnuExtrasSettings");
       Form d = p.Dialog("PlainEditNET.formSettings");
-      ListView lv = p.Ui(() => F<ListView>(d, "lvPlugins"));
+      ListView lv = p.Ui(() => { F<Panel>(d, "pnlPlugins").Visible = true; return F<ListView>(d, "lvPlugins"); });
       Func<string[]> names = () => p.Ui(() => lv.Items.Cast<ListViewItem>().Select(i => i.Text + " " + i.SubItems[2].Text).ToArray());
-      Console.WriteLine(string.Join("|", names()));
       Action<string> press = b => p.Main.BeginInvoke((Action)(() => F<ToolStripButton>(d, b).PerformClick()));
+      Assert.Equal(new[] { "Color Sidebar Ok", "Export Ok", "HexDump Ok", "WebTools Ok", "TextConverter Ok" }, names());
       p.Ui(() => lv.Items[1].Selected = true);
-      Console.WriteLine(p.Ui(() => F<Label>(d, "lblPluginNameText").Text + "|" + F<Label>(d, "lblPluginDescText").Text));
-      press("tbPluginsUp");
-      ProgramFixture.WaitFor(() => names()[0].StartsWith("Export"));
+      Assert.StartsWith("Export 1.0.0.0", p.Ui(() => F<Label>(d, "lblPluginNameText").Text));
       p.Ui(() => lv.Items[2].Selected = true);
       press("tbPluginsDelete");
       Answer(DialogResult.Yes);
-      ProgramFixture.WaitFor(() => names().Length == 4);
-      Assert.True(File.Exists(p.Temp + "data/Plugins/HexDump/HexDump.xml"));
+      ProgramFixture.WaitFor(() => names().Length == 4 && File.Exists(p.Temp + "data/Plugins/HexDump/HexDump.xml"));
       press("tbPluginsAdd");
       PickFile(Path.GetDirectoryName(typeof(formMain).Assembly.Location) + "/Plugins/HexDump/HexDump.dll");
-      Console.WriteLine(Answer(DialogResult.OK));
-      ProgramFixture.WaitFor(() => names().Length == 5);
-      Console.WriteLine(string.Join("|", names()));
+      Answer(DialogResult.OK);
+      ProgramFixture.WaitFor(() => names().Length == 5 && names()[4] == "HexDump Ok");
+      p.Ui(() => lv.Items[1].Selected = true);
+      press("tbPluginsUp");
+      ProgramFixture.WaitFor(() => names()[0] == "Export Ok");
       p.Main.BeginInvoke((Action)(() => F<Button>(d, "btnOk").PerformClick()));
-      Console.WriteLine(Answer(DialogResult.OK));
-      Console.WriteLine(File.ReadAllText(p.Temp + "data/Plugins.dat"));
+      Answer(DialogResult.OK);
+      Assert.Equal(new[] { "Export", "ColorSidebar", "WebTools", "TextConverter", "HexDump" },
+        File.ReadAllLines(p.Temp + "data/Plugins.dat").Select(l => Path.GetFileNameWithoutExtension(l.Replace('\\', '/'))));
       Quit();
     }
 
@@ -176,7 +176,8 @@ namespace PlainEditNET.Tests
       InDialog("Export.formSettings", "btnOk", d => { F<ComboBox>(d, "cmbOutputTarget").SelectedIndex = 0; F<RadioButton>(d, "rbHtmlStyleCss").Checked = true; });
       PickFile(p.Temp + "out.html");
       ProgramFixture.WaitFor(() => File.Exists(p.Temp + "out.html"));
-      Console.WriteLine(File.ReadAllText(p.Temp + "out.html"));
+      Assert.Contains("<span style=\"font-family:", File.ReadAllText(p.Temp + "out.html"));
+      Assert.DoesNotContain("class=", File.ReadAllText(p.Temp + "out.html"));
       Menu("Export...");
       InDialog("Export.formSettings", "btnOk", d => F<ComboBox>(d, "cmbOutputTarget").SelectedIndex = 2);
       ProgramFixture.WaitFor(() => p.Ui(() => Clipboard.ContainsText()));
@@ -218,7 +219,7 @@ namespace PlainEditNET.Tests
       click("btnInsertColorDecRgb");
       Assert.Equal("#abc #AABBCCaabbcc170,187,204", Text);
       Quit();
-      Console.WriteLine(File.ReadAllText(p.Temp + "data/Plugins/ColorSidebar/ColorSidebar.xml"));
+      Assert.Contains("<UseLowerCase>1<", File.ReadAllText(p.Temp + "data/Plugins/ColorSidebar/ColorSidebar.xml"));
     }
 
     [Fact]
@@ -228,9 +229,9 @@ namespace PlainEditNET.Tests
       Menu("TextConverter");
       InDialog("TextConverter.formMain", "btnOk", d => F<NumericUpDown>(d, "nudSingleLength").Value = 0);
       ProgramFixture.WaitFor(() => Text != "Aé");
-      Console.WriteLine(Text);
+      Assert.Equal("\\x41\\xE9", Text);
       Quit();
-      Console.WriteLine(File.ReadAllText(p.Temp + "data/Plugins/TextConverter/TextConverter.xml"));
+      Assert.Contains("<Length>0<", File.ReadAllText(p.Temp + "data/Plugins/TextConverter/TextConverter.xml"));
     }
 
     [Fact]
@@ -271,14 +272,14 @@ namespace PlainEditNET.Tests
       Menu("WebTools", "Meta-Tag Generator...");
       InDialog("formMetaTagGen", "btnOk", d => { F<TextBox>(d, "txtAuthor").Text = "Jörg & Co"; F<ComboBox>(d, "cmbEncoding").SelectedIndex = 5; });
       ProgramFixture.WaitFor(() => Text != "");
-      Console.WriteLine(Text);
+      Assert.Contains("<meta name=\"author\" content=\"J&#246;rg &amp; Co\">", Text);
       p.Ui(() => p.Editor.Text = "");
       Menu("WebTools", "Insert HTML color...");
       Form cd = p.Dialog("DialogForm");
       p.Ui(() => { object c = Owner(cd); F<Panel>(c, "selectedColorPanel").BackColor = System.Drawing.Color.FromArgb(255, 128, 0); F<Button>(c, "okButton").PerformClick(); return 0; });
       ProgramFixture.WaitFor(() => Text == "#ff8000");
       Quit();
-      Console.WriteLine(File.ReadAllText(p.Temp + "data/Plugins/WebTools/WebTools.xml"));
+      Assert.Contains("<Encoding>5<", File.ReadAllText(p.Temp + "data/Plugins/WebTools/WebTools.xml"));
     }
   }
 }
