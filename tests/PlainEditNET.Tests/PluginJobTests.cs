@@ -178,6 +178,8 @@ namespace PlainEditNET.Tests
       ProgramFixture.WaitFor(() => File.Exists(p.Temp + "out.html"));
       Assert.Contains("<span style=\"font-family:", File.ReadAllText(p.Temp + "out.html"));
       Assert.DoesNotContain("class=", File.ReadAllText(p.Temp + "out.html"));
+      // Each line's text span ends before the next line's number.
+      Assert.Matches("&lt;b<br>\r?\n</span><span style=", File.ReadAllText(p.Temp + "out.html"));
       Menu("Export...");
       InDialog("Export.formSettings", "btnOk", d => F<ComboBox>(d, "cmbOutputTarget").SelectedIndex = 2);
       ProgramFixture.WaitFor(() => p.Ui(() => Clipboard.ContainsText()));
@@ -227,9 +229,9 @@ namespace PlainEditNET.Tests
     {
       Start("Aé");
       Menu("TextConverter");
-      InDialog("TextConverter.formMain", "btnOk", d => F<NumericUpDown>(d, "nudSingleLength").Value = 0);
+      InDialog("TextConverter.formMain", "btnOk", d => { F<NumericUpDown>(d, "nudSingleLength").Value = 0; F<TextBox>(d, "txtSingleSuffix").Text = ","; });
       ProgramFixture.WaitFor(() => Text != "Aé");
-      Assert.Equal("\\x41\\xE9", Text);
+      Assert.Equal("\\x41,\\xE9,", Text);
       Quit();
       Assert.Contains("<Length>0<", File.ReadAllText(p.Temp + "data/Plugins/TextConverter/TextConverter.xml"));
     }
@@ -280,6 +282,24 @@ namespace PlainEditNET.Tests
       ProgramFixture.WaitFor(() => Text == "#ff8000");
       Quit();
       Assert.Contains("<Encoding>5<", File.ReadAllText(p.Temp + "data/Plugins/WebTools/WebTools.xml"));
+    }
+  }
+
+  /// <summary>The rules the plug-in jobs rest on.</summary>
+  public class PluginJobRuleTests
+  {
+    [Fact]
+    public void TextConverterReadsASavedLengthOf0BackAsANumber()
+    {
+      string dir = Path.Combine(Path.GetTempPath(), "penet-tc-" + Guid.NewGuid().ToString("N")) + "/";
+      Directory.CreateDirectory(dir);
+      File.WriteAllText(dir + "TextConverter.xml", "<Settings><LastOptions><Single><Length>0</Length><Suffix>,</Suffix></Single></LastOptions></Settings>");
+      TextConverter.HlpMain.Config.UserDataPath = dir;
+      TextConverter.HlpMain.LoadSettings();
+      Directory.Delete(dir, true);
+      // The dialog puts the length into a number box: "0" (no padding) is one, "" is not.
+      Assert.Equal("0", TextConverter.HlpMain.Settings.LastOptions.Single.Length);
+      Assert.Equal(",", TextConverter.HlpMain.Settings.LastOptions.Single.Suffix);
     }
   }
 }

@@ -391,12 +391,12 @@ namespace Export
             String sLinesColor = "";
             String sLNSpaceColor = "";
 
-            // In the inline-style path the body rule takes the line-number background, not the
-            // document background, and the editor default font.
+            // In the inline-style path the body rule takes the document background and the editor
+            // default font.
             String sBodyStyle = "body {";
 
-            if (HES.LineNumbers.BackStyle != EBackStyle.None)
-                sBodyStyle = sBodyStyle + "background-color:#" + clLNBackColor.R.ToString("X2") + clLNBackColor.G.ToString("X2") + clLNBackColor.B.ToString("X2") + ";";
+            if (HES.DocumentBackStyle != EBackStyle.None)
+                sBodyStyle = sBodyStyle + "background-color:#" + clDocumentBackColor.R.ToString("X2") + clDocumentBackColor.G.ToString("X2") + clDocumentBackColor.B.ToString("X2") + ";";
 
             sBodyStyle = sBodyStyle + "font-family:'" + ssDefaultStyle.FontName + "';";
             sBodyStyle = sBodyStyle + "font-size:" + ssDefaultStyle.FontSize + "pt;";
@@ -483,9 +483,9 @@ namespace Export
                 // With SpaceBackStyle LineNumber the padding shares the number's span so both get
                 // one background; otherwise the padding gets its own span.
                 if (HES.LineNumbers.SpaceBackStyle == EBackStyle.LineNumber)
-                    sbHTML.Append("<span style=\"" + sLinesColor + "\">" + sLineNo + sLNSpace + "</span>");
+                    sbHTML.Append((sLastSpanStyle != "" ? "</span>" : "") + "<span style=\"" + sLinesColor + "\">" + sLineNo + sLNSpace + "</span>");
                 else
-                    sbHTML.Append("<span style=\"" + sLinesColor + "\">" + sLineNo + "</span><span style=\"" + sLNSpaceColor + "\">" + sLNSpace + "</span>");
+                    sbHTML.Append((sLastSpanStyle != "" ? "</span>" : "") + "<span style=\"" + sLinesColor + "\">" + sLineNo + "</span><span style=\"" + sLNSpaceColor + "\">" + sLNSpace + "</span>");
             }
 
             Int32 iPerCount = 0;
@@ -546,14 +546,13 @@ namespace Export
                                         sLineNo = l.ToString().PadLeft(iLinesWidth, ' ').Replace(" ", "&nbsp;");
 
                                         if (HES.LineNumbers.SpaceBackStyle == EBackStyle.LineNumber)
-                                            sbHTML.Append("<span style=\"" + sLinesColor + "\">" + sLineNo + sLNSpace + "</span>");
+                                            sbHTML.Append((sLastSpanStyle != "" ? "</span>" : "") + "<span style=\"" + sLinesColor + "\">" + sLineNo + sLNSpace + "</span>");
                                         else
-                                            sbHTML.Append("<span style=\"" + sLinesColor + "\">" + sLineNo + "</span><span style=\"" + sLNSpaceColor + "\">" + sLNSpace + "</span>");
+                                            sbHTML.Append((sLastSpanStyle != "" ? "</span>" : "") + "<span style=\"" + sLinesColor + "\">" + sLineNo + "</span><span style=\"" + sLNSpaceColor + "\">" + sLNSpace + "</span>");
 
-                                        // Setting q to -2 forces the next character to pass the
-                                        // style-change test, so its span is reopened after the
-                                        // line-number spans even when the style did not change.
-                                        q = -2;
+                                        // The text span is closed before the line-number spans; q
+                                        // -2 and no last style reopen it at the next character.
+                                        q = -2; sLastSpanStyle = "";
                                     }
 
                                     continue;
@@ -573,11 +572,11 @@ namespace Export
                                         sLineNo = l.ToString().PadLeft(iLinesWidth, ' ').Replace(" ", "&nbsp;");
 
                                         if (HES.LineNumbers.SpaceBackStyle == EBackStyle.LineNumber)
-                                            sbHTML.Append("<span style=\"" + sLinesColor + "\">" + sLineNo + sLNSpace + "</span>");
+                                            sbHTML.Append((sLastSpanStyle != "" ? "</span>" : "") + "<span style=\"" + sLinesColor + "\">" + sLineNo + sLNSpace + "</span>");
                                         else
-                                            sbHTML.Append("<span style=\"" + sLinesColor + "\">" + sLineNo + "</span><span style=\"" + sLNSpaceColor + "\">" + sLNSpace + "</span>");
+                                            sbHTML.Append((sLastSpanStyle != "" ? "</span>" : "") + "<span style=\"" + sLinesColor + "\">" + sLineNo + "</span><span style=\"" + sLNSpaceColor + "\">" + sLNSpace + "</span>");
 
-                                        q = -2;
+                                        q = -2; sLastSpanStyle = "";
                                     }
 
                                     continue;
@@ -597,11 +596,11 @@ namespace Export
                                         sLineNo = l.ToString().PadLeft(iLinesWidth, ' ').Replace(" ", "&nbsp;");
                                         
                                         if (HES.LineNumbers.SpaceBackStyle == EBackStyle.LineNumber)
-                                            sbHTML.Append("<span style=\"" + sLinesColor + "\">" + sLineNo + sLNSpace + "</span>");
+                                            sbHTML.Append((sLastSpanStyle != "" ? "</span>" : "") + "<span style=\"" + sLinesColor + "\">" + sLineNo + sLNSpace + "</span>");
                                         else
-                                            sbHTML.Append("<span style=\"" + sLinesColor + "\">" + sLineNo + "</span><span style=\"" + sLNSpaceColor + "\">" + sLNSpace + "</span>");
+                                            sbHTML.Append((sLastSpanStyle != "" ? "</span>" : "") + "<span style=\"" + sLinesColor + "\">" + sLineNo + "</span><span style=\"" + sLNSpaceColor + "\">" + sLNSpace + "</span>");
 
-                                        q = -2;
+                                        q = -2; sLastSpanStyle = "";
                                     }
 
                                     continue;
