@@ -182,8 +182,8 @@ namespace PlainEditNET.Tests
       Assert.Matches("&lt;b<br>\r?\n</span><span style=", File.ReadAllText(p.Temp + "out.html"));
       Menu("Export...");
       InDialog("Export.formSettings", "btnOk", d => F<ComboBox>(d, "cmbOutputTarget").SelectedIndex = 2);
-      ProgramFixture.WaitFor(() => p.Ui(() => Clipboard.ContainsText()));
-      Assert.Equal(File.ReadAllText(p.Temp + "out.html"), p.Ui(() => Clipboard.GetText()));
+      // The clipboard may still hold an earlier test's text until the export's arrives.
+      ProgramFixture.WaitFor(() => p.Ui(() => Clipboard.GetText()) == File.ReadAllText(p.Temp + "out.html"));
       Quit();
       Assert.Contains("<LastOutputTarget>2<", File.ReadAllText(p.Temp + "data/Plugins/Export/Export.xml"));
     }

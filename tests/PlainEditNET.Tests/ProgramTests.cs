@@ -22,6 +22,7 @@ namespace PlainEditNET.Tests
     public formMain Main;
     volatile bool shown;
     Thread ui;
+    Control uiControl;
 
     public ProgramFixture()
     {
@@ -47,7 +48,7 @@ namespace PlainEditNET.Tests
       typeof(formMain).Assembly.GetType("PlainEditNET.HlpMain").GetField("CmdLineArgs").SetValue(null, files);
       Exit();
       shown = false;
-      ui = new Thread(() => { Main = new formMain(); Main.Shown += delegate { shown = true; }; Application.Run(Main); });
+      ui = new Thread(() => { uiControl = new Control(); uiControl.CreateControl(); Main = new formMain(); Main.Shown += delegate { shown = true; }; Application.Run(Main); uiControl.Dispose(); });
       ui.SetApartmentState(ApartmentState.STA);
       ui.Start();
       WaitFor(() => Main != null && Main.IsHandleCreated);
@@ -68,7 +69,8 @@ namespace PlainEditNET.Tests
     {
       if (Main != null && !Main.IsDisposed) Main.Invoke((Action)Application.ExitThread);
       // The next program starts only after this one's UI thread has ended (Mono's text boxes share a cache).
-      if (ui != null) ui.Join();
+      // A modal loop that ends as the program closes can take Mono's quit message: post it again until the thread ends.
+      if (ui != null) while (!ui.Join(2000)) uiControl.BeginInvoke((Action)Application.ExitThread);
       Main = null;
     }
     public object Field(string name) { return typeof(formMain).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Main); }
