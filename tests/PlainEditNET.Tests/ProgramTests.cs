@@ -71,6 +71,10 @@ namespace PlainEditNET.Tests
       // The next program starts only after this one's UI thread has ended (Mono's text boxes share a cache).
       // A modal loop that ends as the program closes can take Mono's quit message: post it again until the thread ends.
       if (ui != null) while (!ui.Join(2000)) uiControl.BeginInvoke((Action)Application.ExitThread);
+      // The ended program's fonts are freed now, not by the finalizer while the next one draws (libgdiplus isn't
+      // thread-safe there).
+      GC.Collect();
+      GC.WaitForPendingFinalizers();
       Main = null;
     }
     public object Field(string name) { return typeof(formMain).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Main); }
@@ -126,7 +130,8 @@ namespace PlainEditNET.Tests
     {
       p.Start(false);
       Form config = p.Dialog("formConfig");
-      p.Ui(() =>
+      // The dialog's own window: the main window is still loading, and Mono would run the call on this thread.
+      config.Invoke((Func<int>)(() =>
       {
         Func<string, object> f = n => config.GetType().GetField(n, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(config);
         Assert.True(((ComboBox)f("cmbLanguage")).Items.Count > 0);
@@ -134,7 +139,7 @@ namespace PlainEditNET.Tests
         ((TextBox)f("txtUserDataUserDef")).Text = p.Temp + "first/";
         ((Button)f("btnOk")).PerformClick();
         return 0;
-      });
+      }));
       p.Ready();
       Assert.Equal("", p.Editor.Text);
       Assert.True(File.Exists(p.Temp + "first/Plugins.dat"));
