@@ -2578,7 +2578,7 @@ namespace PlainEditNET
           if (iEnd > -1)
             sPlaceHolder = sText.Substring(iStart + 10, iEnd - iStart - 10);
           else
-            iEnd = 0;
+            iEnd = iStart + 9;  // unterminated: only "%DATETIME:" goes
 
           sText = sText.Remove(iStart, iEnd - iStart + 1);
 
@@ -2602,7 +2602,7 @@ namespace PlainEditNET
           if (iEnd > -1)
             sPlaceHolder = sText.Substring(iStart + 13, iEnd - iStart - 13);
           else
-            iEnd = 0;
+            iEnd = iStart + 12;  // unterminated: only "%UTCDATETIME:" goes
 
           sText = sText.Remove(iStart, iEnd - iStart + 1);
 

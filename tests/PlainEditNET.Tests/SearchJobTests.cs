@@ -75,17 +75,15 @@ namespace PlainEditNET.Tests
       return text;
     }
 
-    /// <summary>Exits without saving the changed documents, answering Yes to the question about several open ones.</summary>
+    /// <summary>Exits without saving the changed documents and without the question about several open ones.</summary>
     void Quit()
     {
-      Do(() => { foreach (TabPage t in C<TabControl>("tabEdit").TabPages) t.Controls.OfType<SciEdit>().First().DocInfo.IsChanged = false; });
-      p.Click("mnuFileExit");
-      ProgramFixture.WaitFor(() =>
+      Do(() =>
       {
-        Form box = p.Main.IsDisposed ? null : p.Ui(() => Application.OpenForms.OfType<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible));
-        if (box != null) p.Ui(() => box.DialogResult = DialogResult.Yes);
-        return p.Main.IsDisposed;
+        foreach (TabPage t in C<TabControl>("tabEdit").TabPages) t.Controls.OfType<SciEdit>().First().DocInfo.IsChanged = false;
+        Settings.General.WarnCloseMultiDoc = false;
       });
+      p.Close();
     }
 
     string[] Rows()
