@@ -100,7 +100,7 @@ namespace PlainEditNET.Tests
       File.WriteAllText(p.Temp + "doc.txt", "x");
       Environment.SetEnvironmentVariable("PLAINEDIT_OUTBOX", p.Temp);
       p.Start(false, p.Temp + "doc.txt");
-      Form config = p.Dialog("formConfig");
+      Form config = p.FirstRunDialog();
       // Posted to the dialog's UI thread (the main window is still loading).
       config.BeginInvoke((Action)(() =>
       {

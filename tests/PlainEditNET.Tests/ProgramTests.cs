@@ -23,6 +23,7 @@ namespace PlainEditNET.Tests
     volatile bool shown;
     Thread ui;
     Control uiControl;
+    ApplicationContext context;
 
     public ProgramFixture()
     {
@@ -45,10 +46,13 @@ namespace PlainEditNET.Tests
         File.WriteAllText(cfg, "<?xml version=\"1.0\" encoding=\"utf-8\"?><Configuration><Locations><UserDataPath>" + Temp +
           "data/</UserDataPath></Locations><Defaults><Language></Language></Defaults></Configuration>");
       else File.Delete(cfg);
-      typeof(formMain).Assembly.GetType("PlainEditNET.HlpMain").GetField("CmdLineArgs").SetValue(null, files);
+      Type hlpMain = typeof(formMain).Assembly.GetType("PlainEditNET.HlpMain");
+      hlpMain.GetField("CmdLineArgs").SetValue(null, files);
+      // As in a new process: the plug-ins load (and ask for the active document) before the new tab control is set.
+      hlpMain.GetField("pubTabEdit").SetValue(null, null);
       Exit();
       shown = false;
-      ui = new Thread(() => { uiControl = new Control(); uiControl.CreateControl(); Main = new formMain(); Main.Shown += delegate { shown = true; }; Application.Run(Main); uiControl.Dispose(); });
+      ui = new Thread(() => { uiControl = new Control(); uiControl.CreateControl(); Main = new formMain(); Main.Shown += delegate { shown = true; }; Application.Run(context = new ApplicationContext(Main)); uiControl.Dispose(); });
       ui.SetApartmentState(ApartmentState.STA);
       ui.Start();
       WaitFor(() => Main != null && Main.IsHandleCreated);
@@ -69,13 +73,20 @@ namespace PlainEditNET.Tests
     {
       if (Main != null && !Main.IsDisposed) Main.Invoke((Action)Application.ExitThread);
       // The next program starts only after this one's UI thread has ended (Mono's text boxes share a cache).
-      // A modal loop that ends as the program closes can take Mono's quit message: post it again until the thread ends.
-      if (ui != null) while (!ui.Join(2000)) uiControl.BeginInvoke((Action)Application.ExitThread);
+      // A modal loop that ends as the program closes can take Mono's quit message, and Mono posts it to the main
+      // window, which may be gone by then: post it again, through a new window of the thread, until the thread ends.
+      if (ui != null) while (!ui.Join(2000)) uiControl.BeginInvoke((Action)QuitAgain);
       // The ended program's fonts are freed now, not by the finalizer while the next one draws (libgdiplus isn't
       // thread-safe there).
       GC.Collect();
       GC.WaitForPendingFinalizers();
       Main = null;
+    }
+    void QuitAgain()
+    {
+      context.MainForm = new Form();
+      IntPtr created = context.MainForm.Handle;
+      Application.ExitThread();
     }
     public object Field(string name) { return typeof(formMain).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Main); }
     /// <summary>Clicks a menu item without waiting, since it may open a modal dialog.</summary>
@@ -88,6 +99,16 @@ namespace PlainEditNET.Tests
     {
       Form f = null;
       WaitFor(() => (f = Ui(() => Application.OpenForms.Cast<Form>().FirstOrDefault(o => o.GetType().FullName.Contains(typeName) && o.Visible))) != null);
+      return f;
+    }
+
+    /// <summary>Waits for the first-run dialog after its Load, which fills the language list first, then sets the folder choice.</summary>
+    public Form FirstRunDialog()
+    {
+      Form f = Dialog("formConfig");
+      ComboBox languages = (ComboBox)f.GetType().GetField("cmbLanguage", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+      // The dialog's own window: the main window is still loading.
+      WaitFor(() => (bool)f.Invoke((Func<bool>)(() => languages.Items.Count > 0)));
       return f;
     }
 
@@ -129,12 +150,11 @@ namespace PlainEditNET.Tests
     public void A2_FirstRunAsksForLanguageAndDataFolder()
     {
       p.Start(false);
-      Form config = p.Dialog("formConfig");
+      Form config = p.FirstRunDialog();
       // The dialog's own window: the main window is still loading, and Mono would run the call on this thread.
       config.Invoke((Func<int>)(() =>
       {
         Func<string, object> f = n => config.GetType().GetField(n, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(config);
-        Assert.True(((ComboBox)f("cmbLanguage")).Items.Count > 0);
         ((RadioButton)f("rbUserDataUserDef")).Checked = true;
         ((TextBox)f("txtUserDataUserDef")).Text = p.Temp + "first/";
         ((Button)f("btnOk")).PerformClick();
