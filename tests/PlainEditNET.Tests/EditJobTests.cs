@@ -52,13 +52,6 @@ namespace PlainEditNET.Tests
       p.Ui(() => 0);
     }
 
-    /// <summary>Ends the program without the unsaved-changes prompt (that is A3's test).</summary>
-    public void Close()
-    {
-      p.Ui(() => { foreach (TabPage t in ((TabControl)p.Field("tabEdit")).TabPages) HlpMain.GetSciEditByTab(t).DocInfo.IsChanged = false; return 0; });
-      p.Close();
-    }
-
     /// <summary>Calls a handler of the main window by name.</summary>
     public object Call(string method, params object[] args)
     {
@@ -111,7 +104,7 @@ namespace PlainEditNET.Tests
       Assert.True(J.Get<ToolStripMenuItem>("mnuEditUndo").Enabled && !J.Get<ToolStripMenuItem>("mnuEditCopy").Enabled);
       J.Do("mnuEditSelectAll");
       Assert.Equal("eins\r\neins\r\ndrei", J.Sel);
-      J.Close();
+      p.CloseDiscarding();
     }
 
     [Fact]
@@ -131,7 +124,7 @@ namespace PlainEditNET.Tests
       J.Do("mnuEditCopyAdd");
       J.Do("mnuEditCutAdd");
       Assert.Equal("A:einsdrei", J.Clip);
-      J.Close();
+      p.CloseDiscarding();
     }
 
     [Fact]
@@ -151,7 +144,7 @@ namespace PlainEditNET.Tests
       J.Do("mnuEditPasteMemoryItem3");
       J.Do("mnuEditPasteMemoryItem1");
       Assert.Equal("eins\r\ndreieinszwei\r\ndrei", J.Text);
-      J.Close();
+      p.CloseDiscarding();
     }
 
     [Fact]
@@ -170,7 +163,7 @@ namespace PlainEditNET.Tests
       J.FileDialog("dlgOpen", other);
       ProgramFixture.WaitFor(() => J.Text == "einsÖl\r\nfünf\r\nzwei\r\ndrei");
       Assert.True(p.Ui(() => p.Editor.DocInfo.IsChanged));
-      J.Close();
+      p.CloseDiscarding();
     }
 
     [Fact]
@@ -193,7 +186,7 @@ namespace PlainEditNET.Tests
         J.Call("mnuEditSelMode_DropDownOpening");
         Assert.True(J.Get<ToolStripMenuItem>("mnuEditSelMode" + m.Item1).Checked);
       }
-      J.Close();
+      p.CloseDiscarding();
     }
 
     [Fact]
@@ -221,7 +214,7 @@ namespace PlainEditNET.Tests
       Assert.Equal("eins\ndrei\n", J.Text);
       J.Do("mnuInsertConsoleOutput", null);   // cancelled: nothing is inserted
       Assert.Equal("eins\ndrei\n", J.Text);
-      J.Close();
+      p.CloseDiscarding();
     }
 
     [Fact]
@@ -241,7 +234,7 @@ namespace PlainEditNET.Tests
         return 0;
       });
       Assert.Equal("Grüße: ä2280xE4&auml;&#228;", J.Text);
-      J.Close();
+      p.CloseDiscarding();
     }
 
     [Fact]
@@ -265,7 +258,7 @@ namespace PlainEditNET.Tests
       J.Select(0, 0);   // no selection: every line
       J.Do("mnuInsertClipAfterLine");
       Assert.Equal("eins;\r\n- [zwei];;\r\n- drei;;", J.Text);
-      J.Close();
+      p.CloseDiscarding();
     }
 
     [Fact]
@@ -305,7 +298,7 @@ namespace PlainEditNET.Tests
         Assert.Equal(9, p.Ui(() => p.Editor.CurrentPos));
         p.Ui(() => p.Editor.DocInfo.IsChanged = false);
         J.Do("mnuFileClose");
-        J.Close();
+        p.CloseDiscarding();
       }
       finally
       {
@@ -352,7 +345,7 @@ namespace PlainEditNET.Tests
       J.Do("mnuFormatReplaceHtmlSpChars");
       Assert.False((bool)J.Call("SciEdit_KeyCharEvent", p.Editor, 0xE4));
       Assert.Equal("<br /><br>&auml;", J.Text);
-      J.Close();
+      p.CloseDiscarding();
     }
   }
 }

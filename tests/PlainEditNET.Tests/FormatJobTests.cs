@@ -65,7 +65,7 @@ namespace PlainEditNET.Tests
       J.Select(5, 4);
       J.Do("mnuFormatConvertText2Upper");
       Assert.Equal("eins ZWEI drei", J.Text);
-      J.Close();
+      p.CloseDiscarding();
     }
 
     [Fact]
@@ -103,7 +103,7 @@ namespace PlainEditNET.Tests
       J.Select(3, 4);
       J.Do("mnuFormatMoveLinesDown");
       Assert.Equal("a\r\nb\r\nc", J.Text);
-      J.Close();
+      p.CloseDiscarding();
     }
 
     [Fact]
@@ -136,7 +136,7 @@ namespace PlainEditNET.Tests
       // Cancelled dialog: nothing is deleted.
       J.Do("mnuFormatDeleteLinesMatch", null);
       Assert.Equal("  \r\nApfel rot\r\nKirsche Rot\r\n\r\npflaume", J.Text);
-      J.Close();
+      p.CloseDiscarding();
     }
 
     [Fact]
@@ -165,7 +165,7 @@ namespace PlainEditNET.Tests
       });
       ProgramFixture.WaitFor(() => J.Text != "abab zwei drei vier fünf\r\nsechs");
       Assert.Equal("abab zwei\r\ndrei vier\r\nfünf\r\nsechs", J.Text);
-      J.Close();
+      p.CloseDiscarding();
     }
 
     [Fact]
@@ -211,7 +211,7 @@ namespace PlainEditNET.Tests
         HlpMain.UpdateSpecialCharsTable();
         return 0;
       });
-      J.Close();
+      p.CloseDiscarding();
     }
   }
 }

@@ -54,18 +54,6 @@ namespace PlainEditNET.Tests
 
     string ActiveTab { get { return p.Ui(() => ((TabControl)p.Field("tabEdit")).SelectedTab.Text); } }
 
-    /// <summary>Ends the program without the save and close-all questions, so the plug-ins get Dispose (1002).</summary>
-    void Quit()
-    {
-      p.Ui(() =>
-      {
-        foreach (TabPage t in ((TabControl)p.Field("tabEdit")).TabPages) t.Controls.OfType<SciEdit>().First().DocInfo.IsChanged = false;
-        Settings.General.WarnCloseMultiDoc = false;
-        return 0;
-      });
-      p.Close();
-    }
-
     string Text { get { return p.Ui(() => p.Editor.Text); } }
 
     void Select(int start, int length) { p.Ui(() => { p.Editor.SelStart = start; p.Editor.SelLength = length; return 0; }); }
@@ -125,7 +113,7 @@ namespace PlainEditNET.Tests
       Menu("WebTools", "Send file as attachment");
       ProgramFixture.WaitFor(() => Directory.GetFiles(p.Temp, "mail-*.txt").Length == 1);
       Assert.Contains("Attachment: " + p.Temp + "doc.txt", File.ReadAllText(Directory.GetFiles(p.Temp, "mail-*.txt")[0]));
-      Quit();
+      p.CloseDiscarding();
       foreach (string n in new[] { "ColorSidebar", "Export", "HexDump", "WebTools", "TextConverter" })
         Assert.True(File.Exists(p.Temp + "first/Plugins/" + n + "/" + n + ".xml"), n);
     }
@@ -157,7 +145,7 @@ namespace PlainEditNET.Tests
       Answer(DialogResult.OK);
       Assert.Equal(new[] { "Export", "ColorSidebar", "WebTools", "TextConverter", "HexDump" },
         File.ReadAllLines(p.Temp + "data/Plugins.dat").Select(l => Path.GetFileNameWithoutExtension(l.Replace('\\', '/'))));
-      Quit();
+      p.CloseDiscarding();
     }
 
     [Fact]
@@ -184,7 +172,7 @@ namespace PlainEditNET.Tests
       InDialog("Export.formSettings", "btnOk", d => F<ComboBox>(d, "cmbOutputTarget").SelectedIndex = 2);
       // The clipboard may still hold an earlier test's text until the export's arrives.
       ProgramFixture.WaitFor(() => p.Ui(() => Clipboard.GetText()) == File.ReadAllText(p.Temp + "out.html"));
-      Quit();
+      p.CloseDiscarding();
       Assert.Contains("<LastOutputTarget>2<", File.ReadAllText(p.Temp + "data/Plugins/Export/Export.xml"));
     }
 
@@ -196,7 +184,7 @@ namespace PlainEditNET.Tests
       InDialog("HexDump.formMain", "btnOk", d => F<NumericUpDown>(d, "nudBytesPerBlock").Value = 0);
       ProgramFixture.WaitFor(() => ActiveTab == "HexDump_doc.txt");
       Assert.Equal("00  4142434445464748494A4B4C4D4E4F50  ABCDEFGHIJKLMNOP\r\n10  515253                            QRS", Text.TrimEnd());
-      Quit();
+      p.CloseDiscarding();
       Assert.Contains("<BytesPerBlock>0<", File.ReadAllText(p.Temp + "data/Plugins/HexDump/HexDump.xml"));
     }
 
@@ -220,7 +208,7 @@ namespace PlainEditNET.Tests
       click("btnInsertColorHexRgb");
       click("btnInsertColorDecRgb");
       Assert.Equal("#abc #AABBCCaabbcc170,187,204", Text);
-      Quit();
+      p.CloseDiscarding();
       Assert.Contains("<UseLowerCase>1<", File.ReadAllText(p.Temp + "data/Plugins/ColorSidebar/ColorSidebar.xml"));
     }
 
@@ -232,7 +220,7 @@ namespace PlainEditNET.Tests
       InDialog("TextConverter.formMain", "btnOk", d => { F<NumericUpDown>(d, "nudSingleLength").Value = 0; F<TextBox>(d, "txtSingleSuffix").Text = ","; });
       ProgramFixture.WaitFor(() => Text != "Aé");
       Assert.Equal("\\x41,\\xE9,", Text);
-      Quit();
+      p.CloseDiscarding();
       Assert.Contains("<Length>0<", File.ReadAllText(p.Temp + "data/Plugins/TextConverter/TextConverter.xml"));
     }
 
@@ -259,7 +247,7 @@ namespace PlainEditNET.Tests
       Assert.Contains("is valid", Answer(DialogResult.OK));
       Menu("WebTools", "XML tools", "Format XML document");
       ProgramFixture.WaitFor(() => Text.Contains("  <b>x</b>"));
-      Quit();
+      p.CloseDiscarding();
     }
 
     [Fact]
@@ -280,7 +268,7 @@ namespace PlainEditNET.Tests
       Form cd = p.Dialog("DialogForm");
       p.Ui(() => { object c = Owner(cd); F<Panel>(c, "selectedColorPanel").BackColor = System.Drawing.Color.FromArgb(255, 128, 0); F<Button>(c, "okButton").PerformClick(); return 0; });
       ProgramFixture.WaitFor(() => Text == "#ff8000");
-      Quit();
+      p.CloseDiscarding();
       Assert.Contains("<Encoding>5<", File.ReadAllText(p.Temp + "data/Plugins/WebTools/WebTools.xml"));
     }
   }

@@ -117,6 +117,18 @@ namespace PlainEditNET.Tests
       Click("mnuFileExit");
       WaitFor(() => Main.IsDisposed);
     }
+
+    /// <summary>Ends the program without the unsaved-changes and close-all questions (those are A3's and B11's tests).</summary>
+    public void CloseDiscarding()
+    {
+      Ui(() =>
+      {
+        Settings.General.WarnCloseMultiDoc = false;
+        foreach (SciEdit e in ((TabControl)Field("tabEdit")).TabPages.Cast<TabPage>().SelectMany(t => t.Controls.OfType<SciEdit>())) { e.SetSavePoint(); e.DocInfo.IsChanged = false; }
+        return 0;
+      });
+      Close();
+    }
   }
 
   /// <summary>

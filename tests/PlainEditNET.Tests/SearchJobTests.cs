@@ -75,17 +75,6 @@ namespace PlainEditNET.Tests
       return text;
     }
 
-    /// <summary>Exits without saving the changed documents and without the question about several open ones.</summary>
-    void Quit()
-    {
-      Do(() =>
-      {
-        foreach (TabPage t in C<TabControl>("tabEdit").TabPages) t.Controls.OfType<SciEdit>().First().DocInfo.IsChanged = false;
-        Settings.General.WarnCloseMultiDoc = false;
-      });
-      p.Close();
-    }
-
     string[] Rows()
     {
       return p.Ui(() => C<ListView>("lvResults").Items.Cast<ListViewItem>()
@@ -113,7 +102,7 @@ namespace PlainEditNET.Tests
       Assert.True(p.Ui(() => C<TextBox>("txtSearch").Visible && !C<ComboBox>("cmbSearch").Visible));
       Do(() => { C<CheckBox>("chkSearchAllFiles").Checked = false; C<TextBox>("txtSearch").Text = "alphabet\r\nbeta"; });
       Assert.Equal("11-25:alphabet\r\nBETA", Press("btnSearch"));
-      Quit();
+      p.CloseDiscarding();
     }
 
     [Fact]
@@ -141,7 +130,7 @@ namespace PlainEditNET.Tests
       Panel(@"(a[^ ]*)$", regex: CheckState.Checked);
       Home();
       Assert.Equal("11-19:alphabet", Press("btnSearch"));
-      Quit();
+      p.CloseDiscarding();
     }
 
     [Fact]
@@ -153,7 +142,7 @@ namespace PlainEditNET.Tests
       Assert.Equal("21-25:BETA", Press("btnSearch"));
       Panel(@"b\w+a\b", matchCase: true, regex: CheckState.Indeterminate);
       Assert.Equal("52-56:beta", Press("btnSearch"));
-      Quit();
+      p.CloseDiscarding();
     }
 
     [Fact]
@@ -173,7 +162,7 @@ namespace PlainEditNET.Tests
       Do(() => C<ListView>("lvResults").Items[2].Selected = true);
       Assert.Equal(0, p.Ui(() => C<TabControl>("tabEdit").SelectedIndex));
       Assert.Equal("34-38:beta", Sel());
-      Quit();
+      p.CloseDiscarding();
     }
 
     [Fact]
@@ -190,7 +179,7 @@ namespace PlainEditNET.Tests
       Assert.Equal("21-25:BETA", Press("mnuSearchSearchNext"));
       Assert.Equal("52-56:beta", Press("mnuSearchSearchNext"));
       Assert.Equal("21-25:BETA", Press("mnuSearchSearchBack"));
-      Quit();
+      p.CloseDiscarding();
     }
 
     [Fact]
@@ -206,7 +195,7 @@ namespace PlainEditNET.Tests
       Assert.StartsWith("Alpha etab alphabet\r\nBETA", p.Editor.Text);
       Assert.Equal("52-56:beta", Press("btnReplaceSel"));
       Assert.Contains("etab_x", p.Editor.Text);
-      Quit();
+      p.CloseDiscarding();
     }
 
     [Fact]
@@ -228,7 +217,7 @@ namespace PlainEditNET.Tests
       Answer("btnReplaceAll", DialogResult.OK);
       Assert.Equal("Alpha B alphabet\r\nB (gamma) beta_x\r\nalpha [|] B end", p.Ui(() => e.Text));
       Assert.Equal("B B", p.Ui(() => other.Text));
-      Quit();
+      p.CloseDiscarding();
     }
 
     [Fact]
@@ -259,7 +248,7 @@ namespace PlainEditNET.Tests
       Assert.Equal("$2", use(r, "pmnuTextBoxReplace2", 0, 0));
       Do(() => C<CheckBox>("chkSearchRegEx").CheckState = CheckState.Unchecked);
       Assert.Equal("menu not shown", use(s, "pmnuTextBoxSelAll", 0, 0));
-      Quit();
+      p.CloseDiscarding();
     }
 
     [Fact]
@@ -288,7 +277,7 @@ namespace PlainEditNET.Tests
       Assert.Equal(System.Drawing.SystemColors.Window, p.Ui(() => inc.BackColor));
       Do(() => inc.Text = "");
       Assert.Equal("6-6:", Sel());
-      Quit();
+      p.CloseDiscarding();
     }
 
     [Fact]
@@ -322,7 +311,7 @@ namespace PlainEditNET.Tests
       Press("mnuSearchBookmarkUnsetAll");
       Assert.True(!isSet(0, 3) && !isSet(2, 5));
       Assert.Equal("42-42:", Press("mnuSearchBookmarkGoto3"));
-      Quit();
+      p.CloseDiscarding();
     }
 
     /// <summary>Opens the go-to dialog from the menu, types the number and confirms it.</summary>
@@ -343,7 +332,7 @@ namespace PlainEditNET.Tests
       Assert.Equal("42-42:", GoTo("mnuSearchGotoLine", "99"));
       Assert.Equal("7-7:", GoTo("mnuSearchGotoPos", "8"));
       Assert.Equal("60-60:", GoTo("mnuSearchGotoPos", "999"));
-      Quit();
+      p.CloseDiscarding();
     }
 
     [Fact]
@@ -361,7 +350,7 @@ namespace PlainEditNET.Tests
       Assert.Equal("19-19:", Press("mnuSearchGotoMatchBracket"));
       Do(() => { e.SelStart = 20; e.SelLength = 0; });
       Assert.Equal("20-20:", Press("mnuSearchGotoMatchBracket"));
-      Quit();
+      p.CloseDiscarding();
     }
 
     [Fact]
@@ -398,7 +387,7 @@ namespace PlainEditNET.Tests
       Assert.Equal("42-47:alpha", Press("mnuSearchSearchNext"));
       Answer("mnuSearchSearchNext", DialogResult.Yes);
       Assert.Equal("0-5:Alpha", Sel());
-      Quit();
+      p.CloseDiscarding();
     }
 
     [Fact]
@@ -415,7 +404,7 @@ namespace PlainEditNET.Tests
       Do(() => { e.Text = "ab"; C<CheckBox>("chkSearchReplaceAllInSel").Checked = false; });
       Answer("btnReplaceAll", DialogResult.OK);
       Assert.Equal("-a-b-", p.Ui(() => e.Text));
-      Quit();
+      p.CloseDiscarding();
     }
 
     SciEdit Editor(int tab) { return C<TabControl>("tabEdit").TabPages[tab].Controls.OfType<SciEdit>().First(); }

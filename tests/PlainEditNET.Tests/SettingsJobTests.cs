@@ -80,9 +80,7 @@ namespace PlainEditNET.Tests
       p.Click("mnuExtrasExecuteSelection");
       Answer();
       Assert.True(Fnc.IsMailAddress("Info@Example.ORG"));
-      Ui(() => { p.Editor.SetSavePoint(); p.Editor.DocInfo.IsChanged = false; });
-      Settings.General.WarnCloseMultiDoc = false;
-      p.Close();
+      p.CloseDiscarding();
     }
 
     /// <summary>Selects the command with this id in the shortcuts dialog: its menu in the tree, then its row.</summary>

@@ -29,12 +29,6 @@ namespace PlainEditNET.Tests
     void Handler(string name) { p.Ui(() => typeof(formMain).GetMethod(name, Any).Invoke(p.Main, new object[] { null, EventArgs.Empty })); }
     T Ed<T>(Func<SciEdit, T> f) { SciEdit e = p.Editor; return p.Ui(() => f(e)); }
     /// <summary>Ends the program without the questions about closing several or changed documents.</summary>
-    void Close()
-    {
-      Settings.General.WarnCloseMultiDoc = false;
-      p.Ui(() => { foreach (SciEdit e in Tabs.TabPages.Cast<TabPage>().SelectMany(t => t.Controls.OfType<SciEdit>())) { e.SetSavePoint(); e.DocInfo.IsChanged = false; } return 0; });
-      p.Close();
-    }
     TabControl Tabs { get { return (TabControl)p.Field("tabEdit"); } }
 
     [Fact]
@@ -60,7 +54,7 @@ namespace PlainEditNET.Tests
       Assert.Equal(5, Ed(e => e.Lexer));
       p.Ui(() => { ((ToolStripSplitButton)p.Field("tbMainSyntax")).PerformButtonClick(); return 0; });
       Assert.Equal(1, Ed(e => e.Lexer));
-      Close();
+      p.CloseDiscarding();
     }
 
     [Fact]
@@ -98,7 +92,7 @@ namespace PlainEditNET.Tests
       Assert.Equal(0, Ed(e => e.GetMarginWidth(SciEdit.SciMargin.LineNumber)));
       Do("mnuViewShowLineNumbers");
       Assert.True(Ed(e => e.GetMarginWidth(SciEdit.SciMargin.LineNumber)) > 0);
-      Close();
+      p.CloseDiscarding();
     }
 
     [Fact]
@@ -147,7 +141,7 @@ namespace PlainEditNET.Tests
       Handler("mnuView_DropDownOpening");
       Assert.Equal(!collapsed, !p.Ui(() => ((ToolStripMenuItem)p.Field("mnuViewShowSideBar")).Checked));
       Assert.False(p.Ui(() => ((ToolStripMenuItem)p.Field("mnuViewReadOnly")).Checked));
-      Close();
+      p.CloseDiscarding();
     }
 
     [Fact]
@@ -183,7 +177,7 @@ namespace PlainEditNET.Tests
       Assert.Equal(c, p.Ui(() => Clipboard.GetText()));
       Do("pmnuTabClose");
       Assert.Equal("a.txt,b.txt", order());
-      Close();
+      p.CloseDiscarding();
     }
 
     [Fact]
@@ -197,7 +191,7 @@ namespace PlainEditNET.Tests
       Do("mnuInternTabMoveLeft");
       Assert.Equal(0, p.Ui(() => Tabs.TabCount));
       Assert.Equal("Ln 0, Col 0, Pos 0 (Sel 0)", p.Status("ssStatusPos"));
-      Close();
+      p.CloseDiscarding();
     }
 
     [Fact]
@@ -220,7 +214,7 @@ namespace PlainEditNET.Tests
       Assert.Equal((int)SciEdit.FileAdmIndex.DataDiskChanged, p.Ui(() => Tabs.SelectedTab.ImageIndex));
       Assert.Contains("page.html", p.Ui(() => p.Main.Text));
       Assert.Equal(p.Temp + "page.html", p.Status("ssStatusFileName"));
-      Close();
+      p.CloseDiscarding();
     }
   }
 }
