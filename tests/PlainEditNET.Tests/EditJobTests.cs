@@ -157,7 +157,7 @@ namespace PlainEditNET.Tests
       J.Do("mnuEditCopyToFile");
       J.FileDialog("dlgSave", part);
       ProgramFixture.WaitFor(() => File.Exists(part));
-      Assert.Equal("zwei\r\ndrei", File.ReadAllText(part));
+      Assert.Equal("zwei\r\ndrei", p.Ui(() => File.ReadAllText(part)));
       J.Select(4, 0);
       J.Do("mnuEditPasteFromFile");
       J.FileDialog("dlgOpen", other);

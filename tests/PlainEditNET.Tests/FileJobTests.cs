@@ -161,7 +161,7 @@ namespace PlainEditNET.Tests
         p.Click(enc);
         p.Click(eol);
         p.Click("mnuFileSave");
-        ProgramFixture.WaitFor(() => File.ReadAllBytes(file).SequenceEqual(bytes));
+        ProgramFixture.WaitFor(() => p.Ui(() => File.ReadAllBytes(file)).SequenceEqual(bytes));
       };
       save("mnuFileFormatUnicodeBE", "mnuFileLineEndingUnix", new byte[] { 0xFE, 0xFF }.Concat(Encoding.BigEndianUnicode.GetBytes("Öl\nEnde")).ToArray());
       p.Ui(() => Settings.General.SaveNoBomUnicode = Settings.General.SaveNoBomUTF8 = true);
@@ -299,7 +299,7 @@ namespace PlainEditNET.Tests
       p.Click("mnuFileSessionSave");
       Pick("dlgSave", ses);
       ProgramFixture.WaitFor(() => File.Exists(ses + ".session"));
-      Assert.Equal("PlainEdit.NET Session File 1.0\r\n" + a + "|4|3|1\r\n" + b + "|0|0|0\r\n", File.ReadAllText(ses + ".session"));
+      Assert.Equal("PlainEdit.NET Session File 1.0\r\n" + a + "|4|3|1\r\n" + b + "|0|0|0\r\n", p.Ui(() => File.ReadAllText(ses + ".session")));
       p.Click("mnuFileCloseAll");
       ProgramFixture.WaitFor(() => TabCount == 0);
       p.Ui(() => Settings.General.RestoreCursorSel = true);
@@ -432,14 +432,14 @@ namespace PlainEditNET.Tests
       p.Ui(() => { Settings.Backup.Active = Settings.Backup.ReplaceExt = true; Settings.Backup.FileExt = "bak"; p.Editor.SelText = "new "; return 0; });
       p.Click("mnuFileSave");
       Answer(DialogResult.Yes);
-      ProgramFixture.WaitFor(() => File.ReadAllText(file) == "new old");
+      ProgramFixture.WaitFor(() => p.Ui(() => File.ReadAllText(file)) == "new old");
       Assert.Equal("old", File.ReadAllText(p.Temp + "b.bak"));
       // An existing copy is kept when the user says no; the file is still saved.
       p.Ui(() => { Settings.Backup.DontAsk = true; Settings.Backup.ReplaceExt = false; p.Editor.SelText = "x"; return 0; });
       File.WriteAllText(file + ".bak", "keep");
       p.Click("mnuFileSave");
       Answer(DialogResult.No);
-      ProgramFixture.WaitFor(() => File.ReadAllText(file) == "new xold");
+      ProgramFixture.WaitFor(() => p.Ui(() => File.ReadAllText(file)) == "new xold");
       Assert.Equal("keep", File.ReadAllText(file + ".bak"));
       p.Ui(() => Settings.Backup.Active = false);
       p.Close();

@@ -164,14 +164,16 @@ namespace PlainEditNET.Tests
       InDialog("Export.formSettings", "btnOk", d => { F<ComboBox>(d, "cmbOutputTarget").SelectedIndex = 0; F<RadioButton>(d, "rbHtmlStyleCss").Checked = true; });
       PickFile(p.Temp + "out.html");
       ProgramFixture.WaitFor(() => File.Exists(p.Temp + "out.html"));
-      Assert.Contains("<span style=\"font-family:", File.ReadAllText(p.Temp + "out.html"));
-      Assert.DoesNotContain("class=", File.ReadAllText(p.Temp + "out.html"));
+      // Read on the UI thread, so not while the export still writes it.
+      html = p.Ui(() => File.ReadAllText(p.Temp + "out.html"));
+      Assert.Contains("<span style=\"font-family:", html);
+      Assert.DoesNotContain("class=", html);
       // Each line's text span ends before the next line's number.
-      Assert.Matches("&lt;b<br>\r?\n</span><span style=", File.ReadAllText(p.Temp + "out.html"));
+      Assert.Matches("&lt;b<br>\r?\n</span><span style=", html);
       Menu("Export...");
       InDialog("Export.formSettings", "btnOk", d => F<ComboBox>(d, "cmbOutputTarget").SelectedIndex = 2);
       // The clipboard may still hold an earlier test's text until the export's arrives.
-      ProgramFixture.WaitFor(() => p.Ui(() => Clipboard.GetText()) == File.ReadAllText(p.Temp + "out.html"));
+      ProgramFixture.WaitFor(() => p.Ui(() => Clipboard.GetText() == File.ReadAllText(p.Temp + "out.html")));
       p.CloseDiscarding();
       Assert.Contains("<LastOutputTarget>2<", File.ReadAllText(p.Temp + "data/Plugins/Export/Export.xml"));
     }

@@ -211,7 +211,7 @@ namespace PlainEditNET.Tests
       Assert.Equal(File.ReadAllBytes(file), File.ReadAllBytes(copy));
       p.Ui(() => p.Editor.SelText = "Neu: ");
       p.Click("mnuFileSave");
-      ProgramFixture.WaitFor(() => File.ReadAllText(copy) == "Neu: " + Notes);
+      ProgramFixture.WaitFor(() => p.Ui(() => File.ReadAllText(copy)) == "Neu: " + Notes);
       p.Close();
     }
 
