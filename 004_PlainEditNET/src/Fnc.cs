@@ -120,14 +120,14 @@ namespace PlainEditNET
         public static string AddPathSlash(string sPath)
         {
             if (string.IsNullOrEmpty(sPath)) return "";
-            if (StrRight(sPath, 1) != "\\") return sPath + "\\";
+            if (StrRight(sPath, 1) != "\\" && StrRight(sPath, 1) != "/") return sPath + System.IO.Path.DirectorySeparatorChar;
             return sPath;
         }
 
         public static string RemovePathSlash(string sPath)
         {
             if (string.IsNullOrEmpty(sPath)) return "";
-            if (StrRight(sPath, 1) == "\\") return StrLeft(sPath, sPath.Length - 1);
+            if (StrRight(sPath, 1) == "\\" || StrRight(sPath, 1) == "/") return StrLeft(sPath, sPath.Length - 1);
             return sPath;
         }
 

@@ -37,7 +37,7 @@ namespace PlainEditNET
                 {
                     //single instance exists, open new tab there
                     //convert params in one string
-                    string DataParams = string.Join("\x01", args);
+                    string DataParams = string.Join("\x01", HlpMain.CmdLineArgs);
                     //Send WM_COPYDATA
                     WinAPI.COPYDATA cdCmdLineParams = new WinAPI.COPYDATA();
                     cdCmdLineParams.dwData = 0;

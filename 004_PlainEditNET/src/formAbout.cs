@@ -17,7 +17,7 @@ namespace PlainEditNET
             picAbout.Image = Properties.Resources.About;
             Label lblAbout = new Label();
             lblAbout.SetBounds(66, 9, 255, 48);
-            lblAbout.Text = "PlainEdit.NET\r\nVersion " + Settings.Config.AppVersion;
+            lblAbout.Text = "PlainEdit.NET\r\n" + Lng.Str("Main.DlgAboutVersion", "Version {0}", Settings.Config.AppVersion);
             Controls.AddRange(new Control[] { picAbout, lblAbout });
             formNumberDlg.InitDialog(this, 330, 99, true);
             Text = Lng.Str("Main.mnuHelpAbout", "&Info über {0}", "PlainEdit.NET").Replace("&", "");

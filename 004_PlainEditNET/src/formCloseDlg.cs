@@ -18,7 +18,7 @@ namespace PlainEditNET
         {
             Label lblDocs = new Label();
             lblDocs.SetBounds(9, 9, 384, 30);
-            lblDocs.Text = "These documents have been changed. Save the checked ones?";
+            lblDocs.Text = Lng.Str("Main.DlgSaveChangedText", "Diese Dokumente wurden geändert. Sollen die markierten gespeichert werden?");
             clbDocs.SetBounds(9, 42, 384, 180);
             clbDocs.CheckOnClick = true;
             Controls.AddRange(new Control[] { lblDocs, clbDocs });

@@ -20,8 +20,9 @@ namespace PlainEditNET
             nudNumber.Minimum = 1;
             Load += delegate
             {
-                Text = pubIsGotoPosition ? "Go to position" : "Go to line";
-                lblNumber.Text = (pubIsGotoPosition ? "Position" : "Line") + " (1 - " + nudNumber.Maximum + "):";
+                Text = pubIsGotoPosition ? Lng.Str("Main.DlgGotoPosTitle", "Gehe zu Position") : Lng.Str("Main.DlgGotoLineTitle", "Gehe zu Zeile");
+                lblNumber.Text = pubIsGotoPosition ? Lng.Str("Main.DlgGotoPosText", "Position (1 - {0}):", nudNumber.Maximum.ToString())
+                                                   : Lng.Str("Main.DlgGotoLineText", "Zeile (1 - {0}):", nudNumber.Maximum.ToString());
             };
         }
     }

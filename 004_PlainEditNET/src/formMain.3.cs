@@ -25,6 +25,7 @@ namespace PlainEditNET
             Lng.LoadLanguage(sender.ToString());
             Settings.General.Language = Lng.CurrentLanguage;
             UpdateLanguage();
+            SciEdit_UpdateUIEvent(HlpMain.GetActiveSciEdit());
         }
 
         #endregion private Categories ...
@@ -88,11 +89,10 @@ namespace PlainEditNET
                 string[] sMultiData = sData.Split(new char[] { '\x01' }, StringSplitOptions.RemoveEmptyEntries);
                 for (int i = 0; i < sMultiData.Length; i++)
                 {
-                    // The same filter is used for the command line: switches starting with "/" or
-                    // "-" and paths that do not exist are ignored, so only existing files are
+                    // The same filter is used for the command line: switches starting with "-"
+                    // and paths that do not exist are ignored, so only existing files are
                     // opened.
-                    if ((!sMultiData[i].StartsWith("/"))
-                        && (!sMultiData[i].StartsWith("-"))
+                    if ((!sMultiData[i].StartsWith("-"))
                         && (File.Exists(sMultiData[i])))
                     {
                         HlpMain.AddDoc(sMultiData[i], null);

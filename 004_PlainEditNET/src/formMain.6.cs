@@ -397,7 +397,7 @@ namespace PlainEditNET
 						&& (SE.SelText.Length == SearchPropertiesDotNet.LastMatchLength)
 						&& (iStartPos == SearchPropertiesDotNet.LastMatchIndex))
                 {
-					iStartPos = iStartPos + 1;
+					iStartPos = iStartPos + SearchPropertiesDotNet.LastMatchLength;
 				}
 			}
 			

@@ -1,6 +1,5 @@
 using System;
 using System.Reflection;
-using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
 namespace PlainEditNET
@@ -19,6 +18,8 @@ namespace PlainEditNET
         private CheckBox[] chkHF = { new CheckBox(), new CheckBox() };
         private TextBox[] txtHF = new TextBox[6];
         private decimal privUnitFactor = 1;   // mm per shown unit
+        // German defaults of the margin labels, in the order of the fields of Settings.Printing.Margins
+        private string[] privMarginTexts = { "Links", "Oben", "Rechts", "Unten", "Bundsteg", "Kopfzeile", "Fußzeile", "Texteinzug", "Einzug links", "Einzug rechts" };
 
         public formPageSetup()
         {
@@ -28,22 +29,24 @@ namespace PlainEditNET
                 nudMargins[i] = new NumericUpDown();
                 nudMargins[i].Maximum = 500;
                 nudMargins[i].Value = (int)privMarginFields[i].GetValue(null);
-                AddRow(0, i, Regex.Replace(privMarginFields[i].Name, "\\B[A-Z]", " $0") + ":", nudMargins[i], 70);
+                AddRow(0, i, Lng.Str("PageSetup.lblMargin" + privMarginFields[i].Name, privMarginTexts[i]) + ":", nudMargins[i], 70);
             }
-            cmbUnit.Items.AddRange(new object[] { "mm", "inch" });
-            cmbColorMode.Items.AddRange(new object[] { "Normal", "Invert light", "Black on white", "Colour on white", "Colour on white, white background" });
+            cmbUnit.Items.AddRange(new object[] { Lng.Str("PageSetup.cmbUnit.mm", "mm"), Lng.Str("PageSetup.cmbUnit.Inch", "Zoll") });
+            cmbColorMode.Items.AddRange(new object[] { Lng.Str("PageSetup.cmbColorMode.Normal", "Normal"), Lng.Str("PageSetup.cmbColorMode.InvertLight", "Helligkeit umkehren"),
+                Lng.Str("PageSetup.cmbColorMode.BlackOnWhite", "Schwarz auf Weiß"), Lng.Str("PageSetup.cmbColorMode.ColorOnWhite", "Farbig auf Weiß"),
+                Lng.Str("PageSetup.cmbColorMode.ColorOnWhiteDefaultBackground", "Farbig auf Weiß, weißer Hintergrund") });
             cmbUnit.DropDownStyle = cmbColorMode.DropDownStyle = ComboBoxStyle.DropDownList;
-            AddRow(1, 0, "Unit:", cmbUnit, 180);
-            AddRow(1, 1, "Colours:", cmbColorMode, 180);
+            AddRow(1, 0, Lng.Str("PageSetup.lblUnit", "Einheit:"), cmbUnit, 180);
+            AddRow(1, 1, Lng.Str("PageSetup.lblColorMode", "Farben:"), cmbColorMode, 180);
             AddRow(1, 2, null, chkLandscape, 180);
-            chkLandscape.Text = "Landscape";
+            chkLandscape.Text = Lng.Str("PageSetup.chkLandscape", "Querformat");
             chkLandscape.Checked = Settings.Printing.IsLandscape;
             cmbColorMode.SelectedIndex = (int)Settings.Printing.ColorMode;
             cmbUnit.SelectedIndexChanged += cmbUnit_SelectedIndexChanged;
             cmbUnit.SelectedIndex = Settings.Printing.Unit;
             for (int i = 0; i < 2; i++)
             {
-                chkHF[i].Text = (i == 0) ? "Header" : "Footer";
+                chkHF[i].Text = (i == 0) ? Lng.Str("PageSetup.chkHeader", "Kopfzeile") : Lng.Str("PageSetup.chkFooter", "Fußzeile");
                 chkHF[i].Checked = privHF[i].Enabled;
                 AddRow(1, 3 + i * 4, null, chkHF[i], 180);
                 string[] sTexts = { privHF[i].Left, privHF[i].Center, privHF[i].Right };
@@ -51,11 +54,11 @@ namespace PlainEditNET
                 {
                     txtHF[i * 3 + j] = new TextBox();
                     txtHF[i * 3 + j].Text = sTexts[j];
-                    AddRow(1, 4 + i * 4 + j, new string[] { "Left:", "Center:", "Right:" }[j], txtHF[i * 3 + j], 180);
+                    AddRow(1, 4 + i * 4 + j, new string[] { Lng.Str("PageSetup.lblLeft", "Links:"), Lng.Str("PageSetup.lblCenter", "Mitte:"), Lng.Str("PageSetup.lblRight", "Rechts:") }[j], txtHF[i * 3 + j], 180);
                 }
             }
             formNumberDlg.InitDialog(this, 491, 346).Click += btnOk_Click;
-            Text = "Page setup";
+            Text = Lng.Str("PageSetup.Form.Title", "Seite einrichten");
         }
 
         private void AddRow(int iCol, int iRow, string sLabel, Control c, int iWidth)

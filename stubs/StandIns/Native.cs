@@ -4,6 +4,7 @@
 using System;
 using System.Collections.Concurrent;
 using System.Drawing;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Text;
@@ -115,6 +116,13 @@ namespace StandIns
                         }
                         return n;
                     case 13: Drops.TryRemove(a, out files); return 0; // DragFinish
+                    case 14: // EnumWindows: the a-th top-level window (0 after the last)
+                        Form[] forms = Application.OpenForms.Cast<Form>().Where(x => x.IsHandleCreated).ToArray();
+                        return a < forms.Length ? forms[a].Handle.ToInt64() : 0;
+                    case 15: return Control.FromHandle((IntPtr)a) != null ? System.Diagnostics.Process.GetCurrentProcess().Id : 0; // GetWindowThreadProcessId
+                    case 16: // GetWindow: GW_OWNER (4) only
+                        form = Control.FromHandle((IntPtr)a) as Form;
+                        return b == 4 && form != null && form.Owner != null ? form.Owner.Handle.ToInt64() : 0;
                 }
             }
             catch (Exception ex)

@@ -14,7 +14,7 @@
 typedef int64_t (*callback)(int fn, int64_t a, int64_t b, int64_t c, int64_t d, int64_t e);
 static callback cb;
 enum { F_SCI = 1, F_SEND, F_CREATE, F_SETPOS, F_SHOW, F_FORE, F_TOP, F_ICONIC, F_FOCUS, F_ICON, F_DRAGACCEPT,
-       F_DRAGQUERY, F_DRAGFINISH };
+       F_DRAGQUERY, F_DRAGFINISH, F_TOPLEVEL, F_PROCESS, F_OWNER };
 
 void PlainEditStubs_Register(callback f) { cb = f; }
 
@@ -103,6 +103,24 @@ uint32_t DragQueryFile(uintptr_t drop, uint32_t i, char *buf, uint32_t ch)
     return call(F_DRAGQUERY, (uint32_t)drop, (int32_t)i, (intptr_t)buf, ch, 0);
 }
 void DragFinish(uintptr_t drop) { call(F_DRAGFINISH, (uint32_t)drop, 0, 0, 0, 0); }
+
+/* This process's top-level windows, one by one, until the callback returns 0. */
+int EnumWindows(int (*each)(intptr_t, intptr_t), intptr_t extra)
+{
+    int64_t h;
+    int i;
+    for (i = 0; (h = call(F_TOPLEVEL, i, 0, 0, 0, 0)) != 0; i++)
+        if (!each((intptr_t)h, extra)) break;
+    return 1;
+}
+/* A window of this process gives this process's id (and 1 as its thread's id); any other window gives 0. */
+uint32_t GetWindowThreadProcessId(uintptr_t h, uint32_t *pid)
+{
+    uint32_t id = (uint32_t)call(F_PROCESS, (uint32_t)h, 0, 0, 0, 0);
+    if (pid) *pid = id;
+    return id ? 1 : 0;
+}
+intptr_t GetWindow(uintptr_t h, uint32_t cmd) { return call(F_OWNER, (uint32_t)h, cmd, 0, 0, 0); }
 
 /* Simple MAPI, ULONG = 32 bits. */
 typedef struct { uint32_t ulReserved, ulRecipClass; char *lpszName, *lpszAddress; uint32_t ulEIDSize; void *lpEntryID; }

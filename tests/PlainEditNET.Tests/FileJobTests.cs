@@ -4,6 +4,7 @@ using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Text;
 using System.Windows.Forms;
 using Xunit;
@@ -318,6 +319,9 @@ namespace PlainEditNET.Tests
       p.Ready();
       Assert.Equal(2, TabCount);
       Assert.Equal("s1.txt", p.Ui(() => Tabs.SelectedTab.Text));
+      // the title and the status bar follow the selected document, not the last one loaded
+      Assert.Equal(a, p.Status("ssStatusFileName"));
+      Assert.Equal("s1.txt - PlainEdit.NET", p.Ui(() => p.Main.Text));
       Quit(DialogResult.Yes);
       p.Start(true, Write("s3.txt", "four", Encoding.ASCII));
       p.Ready();
@@ -378,6 +382,27 @@ namespace PlainEditNET.Tests
     }
 
     [Fact]
+    public void A9_TheRunningWindowOpensTheFullPathsASecondStartHandsOn()
+    {
+      string a = Write("h1.txt", "handed one", Encoding.ASCII), b = Write("h2.txt", "handed two", Encoding.ASCII);
+      p.Start(true);
+      p.Ready();
+      p.Ui(() =>
+      {
+        WinAPI.COPYDATA data = new WinAPI.COPYDATA();
+        data.lpData = Marshal.StringToHGlobalAnsi(a + "\x01" + b);
+        IntPtr msg = Marshal.AllocHGlobal(Marshal.SizeOf(data));
+        Marshal.StructureToPtr(data, msg, false);
+        WinAPI.SendMessage(p.Main.Handle, WinAPI.WM_COPYDATA, 0, msg);
+        Marshal.FreeHGlobal(msg);
+        Marshal.FreeHGlobal(data.lpData);
+        return 0;
+      });
+      Assert.Equal(new[] { "h1.txt", "h2.txt" }, p.Ui(() => Tabs.TabPages.Cast<TabPage>().Skip(1).Select(t => t.Text).ToArray()));
+      Quit(DialogResult.Yes);
+    }
+
+    [Fact]
     public void A5_A6_DroppedFilesOpenAndTheWindowKeepsItsPlace()
     {
       string a = Write("d1.txt", "dropped one", Encoding.ASCII), b = Write("d2.txt", "dropped two", Encoding.ASCII);
@@ -402,17 +427,22 @@ namespace PlainEditNET.Tests
     [Fact]
     public void A7_A8_LanguageSwitchAndEscape()
     {
-      p.Start(true);
+      string c = Write("c.txt", "C", Encoding.ASCII);
+      p.Start(true, c);
       p.Ready();
       p.Ui(() => { ((ToolStripMenuItem)p.Field("mnuLanguage")).DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "English").PerformClick(); return 0; });
       Assert.Equal("&File", p.Status("mnuFile"));
       Assert.Equal("Language", p.Status("mnuLanguage"));
-      Assert.Equal("Ln 0, Col 0, Pos 0 (Sel 0)", p.Status("ssStatusPos"));
+      // the status bar shows the active document in the new language at once
+      Assert.Equal("Ln 1, Col 1, Pos 1 (Sel 0)", p.Status("ssStatusPos"));
+      Assert.Equal(c, p.Status("ssStatusFileName"));
       p.Ui(() => { p.Editor.SelText = "ab"; return 0; });
-      ProgramFixture.WaitFor(() => p.Status("ssStatusSize") == "2 bytes");
+      ProgramFixture.WaitFor(() => p.Status("ssStatusSize") == "3 bytes");
       Assert.Equal("English", Settings.General.Language);
       p.Ui(() => { ((ToolStripMenuItem)p.Field("mnuLanguage")).DropDownItems[0].PerformClick(); return 0; });
       Assert.Equal("&Datei", p.Status("mnuFile"));
+      Assert.Equal("3 Byte", p.Status("ssStatusSize"));
+      Assert.Equal(c, p.Status("ssStatusFileName"));
       // Escape closes the bottom bar first, then the window (setting 3).
       Action esc = () => p.Main.BeginInvoke((Action)(() => typeof(formMain).GetMethod("formMain_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(p.Main, new object[] { null, new KeyEventArgs(Keys.Escape) })));
       p.Ui(() => { Settings.General.CloseWithEsc = 3; Settings.General.CloseAction = 0; ((SplitContainer)p.Field("scHorizontal")).Panel2Collapsed = false; return 0; });
@@ -443,6 +473,17 @@ namespace PlainEditNET.Tests
       Assert.Equal("keep", File.ReadAllText(file + ".bak"));
       p.Ui(() => Settings.Backup.Active = false);
       p.Close();
+    }
+
+    [Fact]
+    public void FolderPathsEndInEitherSeparator()
+    {
+      Assert.Equal("/a/b/", Fnc.AddPathSlash("/a/b"));
+      Assert.Equal("/a/b/", Fnc.AddPathSlash("/a/b/"));
+      Assert.Equal("C:\\a\\", Fnc.AddPathSlash("C:\\a\\"));
+      Assert.Equal("/a/b", Fnc.RemovePathSlash("/a/b/"));
+      Assert.Equal("/a/b", Fnc.RemovePathSlash("/a/b"));
+      Assert.Equal("C:\\a", Fnc.RemovePathSlash("C:\\a\\"));
     }
 
     [Fact]

@@ -46,11 +46,11 @@ namespace PlainEditNET.Tests
         File.WriteAllText(cfg, "<?xml version=\"1.0\" encoding=\"utf-8\"?><Configuration><Locations><UserDataPath>" + Temp +
           "data/</UserDataPath></Locations><Defaults><Language></Language></Defaults></Configuration>");
       else File.Delete(cfg);
+      Exit();
       Type hlpMain = typeof(formMain).Assembly.GetType("PlainEditNET.HlpMain");
       hlpMain.GetField("CmdLineArgs").SetValue(null, files);
       // As in a new process: the plug-ins load (and ask for the active document) before the new tab control is set.
       hlpMain.GetField("pubTabEdit").SetValue(null, null);
-      Exit();
       shown = false;
       ui = new Thread(() => { uiControl = new Control(); uiControl.CreateControl(); Main = new formMain(); Main.Shown += delegate { shown = true; }; Application.Run(context = new ApplicationContext(Main)); uiControl.Dispose(); });
       ui.SetApartmentState(ApartmentState.STA);

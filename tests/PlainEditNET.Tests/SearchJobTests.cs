@@ -179,6 +179,14 @@ namespace PlainEditNET.Tests
       Assert.Equal("21-25:BETA", Press("mnuSearchSearchNext"));
       Assert.Equal("52-56:beta", Press("mnuSearchSearchNext"));
       Assert.Equal("21-25:BETA", Press("mnuSearchSearchBack"));
+      // Find next starts after the selected hit, not inside it.
+      SciEdit e = p.Editor;
+      Do(() => e.Text = "numbers: 12 345 6789");
+      Panel(@"\d+", regex: CheckState.Indeterminate);
+      Home();
+      Assert.Equal("9-11:12", Press("btnSearch"));
+      Assert.Equal("12-15:345", Press("mnuSearchSearchNext"));
+      Assert.Equal("16-20:6789", Press("mnuSearchSearchNext"));
       p.CloseDiscarding();
     }
 

@@ -71,7 +71,7 @@ namespace PlainEditNET.Tests
       Ui(() => ((ToolStripMenuItem)p.Field("mnuExtrasApplications")).DropDownItems[0].PerformClick());
       ProgramFixture.WaitFor(() => File.Exists(p.Temp + "placeholders") && File.ReadAllText(p.Temp + "placeholders").EndsWith("\n"));
       string dir = p.Temp.TrimEnd('/');
-      Assert.Equal(dir + "|" + dir + "\\|run.sh|sh|run|" + script + "\n", File.ReadAllText(p.Temp + "placeholders"));
+      Assert.Equal(dir + "|" + dir + "/|run.sh|sh|run|" + script + "\n", File.ReadAllText(p.Temp + "placeholders"));
       // H1 on a mail address and H4 on the folder: handed to the system, which has no mail program or file manager here
       p.Click("mnuExtrasOpenContainingFolder");
       Answer();

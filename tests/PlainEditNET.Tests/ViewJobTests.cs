@@ -172,7 +172,7 @@ namespace PlainEditNET.Tests
       Do("pmnuTabCopyFileName");
       Assert.Equal("c.txt", p.Ui(() => Clipboard.GetText()));
       Do("pmnuTabCopyDirectory");
-      Assert.Equal(Path.GetDirectoryName(c) + "\\", p.Ui(() => Clipboard.GetText()));
+      Assert.Equal(Path.GetDirectoryName(c) + "/", p.Ui(() => Clipboard.GetText()));
       Do("pmnuTabCopyFullPath");
       Assert.Equal(c, p.Ui(() => Clipboard.GetText()));
       Do("pmnuTabClose");
