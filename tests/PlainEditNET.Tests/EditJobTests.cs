@@ -17,12 +17,12 @@ namespace PlainEditNET.Tests
 
     public Jobs(ProgramFixture fixture) { p = fixture; }
 
-    /// <summary>Starts the program with this text as file jobs.txt; with a BOM the editor works in UTF-8 (else in
-    /// the ANSI code page, which is UTF-8 too under Mono but counted one byte a character).</summary>
+    /// <summary>Starts the program with this text as file jobs.txt: with a BOM in UTF-8, else in the ANSI code page
+    /// (Windows-1252).</summary>
     public void Start(string text, bool bom = false)
     {
       File = p.Temp + "jobs.txt";
-      System.IO.File.WriteAllText(File, text, new UTF8Encoding(bom));
+      System.IO.File.WriteAllText(File, text, bom ? new UTF8Encoding(true) : Encoding.Default);
       p.Start(true, File);
       p.Ready();
     }
@@ -152,7 +152,7 @@ namespace PlainEditNET.Tests
     {
       J.Start(Jobs.Lines);
       string part = p.Temp + "part.txt", other = p.Temp + "other.txt";
-      File.WriteAllText(other, "Öl\r\nfünf", new UTF8Encoding(false));
+      File.WriteAllText(other, "Öl\r\nfünf", Encoding.Default);
       J.Select(6, 10);
       J.Do("mnuEditCopyToFile");
       J.FileDialog("dlgSave", part);

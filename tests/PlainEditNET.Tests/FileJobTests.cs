@@ -167,7 +167,7 @@ namespace PlainEditNET.Tests
       save("mnuFileFormatUnicodeBE", "mnuFileLineEndingUnix", new byte[] { 0xFE, 0xFF }.Concat(Encoding.BigEndianUnicode.GetBytes("Öl\nEnde")).ToArray());
       p.Ui(() => Settings.General.SaveNoBomUnicode = Settings.General.SaveNoBomUTF8 = true);
       save("mnuFileFormatUnicodeLE", "mnuFileLineEndingMac", Encoding.Unicode.GetBytes("Öl\rEnde"));
-      save("mnuFileFormatDefault", "mnuFileLineEndingOrig", Encoding.Default.GetBytes("Öl\r\nEnde"));
+      save("mnuFileFormatDefault", "mnuFileLineEndingOrig", new byte[] { 0xD6, 0x6C, 0x0D, 0x0A }.Concat(Encoding.ASCII.GetBytes("Ende")).ToArray());
       // Back in its original encoding the file keeps its original byte order mark.
       p.Ui(() => p.Editor.SelText = "Neu ");
       save("mnuFileFormatOriginal", "mnuFileLineEndingWin", new byte[] { 0xEF, 0xBB, 0xBF }.Concat(Encoding.UTF8.GetBytes("Neu Öl\r\nEnde")).ToArray());
@@ -507,11 +507,11 @@ namespace PlainEditNET.Tests
       Assert.Equal("UnicodeLE False Windows False", info(load("4", new byte[] { 0x61, 0, 0xE9, 0 })));
       Assert.Equal("UTF8 False Unix False", info(load("5", new byte[] { 0x61, 0x0A, 0xC3, 0xA9 })));
       Settings.General.NoBomAutoUTF8 = Settings.General.NoBomAutoUnicode = false;
-      SciEdit.DocumentInfo bin = load("6", new byte[] { 0x61, 0x00, 0x0A, 0xC3, 0xA9, 0x00 });
+      SciEdit.DocumentInfo bin = load("6", new byte[] { 0x61, 0x00, 0x0A, 0xE9, 0x00 });
       Assert.Equal("Default False Unix True", info(bin));
       bin.FileEncodingSave = bin.FileEncodingOrig;
       Assert.Equal(0, HlpMain.SaveFile(p.Temp + "7", "a！\né", bin));
-      Assert.Equal(File.ReadAllBytes(p.Temp + "6").Take(5), File.ReadAllBytes(p.Temp + "7"));
+      Assert.Equal(File.ReadAllBytes(p.Temp + "6").Take(4), File.ReadAllBytes(p.Temp + "7"));
       string none;
       SciEdit.DocumentInfo missing;
       Assert.Equal(-1, HlpMain.LoadFile(p.Temp + "nothing", out none, out missing));

@@ -30,9 +30,8 @@ namespace PlainEditNET.Tests
       string t = "Grüße <b>\"1 & 2\"</b>\r\n  Zeile\tzwei  \r\n€ Öl";
       Whole("ConvertUtf72Ansi", "+AOQ-+ACE- a", "ä! a");
       Whole("ConvertAnsi2Utf7", "ä!", "+AOQAIQ-");
-      // Mono's Encoding.Default is UTF-8: the ANSI/UTF-8 reinterpretations give the text back.
-      Whole("ConvertAnsi2Utf8", t, t);
-      Whole("ConvertUtf82Ansi", t, t);
+      Whole("ConvertAnsi2Utf8", "Grüße", "GrÃ¼ÃŸe");
+      Whole("ConvertUtf82Ansi", "GrÃ¼ÃŸe", "Grüße");
       Whole("ConvertSpChar2HtmlCode", t, "Gr&uuml;&szlig;e <b>\"1 & 2\"</b>\r\n  Zeile\tzwei  \r\n&euro; &Ouml;l");
       Whole("ConvertSpChar2HtmlUniCode", "ü €", "&#252; &#8364;");
       Whole("ConvertText2Html", "<b>\"1 & 2\"</b>", "&lt;b&gt;&quot;1 &amp; 2&quot;&lt;/b&gt;");
@@ -40,13 +39,13 @@ namespace PlainEditNET.Tests
       Whole("ConvertCtrlChar2HtmlCode", "<a title=\"x & y\">", "&lt;a title=&quot;x &amp; y&quot;>");
       Whole("ConvertText2Url", "a b&c=ü/", "a+b%26c%3d%c3%bc%2f");
       Whole("ConvertUrl2Text", "a+b%26c%3d%c3%bc%2f", "a b&c=ü/");
-      Whole("ConvertText2QP", "Öl = 1 \r\nzwei", "=C3=96l =3D 1=20\r\nzwei");
-      Whole("ConvertQP2Text", "=C3=96l =3D 1=20\r\nzw=\r\nei", "Öl = 1 \r\nzwei");
+      Whole("ConvertText2QP", "Öl = 1 \r\nzwei", "=D6l =3D 1=20\r\nzwei");
+      Whole("ConvertQP2Text", "=D6l =3D 1=20\r\nzw=\r\nei", "Öl = 1 \r\nzwei");
       Whole("ConvertText2Base64", "Öl\r\nzwei", "w5ZsDQp6d2Vp");
       Whole("ConvertBase642Text", "w5ZsDQp6d2Vp", "Öl\r\nzwei");
       Whole("ConvertBase642Text", "kein Base64!", "kein Base64!");   // invalid input: the text stays
-      Whole("ConvertText2Hex", "Öl\r\n1", "C3966C0D0A31");
-      Whole("ConvertHex2Text", "C3 96 6C\r\n0D 0A 31", "Öl\r\n1");
+      Whole("ConvertText2Hex", "Öl\r\n1", "D66C0D0A31");
+      Whole("ConvertHex2Text", "D6 6C\r\n0D 0A 31", "Öl\r\n1");
       string tab = new string(' ', p.Ui(() => p.Editor.TabWidth));
       Whole("ConvertTab2Space", "a\tb\r\n\tc", "a" + tab + "b\r\n" + tab + "c");
       Whole("ConvertSpace2Tab", "a" + tab + " b\r\n" + tab + "c", "a\t b\r\n\tc");
@@ -188,8 +187,8 @@ namespace PlainEditNET.Tests
       Assert.Equal("Mm Nn 54 !~ äß", Fnc.Rot5(Fnc.Rot13(ascii)));
       Assert.Equal("+K p2 _h PO äß", Fnc.Rot47(ascii));
       Assert.Equal(ascii, Fnc.Rot47(Fnc.Rot47(ascii)));
-      Assert.Equal("0A41C3A4", Fnc.StrToHexStr("\nAä"));
-      Assert.Equal("\nAä", Fnc.HexStrToStr(Fnc.RemoveNonHexChars("0a 41-c3:a4 xyz")));
+      Assert.Equal("0A41E4", Fnc.StrToHexStr("\nAä"));
+      Assert.Equal("\nAä", Fnc.HexStrToStr(Fnc.RemoveNonHexChars("0a 41-e4 xyz")));
       Assert.Equal("", Fnc.HexStrToStr("ABC"));   // odd length
       Assert.Equal(new[] { "abcde", "fgh", "ijklm", "nop", "kurz" }, Fnc.Wrap(new[] { "abcde fgh", "ijklmnop", "kurz" }, 5));
       Assert.Equal(new[] { "abcdefgh" }, Fnc.Wrap(new[] { "abcdefgh" }, 2));
@@ -201,7 +200,7 @@ namespace PlainEditNET.Tests
       // HlpMain's statics belong to the program's UI thread.
       J.Start("");
       string file = p.Temp + "sp.lst";
-      System.IO.File.WriteAllText(file, "228\tä\tauml\t228\r\n\r\n201\tÉ\r\n255\tя\tya\t1103\r\n", new UTF8Encoding(false));
+      System.IO.File.WriteAllText(file, "228\tä\tauml\t228\r\n\r\n201\tÉ\r\n255\tя\tya\t1103\r\n", Encoding.Default);
       p.Ui(() =>
       {
         HlpMain.pubSpecialChars = new HlpMain.CSpecialChar[256];

@@ -22,7 +22,7 @@ namespace PlainEditNET.Tests
       Directory.CreateDirectory(p.Temp + "data");
       File.WriteAllText(p.Temp + "data/Plugins.dat", string.Concat(new[] { "ColorSidebar", "Export", "HexDump", "WebTools", "TextConverter" }
         .Select(n => "%PENET_APPDIR%\\Plugins\\" + n + "\\" + n + ".dll\r\n")));
-      File.WriteAllText(p.Temp + "doc.txt", text);
+      File.WriteAllText(p.Temp + "doc.txt", text, System.Text.Encoding.Default);
       p.Start(true, p.Temp + "doc.txt");
       p.Ready();
     }

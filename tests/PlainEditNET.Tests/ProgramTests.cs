@@ -144,7 +144,7 @@ namespace PlainEditNET.Tests
     string NotesFile()
     {
       string file = p.Temp + "notes.txt";
-      File.WriteAllText(file, Notes, new UTF8Encoding(false));
+      File.WriteAllText(file, Notes, Encoding.Default);
       return file;
     }
 
@@ -187,7 +187,7 @@ namespace PlainEditNET.Tests
       Assert.Equal(Notes, e.Text);
       Assert.Equal("notes.txt", p.Ui(() => ((TabControl)p.Field("tabEdit")).SelectedTab.Text));
       Assert.Equal(3, p.Ui(() => e.LineCount));
-      ProgramFixture.WaitFor(() => p.Status("ssStatusSize").Contains(Encoding.UTF8.GetByteCount(Notes).ToString()));
+      ProgramFixture.WaitFor(() => p.Status("ssStatusSize").Contains(Notes.Length.ToString()));
       Assert.Contains("1", p.Status("ssStatusPos"));
       p.Close();
     }
@@ -211,7 +211,7 @@ namespace PlainEditNET.Tests
       Assert.Equal(File.ReadAllBytes(file), File.ReadAllBytes(copy));
       p.Ui(() => p.Editor.SelText = "Neu: ");
       p.Click("mnuFileSave");
-      ProgramFixture.WaitFor(() => p.Ui(() => File.ReadAllText(copy)) == "Neu: " + Notes);
+      ProgramFixture.WaitFor(() => p.Ui(() => File.ReadAllText(copy, Encoding.Default)) == "Neu: " + Notes);
       p.Close();
     }
 
@@ -226,7 +226,7 @@ namespace PlainEditNET.Tests
       Form ask = p.Dialog("MessageBoxForm");
       p.Ui(() => ask.DialogResult = DialogResult.No);
       ProgramFixture.WaitFor(() => p.Ui(() => ((TabControl)p.Field("tabEdit")).TabPages.Cast<TabPage>().All(t => t.Text != "notes.txt")));
-      Assert.Equal(Notes, File.ReadAllText(p.Temp + "notes.txt"));
+      Assert.Equal(Notes, File.ReadAllText(p.Temp + "notes.txt", Encoding.Default));
       p.Close();
     }
   }
