@@ -44,6 +44,7 @@ namespace PlainEditNET
             cmbColorMode.SelectedIndex = (int)Settings.Printing.ColorMode;
             cmbUnit.SelectedIndexChanged += cmbUnit_SelectedIndexChanged;
             cmbUnit.SelectedIndex = Settings.Printing.Unit;
+            string[] sHFLabels = { Lng.Str("PageSetup.lblLeft", "Links:"), Lng.Str("PageSetup.lblCenter", "Mitte:"), Lng.Str("PageSetup.lblRight", "Rechts:") };
             for (int i = 0; i < 2; i++)
             {
                 chkHF[i].Text = (i == 0) ? Lng.Str("PageSetup.chkHeader", "Kopfzeile") : Lng.Str("PageSetup.chkFooter", "Fußzeile");
@@ -54,7 +55,7 @@ namespace PlainEditNET
                 {
                     txtHF[i * 3 + j] = new TextBox();
                     txtHF[i * 3 + j].Text = sTexts[j];
-                    AddRow(1, 4 + i * 4 + j, new string[] { Lng.Str("PageSetup.lblLeft", "Links:"), Lng.Str("PageSetup.lblCenter", "Mitte:"), Lng.Str("PageSetup.lblRight", "Rechts:") }[j], txtHF[i * 3 + j], 180);
+                    AddRow(1, 4 + i * 4 + j, sHFLabels[j], txtHF[i * 3 + j], 180);
                 }
             }
             formNumberDlg.InitDialog(this, 491, 346).Click += btnOk_Click;

@@ -56,7 +56,7 @@ namespace StandIns
             {
                 // An editor keeps the handle it was made with, even if its control gets a new one.
                 SciWindow sci = null;
-                Control ctl = fn > 1 && fn < 10 && fn != 3 || fn == 11 ? (Editors.TryGetValue(a, out sci) ? sci : Control.FromHandle((IntPtr)a)) : null;
+                Control ctl = fn > 1 && fn < 10 && fn != 3 || fn == 11 || fn > 14 ? (Editors.TryGetValue(a, out sci) ? sci : Control.FromHandle((IntPtr)a)) : null;
                 Form form = ctl as Form;
                 switch (fn)
                 {
@@ -119,9 +119,8 @@ namespace StandIns
                     case 14: // EnumWindows: the a-th top-level window (0 after the last)
                         Form[] forms = Application.OpenForms.Cast<Form>().Where(x => x.IsHandleCreated).ToArray();
                         return a < forms.Length ? forms[a].Handle.ToInt64() : 0;
-                    case 15: return Control.FromHandle((IntPtr)a) != null ? System.Diagnostics.Process.GetCurrentProcess().Id : 0; // GetWindowThreadProcessId
+                    case 15: return ctl != null ? System.Diagnostics.Process.GetCurrentProcess().Id : 0; // GetWindowThreadProcessId
                     case 16: // GetWindow: GW_OWNER (4) only
-                        form = Control.FromHandle((IntPtr)a) as Form;
                         return b == 4 && form != null && form.Owner != null ? form.Owner.Handle.ToInt64() : 0;
                 }
             }
