@@ -305,6 +305,7 @@ namespace PlainEditNET.Tests
       Assert.Equal("Standard-Webbrowser nicht gefunden", Answer());
       p.Click("mnuHelpAbout");
       Form about = p.Dialog("formAbout");
+      Assert.EndsWith("Version 1.0.0", p.Ui(() => about.Controls.OfType<Label>().Single().Text));
       Ui(() => about.Close());
       ProgramFixture.WaitFor(() => p.Ui(() => about.IsDisposed));
       p.Close();
