@@ -296,7 +296,7 @@ namespace PlainEditNET.Tests
         Assert.Equal(2, p.Ui(() => ((TabControl)p.Field("tabEdit")).TabCount));
         Assert.Equal("Neu in : !", J.Text);
         Assert.Equal(9, p.Ui(() => p.Editor.CurrentPos));
-        p.Ui(() => p.Editor.DocInfo.IsChanged = false);
+        p.Ui(() => { p.Editor.SetSavePoint(); p.Editor.DocInfo.IsChanged = false; return 0; });
         J.Do("mnuFileClose");
         p.CloseDiscarding();
       }
