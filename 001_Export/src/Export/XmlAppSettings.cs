@@ -133,7 +133,8 @@ namespace Export
 			{
 				for (i = 0; i < Node.ChildNodes.Count; i++)
 				{
-					if (Node.ChildNodes[i].Name.Equals(sNodeName, StringComparison.OrdinalIgnoreCase))
+					if (privCaseSensitiveTags ? Node.ChildNodes[i].Name == sNodeName
+						: Node.ChildNodes[i].Name.Equals(sNodeName, StringComparison.OrdinalIgnoreCase))
 						return Node.ChildNodes[i];
 				}
 			}
