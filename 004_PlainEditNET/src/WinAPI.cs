@@ -36,7 +36,12 @@ namespace PlainEditNET
         /// </summary>
         public struct COPYDATA
         {
-            public uint dwData;
+            private UIntPtr dwDataPtr;
+            public uint dwData
+            {
+                get { return dwDataPtr.ToUInt32(); }
+                set { dwDataPtr = new UIntPtr(value); }
+            }
             public uint cbData;
             public IntPtr lpData;
         }
