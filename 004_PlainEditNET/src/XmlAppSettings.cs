@@ -82,7 +82,7 @@ namespace PlainEditNET
 			}
 		}
 		/// <summary>
-		/// Affects only GetChildNodeByName and GetAttribValueByName.
+		/// Affects GetChildNodeByName, GetAttribValueByName and the creation of paths.
 		/// </summary>
 		public bool CaseSesitiveTags
 		{
@@ -117,9 +117,10 @@ namespace PlainEditNET
 		public void Clear()
 		{
 			privXML.RemoveAll();
+			privRootNode = null;
 		}
 		/// <summary>
-		/// Matches an existing child ignoring case, whatever CaseSesitiveTags says; otherwise
+		/// Matches an existing child under the CaseSesitiveTags rule; otherwise
 		/// appends a new element. A null node or empty name gives null.
 		/// </summary>
 		private System.Xml.XmlNode CreateChildNodeByName(System.Xml.XmlNode Node, string sNodeName)
@@ -130,7 +131,8 @@ namespace PlainEditNET
 			{
 				for(int iNodeCounter = 0; iNodeCounter < Node.ChildNodes.Count; iNodeCounter++)
 				{
-					if(Node.ChildNodes[iNodeCounter].Name.Equals(sNodeName, StringComparison.OrdinalIgnoreCase)) { return Node.ChildNodes[iNodeCounter]; }
+					if(privCaseSensitiveTags ? Node.ChildNodes[iNodeCounter].Name == sNodeName
+						: Node.ChildNodes[iNodeCounter].Name.Equals(sNodeName, StringComparison.OrdinalIgnoreCase)) { return Node.ChildNodes[iNodeCounter]; }
 				}
 			}
 			System.Xml.XmlElement xTmpNode = privXML.CreateElement(sNodeName);
