@@ -101,6 +101,7 @@ public class formConfig : System.Windows.Forms.Form {
 			if (Settings.Config.UserDataPath == "") {
 				Settings.Config.UserDataPath = "%APPDATA%\\PlainEditNET\\";
 			}
+			Settings.Config.UserDataPath = Fnc.AddPathSlash(Settings.Config.UserDataPath);
 		} else if (rbUserDataProgram.Checked == true) {
 			Settings.Config.UserDataPath = Settings.Config.AppPath;
 		} else {
@@ -126,7 +127,7 @@ public class formConfig : System.Windows.Forms.Form {
 		pluginFile.AppendLine("%PENET_APPDIR%\\Plugins\\WebTools\\WebTools.dll");
 		pluginFile.AppendLine("%PENET_APPDIR%\\Plugins\\TextConverter\\TextConverter.dll");
 		// The path is appended without a separator, so UserDataPath must end with a backslash; the
-		// fixed choices and AddPathSlash provide one, a typed folder may not.
+		// fixed choices and AddPathSlash provide one.
 		Fnc.SaveTextFile(Fnc.ExpandEnvVars(Settings.Config.UserDataPath) + "Plugins.dat", pluginFile.ToString());
 		
 		// Reloads everything from the newly chosen folder, which is why it runs only after the

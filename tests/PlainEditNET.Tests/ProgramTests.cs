@@ -168,7 +168,7 @@ namespace PlainEditNET.Tests
       {
         Func<string, object> f = n => config.GetType().GetField(n, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(config);
         ((RadioButton)f("rbUserDataUserDef")).Checked = true;
-        ((TextBox)f("txtUserDataUserDef")).Text = p.Temp + "first/";
+        ((TextBox)f("txtUserDataUserDef")).Text = p.Temp + "first";   // typed without the closing separator
         ((Button)f("btnOk")).PerformClick();
         return 0;
       }));
