@@ -204,8 +204,8 @@ namespace PlainEditNET
                 oItem.Tag = s;
                 mnuFileNew.DropDownItems.Add(oItem);
             }
-            // The content template menu keeps its first two fixed items. This loop, unlike the one
-            // above, adds the icon without a null check.
+            // The content template menu keeps its first two fixed items. This loop, like the one
+            // above, does not add a null icon.
             while (mnuInsertContentTemplate.DropDownItems.Count > 2) { mnuInsertContentTemplate.DropDownItems[2].Dispose(); }
             sFiles = Fnc.GetFiles(Settings.Config.ContentTemplatePath);
             foreach (string s in sFiles)
@@ -213,7 +213,8 @@ namespace PlainEditNET
                 sExt = Fnc.GetFileExt(s);
                 if (!(ilSysIcons16.Images.ContainsKey(sExt)))
                 {
-                    ilSysIcons16.Images.Add(sExt, WinAPI.GetIconForFile(s, WinAPI.IconSize.Small));
+                    iIcon = WinAPI.GetIconForFile(s, WinAPI.IconSize.Small);
+                    if (iIcon != null) { ilSysIcons16.Images.Add(sExt, iIcon); }
                 }
                 ToolStripMenuItem oItem = new ToolStripMenuItem();
                 oItem.Text = Fnc.GetFileTitle(s);
