@@ -525,6 +525,7 @@ namespace PlainEditNET
 			string strImageListFile = Settings.Config.SnippetsPath + Snippets.GetValueString("Settings.Images");
 			if (File.Exists(strImageListFile))
 			{
+				ilSnip.Images.Clear();
 				Bitmap Img = new Bitmap(strImageListFile);
 				try { ilSnip.TransparentColor = Img.GetPixel(0, 0); } catch {}
 				try { ilSnip.Images.AddStrip(Img); } catch {}
