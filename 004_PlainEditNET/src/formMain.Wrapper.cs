@@ -190,6 +190,10 @@ namespace PlainEditNET
             string FillValue = frmInputDlg.txtInput.Text;
             // Read the input before disposing the dialog. Its controls aren't used afterwards.
             frmInputDlg.Dispose();
+            if (FillValue.Length == 0)
+            {
+                return;
+            }
 
             try
             {

@@ -147,6 +147,9 @@ namespace PlainEditNET.Tests
       Assert.True(J.Get<ToolStripMenuItem>("mnuFormatFillSelection").Enabled);
       J.Do("mnuFormatFillSelection", "ab");
       Assert.Equal("abab zwei drei\r\n  vier   fünf\r\nsechs", J.Text);
+      J.Select(0, 4);
+      J.Do("mnuFormatFillSelection", "");   // no fill text: the selection stays
+      Assert.Equal("abab zwei drei\r\n  vier   fünf\r\nsechs", J.Text);
       J.Select(3, 16);
       J.Do("mnuFormatJoinLines");
       Assert.Equal("abab zwei drei vier fünf\r\nsechs", J.Text);
