@@ -174,8 +174,10 @@ namespace PlainEditNET
 
         private void formSpChars_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Closing is turned into hiding, so the form and its generated buttons stay alive for
+            // A close by the user is turned into hiding, so the form and its generated buttons stay alive for
             // reuse. Load therefore runs only once.
+            if (e.CloseReason != CloseReason.UserClosing)
+                return;
             e.Cancel = true;
             this.Hide();
         }
