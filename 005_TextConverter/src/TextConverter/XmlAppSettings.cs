@@ -107,14 +107,15 @@ namespace TextConverter {
     }
 
     public void Clear() {
-      // This removes the declaration and the root from the document, yet privRootNode still points
-      // at the old root, which is now detached.
+      // This removes the declaration and the root from the document and forgets the root, so
+      // CreateRootNode must run again before values can be written.
       privXML.RemoveAll();
+      privRootNode = null;
     }
 
     /// <summary>
-    /// Returns the first child whose name matches, ignoring case no matter what CaseSesitiveTags
-    /// says, and appends a new element with that name only when none matches.
+    /// Returns the first child whose name matches under the CaseSesitiveTags rule, and appends a
+    /// new element with that name only when none matches.
     /// </summary>
     private XmlNode CreateChildNodeByName(XmlNode Node, string sNodeName) { 
       if (Node == null) return null;
@@ -122,7 +123,8 @@ namespace TextConverter {
 
       if (Node.HasChildNodes) {
         for (int i = 0; i < Node.ChildNodes.Count; i++)
-          if (Node.ChildNodes[i].Name.Equals(sNodeName, StringComparison.OrdinalIgnoreCase)) 
+          if (privCaseSensitiveTags ? Node.ChildNodes[i].Name == sNodeName
+              : Node.ChildNodes[i].Name.Equals(sNodeName, StringComparison.OrdinalIgnoreCase)) 
             return Node.ChildNodes[i];
       }
 
@@ -453,13 +455,13 @@ namespace TextConverter {
     }
 
     /// <summary>
-    /// Appends one "Item" child per string to whatever the node already holds, so writing the same
-    /// path twice doubles the list.
+    /// Replaces whatever the node already holds with one "Item" child per string.
     /// </summary>
     public bool SetValue(string sPath, List<string> lsValue) {
       XmlNode Node = CreatePath(sPath);
       XmlNode subNode;
       if (Node != null) {
+        while (Node.HasChildNodes) Node.RemoveChild(Node.FirstChild);
         foreach (string str in lsValue) {
           System.Xml.XmlElement elem = privXML.CreateElement("Item");
           subNode = Node.AppendChild((XmlNode)elem);
