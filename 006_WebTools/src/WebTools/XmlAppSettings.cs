@@ -615,8 +615,8 @@ namespace WebTools
 
 
         /// <summary>
-        /// Items are appended after any existing children, so saving a list again into the same
-        /// document adds to it rather than replacing it. The second AppendChild re-appends the same
+        /// Existing children are removed first, so saving a list again into the same document
+        /// replaces it rather than adding to it. The second AppendChild re-appends the same
         /// node and so does not duplicate it.
         /// </summary>
         public bool SetValue(string sPath, List<string> lsValue)
@@ -626,6 +626,11 @@ namespace WebTools
             {
                 XmlNode newNode;
                 XmlElement nodeItem;
+
+                while (Node.HasChildNodes)
+                {
+                    Node.RemoveChild(Node.FirstChild);
+                }
 
                 // A null list throws here, after the path has already been created.
                 foreach (string sTemp in lsValue)
