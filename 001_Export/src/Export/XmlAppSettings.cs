@@ -112,9 +112,10 @@ namespace Export
 
 		public void Clear()
 		{
-			// Also removes the declaration, and privRootNode keeps pointing at a detached node, so
-			// later path lookups read and write into that detached node.
+			// Also removes the declaration, and forgets the root, so CreateRootNode must run again
+			// before values can be written.
 			privXML.RemoveAll();
+			privRootNode = null;
 		}
 
 		// private Node functions

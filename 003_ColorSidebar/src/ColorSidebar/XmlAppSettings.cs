@@ -109,6 +109,7 @@ namespace ColorSidebar
     public void Clear()
     {
       privXML.RemoveAll();
+      privRootNode = null;
     }
 
     /// <summary>

@@ -143,11 +143,12 @@ namespace WebTools
 
 
         /// <summary>
-        /// This removes the root element too, while privRootNode still points at the detached node.
+        /// This removes the root element too, and forgets it, so CreateRootNode must run again.
         /// </summary>
         public void Clear()
         {
             privXML.RemoveAll();
+            privRootNode = null;
         }
 
 
