@@ -113,9 +113,9 @@ namespace ColorSidebar
     }
 
     /// <summary>
-    /// Returns an existing child whose name matches case-insensitively, whatever CaseSesitiveTags
-    /// says, and appends a new element only when none matches. Repeated writes to one path
-    /// therefore reuse a single node.
+    /// Returns an existing child whose name matches under the CaseSesitiveTags rule, and appends a
+    /// new element only when none matches. Repeated writes to one path therefore reuse a single
+    /// node.
     /// </summary>
     private XmlNode CreateChildNodeByName(XmlNode Node, string sNodeName)
     {
@@ -126,7 +126,8 @@ namespace ColorSidebar
       {
         for (int i = 0; i < Node.ChildNodes.Count; i++)
         {
-          if (Node.ChildNodes[i].Name.Equals(sNodeName, StringComparison.OrdinalIgnoreCase))
+          if (privCaseSensitiveTags ? Node.ChildNodes[i].Name == sNodeName
+              : Node.ChildNodes[i].Name.Equals(sNodeName, StringComparison.OrdinalIgnoreCase))
             return Node.ChildNodes[i];
         }
       }

@@ -98,7 +98,7 @@ namespace WebTools
 
 
         /// <summary>
-        /// Affects only the Get... lookups; CreatePath always matches names ignoring case.
+        /// Affects the Get... lookups and CreatePath alike.
         /// </summary>
         public bool CaseSesitiveTags
         {
@@ -153,9 +153,9 @@ namespace WebTools
 
 
         /// <summary>
-        /// Returns the first existing child whose name matches ignoring case, otherwise appends a
-        /// new one. Repeated writes to the same path therefore reuse one element rather than adding
-        /// duplicates.
+        /// Returns the first existing child whose name matches under the CaseSesitiveTags rule,
+        /// otherwise appends a new one. Repeated writes to the same path therefore reuse one element
+        /// rather than adding duplicates.
         /// </summary>
         private XmlNode CreateChildNodeByName(XmlNode Node, string sNodeName)
         {
@@ -172,7 +172,8 @@ namespace WebTools
             {
                 for (int i = 0; i < Node.ChildNodes.Count; i++)
                 {
-                    if (Node.ChildNodes[i].Name.Equals(sNodeName, StringComparison.OrdinalIgnoreCase))
+                    if (privCaseSensitiveTags ? Node.ChildNodes[i].Name == sNodeName
+                        : Node.ChildNodes[i].Name.Equals(sNodeName, StringComparison.OrdinalIgnoreCase))
                     {
                         return Node.ChildNodes[i];
                     }
