@@ -551,8 +551,7 @@ namespace PlainEditNET
 			return false;
 		}
 		/// <summary>
-		/// Items are appended to whatever the node already holds, so writing a list twice without
-		/// clearing the node first doubles it.
+		/// Items replace whatever the node already holds.
 		/// </summary>
 		public bool SetValue(string sPath, List<string> lsValue)
 		{
@@ -560,6 +559,7 @@ namespace PlainEditNET
 			if (xTmpNode != null) 
 			{
 				System.Xml.XmlNode xTmpNode2;
+				while (xTmpNode.HasChildNodes) { xTmpNode.RemoveChild(xTmpNode.FirstChild); }
 				foreach(string tmpStr in lsValue)
 				{
 					System.Xml.XmlElement xApp = privXML.CreateElement("Item");

@@ -579,8 +579,7 @@ namespace Export
 		}
 
 		/// <summary>
-		/// Appends Item children without clearing old ones, so saving the same path twice doubles
-		/// the list.
+		/// Replaces the node's old children with one Item child per string.
 		/// </summary>
 		public bool SetValue(string sPath, List<string> lsValue)
 		{
@@ -589,6 +588,8 @@ namespace Export
 			System.Xml.XmlElement Child;
 			if (sNode != null)
 			{
+				while (sNode.HasChildNodes)
+					sNode.RemoveChild(sNode.FirstChild);
 				foreach (string sValue in lsValue)
 				{
 					Child = privXML.CreateElement("Item");

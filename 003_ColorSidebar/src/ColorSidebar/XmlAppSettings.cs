@@ -504,9 +504,10 @@ namespace ColorSidebar
       sNode = CreatePath(sPath);
       if (sNode != null)
       {
-        // Items are appended after any existing children, so saving a list twice to one path
-        // doubles it unless the node is cleared first. Appending the same node again only leaves
-        // it as the last child.
+        // Existing children are removed first, so saving a list twice to one path replaces it.
+        // Appending the same node again only leaves it as the last child.
+        while (sNode.HasChildNodes)
+          sNode.RemoveChild(sNode.FirstChild);
         foreach (string sItem in lsValue)
         {
           XmlElement XmlElemTag = privXML.CreateElement("Item");
