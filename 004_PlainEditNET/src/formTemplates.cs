@@ -109,7 +109,10 @@ namespace PlainEditNET
 				// Icons are cached by extension, so each file type queries the system icon only
 				// once.
 				if (!ilSysIcons16.Images.ContainsKey(sExt))
-				{ ilSysIcons16.Images.Add(sExt, WinAPI.GetIconForFile(aFiles[iC], WinAPI.IconSize.Small)); }
+				{
+					Icon iIcon = WinAPI.GetIconForFile(aFiles[iC], WinAPI.IconSize.Small);
+					if (iIcon != null) { ilSysIcons16.Images.Add(sExt, iIcon); }
+				}
 				
                 tS = new ListViewItem(Fnc.GetFileTitle(aFiles[iC]));
 				tS.SubItems.Add(Fnc.GetFileName(aFiles[iC]));
