@@ -1,5 +1,5 @@
 // Stand-in for IWshRuntimeLibrary, the COM interop of the Windows Script Host ("Windows Script Host Object Model"),
-// with the members the settings dialog uses (FormSettings.5.cs). Save() writes the shortcut as a small text file:
+// with the members the settings dialog uses (formSettings.FiltersTemplatesApps.cs). Save() writes the shortcut as a small text file:
 //   [Shortcut]
 //   TargetPath=<path>
 //   IconLocation=<path, index>
