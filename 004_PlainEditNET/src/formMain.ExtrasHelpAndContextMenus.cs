@@ -1265,21 +1265,21 @@ namespace PlainEditNET
 
       // Indeterminate regex mode uses "$n" references in the replace text, while checked mode uses
       // "\n". For example, Tag 1 gives "$1" or "\1".
-      string sBackslash = "\\";
+      string sRefPrefix = "\\";
       if (chkSearchRegEx.CheckState == CheckState.Indeterminate)
       {
-        sBackslash = "$";
+        sRefPrefix = "$";
       }
 
       if (ctlControl.GetType() == typeof(TextBox))
       {
-        ((TextBox)ctlControl).SelectedText = sBackslash + ((ToolStripMenuItem)sender).Tag;
+        ((TextBox)ctlControl).SelectedText = sRefPrefix + ((ToolStripMenuItem)sender).Tag;
         return;
       }
 
       if (ctlControl.GetType() == typeof(ComboBox))
       {
-        ((ComboBox)ctlControl).SelectedText = sBackslash + ((ToolStripMenuItem)sender).Tag;
+        ((ComboBox)ctlControl).SelectedText = sRefPrefix + ((ToolStripMenuItem)sender).Tag;
         return;
       }
     }

@@ -563,9 +563,9 @@ namespace PlainEditNET
 			this.Cursor = Cursors.WaitCursor;
 			// Appending cut: the previous clipboard text is read first, then joined in front of
 			// the newly cut text and written back.
-			String OldClip = Clipboard.GetText() + Doc.SelText;
+			String NewClip = Clipboard.GetText() + Doc.SelText;
 			Doc.Cut();
-			if (OldClip != "") Clipboard.SetText(OldClip);
+			if (NewClip != "") Clipboard.SetText(NewClip);
 			this.Cursor = Cursors.Default;
 		}
 
@@ -591,9 +591,9 @@ namespace PlainEditNET
 			this.Cursor = Cursors.WaitCursor;
 			// Same append scheme as mnuEditCutAdd_Click, but copying without removing the
 			// selection.
-			String OldClip = Clipboard.GetText() + Doc.SelText;
+			String NewClip = Clipboard.GetText() + Doc.SelText;
 			Doc.Copy();
-			if (OldClip != "") Clipboard.SetText(OldClip);
+			if (NewClip != "") Clipboard.SetText(NewClip);
 			this.Cursor = Cursors.Default;
 		}
 

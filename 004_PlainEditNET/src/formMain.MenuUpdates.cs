@@ -254,7 +254,7 @@ namespace PlainEditNET
 
             ToolStripMenuItem tsiItem;
             string sName;
-            var files = new List<string>();
+            var menuEntries = new List<string>();
             string[] list;
 
             var root = Settings.General.TextTemplates.GetRootNode();
@@ -270,15 +270,15 @@ namespace PlainEditNET
 
                 if (sName != "")
                 {
-                    files.Add(Fnc.StrToMenuStr(sName) + @c + node.Name);
+                    menuEntries.Add(Fnc.StrToMenuStr(sName) + @c + node.Name);
                 }
             }
 
             // sort the menu list
 
-            files.Sort();
+            menuEntries.Sort();
 
-            foreach (string str in files)
+            foreach (string str in menuEntries)
             {
                 // The split is capped at 3 parts, and empty parts are dropped. If the name part is
                 // empty, fewer than two parts remain and the entry is skipped by the check below.
@@ -415,29 +415,29 @@ namespace PlainEditNET
         private Control FocusedControl()
         {
             Control c;
-            Control dummy = this.ActiveControl;
+            Control current = this.ActiveControl;
 
             // Shortcut for a focused leaf control: it is the answer itself.
-            if (dummy.Controls.Count == 0 && dummy.Focused)
+            if (current.Controls.Count == 0 && current.Focused)
             {
-                return dummy;
+                return current;
             }
 
             // Stays null if no child of ActiveControl contains the focus. This includes a leaf
             // ActiveControl that is not itself focused.
             c = null;
-            while (dummy != null)
+            while (current != null)
             {
                 bool found = false;
 
                 // At each level the walk follows the first child that contains the focus. It ends
                 // at the deepest such control.
-                foreach (Control control in dummy.Controls)
+                foreach (Control control in current.Controls)
                 {
                     if (control.ContainsFocus)
                     {
-                        dummy = control;
-                        c = dummy;
+                        current = control;
+                        c = current;
                         found = true;
                         break;
                     }

@@ -165,31 +165,31 @@ namespace PlainEditNET
                 }
                 else
                 {
-                    SciEdit m2 = HlpMain.GetActiveSciEdit();
-                    if (m2 == null)
+                    SciEdit mSci = HlpMain.GetActiveSciEdit();
+                    if (mSci == null)
                         return;
-                    m2.SearchFlags = SearchProperties.Flags;
+                    mSci.SearchFlags = SearchProperties.Flags;
 
-                    m2.BeginUndoAction();
+                    mSci.BeginUndoAction();
                     // A checked but disabled box does not count; the box is disabled while
                     // searching all files.
                     bool inSel = this.chkSearchReplaceAllInSel.Checked && this.chkSearchReplaceAllInSel.Enabled;
                     if (inSel == true)
                     {
-                        origRange = m2.GetCharRangeFromSelection();
+                        origRange = mSci.GetCharRangeFromSelection();
                         searchRange = origRange;
                     }
                     else
                     {
                         searchRange.StartPos = 0;
-                        searchRange.EndPos = m2.TextLength();
+                        searchRange.EndPos = mSci.TextLength();
                     }
                     try
                     {
-                        while (m2.SearchInTarget(SearchProperties.Text, searchRange, out foundRes))
+                        while (mSci.SearchInTarget(SearchProperties.Text, searchRange, out foundRes))
                         {
                             origResult = foundRes;
-                            if (m2.ReplaceTarget(SearchProperties.Replace, this.chkSearchRegEx.Checked, origResult, out foundRes) == true)
+                            if (mSci.ReplaceTarget(SearchProperties.Replace, this.chkSearchRegEx.Checked, origResult, out foundRes) == true)
                             {
                                 // The next search starts after the inserted text, so a replacement
                                 // that contains the search text is not matched again.
@@ -204,12 +204,12 @@ namespace PlainEditNET
                                 }
                                 else
                                 {
-                                    searchRange.EndPos = m2.TextLength();
+                                    searchRange.EndPos = mSci.TextLength();
                                 }
                                 replaceCount++;
                                 // After an empty hit the next search starts one character later; at the end it stops.
                                 if (origResult.StartPos == origResult.EndPos)
-                                    if (foundRes.EndPos >= searchRange.EndPos) break; else searchRange.StartPos = m2.PositionAfter(foundRes.EndPos);
+                                    if (foundRes.EndPos >= searchRange.EndPos) break; else searchRange.StartPos = mSci.PositionAfter(foundRes.EndPos);
                             }
                             else
                             {
@@ -229,14 +229,14 @@ namespace PlainEditNET
                     {
                         // Same pairing as in the all-files loop: the undo group is always closed,
                         // also on early return.
-                        m2.EndUndoAction();
+                        mSci.EndUndoAction();
                     }
 
                     if (inSel == true)
                     {
                         // restore original selection
                         origRange.EndPos = searchRange.EndPos;
-                        m2.SetSelectionWithCharRange(origRange);
+                        mSci.SetSelectionWithCharRange(origRange);
                     }
                 }
 
@@ -379,18 +379,18 @@ namespace PlainEditNET
                 }
                 else
                 {
-                    SciEdit m2 = HlpMain.GetActiveSciEdit();
-                    if (m2 == null)
+                    SciEdit mSci = HlpMain.GetActiveSciEdit();
+                    if (mSci == null)
                         return;
 
-                    m2.BeginUndoAction();
+                    mSci.BeginUndoAction();
                     bool inSel = this.chkSearchReplaceAllInSel.Checked && this.chkSearchReplaceAllInSel.Enabled;
                     // With inSel, txt holds only the selection, so match positions are relative to
                     // the selection start.
                     if (inSel == true)
-                        txt = m2.SelText;
+                        txt = mSci.SelText;
                     else
-                        txt = m2.Text;
+                        txt = mSci.Text;
                     try
                     {
                         Match m = reg.Match(txt);
@@ -426,10 +426,10 @@ namespace PlainEditNET
                     finally
                     {
                         if (inSel == true)
-                            m2.SelText = txt;
+                            mSci.SelText = txt;
                         else
-                            m2.Text = txt;
-                        m2.EndUndoAction();
+                            mSci.Text = txt;
+                        mSci.EndUndoAction();
                     }
                 }
 
@@ -628,7 +628,7 @@ namespace PlainEditNET
             Single dpiX = e.Graphics.DpiX;
             Single dpiY = e.Graphics.DpiY;
             // 1/100 Inch == Hundredth Inch
-            Double hundredthInchM = dpiX / 100d;
+            Double hundredthInchX = dpiX / 100d;
             Double hundredthInchY = dpiY / 100d;
 
             mSci.SetPrintColorMode(Settings.Printing.ColorMode);
@@ -744,13 +744,13 @@ namespace PlainEditNET
             IntPtr bDC = e.Graphics.GetHdc();
             r.DC = bDC;
             r.DCTarget = bDC;
-            r.Rect.Left = (Int32)((e.MarginBounds.Left * hundredthInchM) + marginLeft + gutterLeft);
+            r.Rect.Left = (Int32)((e.MarginBounds.Left * hundredthInchX) + marginLeft + gutterLeft);
             r.Rect.Top = (Int32)((e.MarginBounds.Top * hundredthInchY) + marginTop);
-            r.Rect.Width = (Int32)((e.MarginBounds.Width * hundredthInchM) - marginRight);
+            r.Rect.Width = (Int32)((e.MarginBounds.Width * hundredthInchX) - marginRight);
             r.Rect.Height = (Int32)((e.MarginBounds.Height * hundredthInchY) - marginBottom);
-            r.RectPage.Left = (Int32)(e.PageBounds.Left * hundredthInchM);
+            r.RectPage.Left = (Int32)(e.PageBounds.Left * hundredthInchX);
             r.RectPage.Top = (Int32)(e.PageBounds.Top * hundredthInchY);
-            r.RectPage.Width = (Int32)(e.PageBounds.Width * hundredthInchM);
+            r.RectPage.Width = (Int32)(e.PageBounds.Width * hundredthInchX);
             r.RectPage.Height = (Int32)(e.PageBounds.Height * hundredthInchY);
 
             r.CharacterRange.EndPos = (Int32)mSci.TextLength();

@@ -958,26 +958,26 @@ namespace PlainEditNET
                 return;
             }
 
-            int ParamIndex = -1;
+            int AppIndex = -1;
             try
             {
                 // The menu item's Tag holds the index into the configured applications. A Tag that
                 // can't be converted leaves the index at -1.
-                ParamIndex = Convert.ToInt32(((ToolStripMenuItem)sender).Tag);
+                AppIndex = Convert.ToInt32(((ToolStripMenuItem)sender).Tag);
             }
             catch
             {
             }
             // A negative index means no usable application entry, so nothing is started.
-            if (ParamIndex < 0)
+            if (AppIndex < 0)
             {
                 return;
             }
 
             // Environment variables are expanded before the document path is put in, so any
             // percent signs inside the file name are never treated as variables.
-            String ApplicationName = Environment.ExpandEnvironmentVariables(Settings.General.Applications[ParamIndex].FileName);
-            String Params = Environment.ExpandEnvironmentVariables(Settings.General.Applications[ParamIndex].Params);
+            String ApplicationName = Environment.ExpandEnvironmentVariables(Settings.General.Applications[AppIndex].FileName);
+            String Params = Environment.ExpandEnvironmentVariables(Settings.General.Applications[AppIndex].Params);
 
             // Only a %1 in the parameters triggers the save before start. A %1 that appears only
             // in the program name does not.
@@ -1011,7 +1011,7 @@ namespace PlainEditNET
                 ExecProcess.StartInfo.Arguments = Params;
                 // ShowCmd 1 starts the program maximized and 2 minimized. Any other value uses a
                 // normal window.
-                switch (Settings.General.Applications[ParamIndex].ShowCmd)
+                switch (Settings.General.Applications[AppIndex].ShowCmd)
                 {
                     case 1:
                         ExecProcess.StartInfo.WindowStyle = ProcessWindowStyle.Maximized;
@@ -1033,9 +1033,9 @@ namespace PlainEditNET
                 MessageBox.Show(
                     Lng.Str("Main.MsgAppErrText",
                         "Die Datei \"{1}\"\\wkonnte nicht mit dem Programm \"{0}\" geöffnet werden.",
-                        Settings.General.Applications[ParamIndex].Name + "\0" + sciCurrDoc.DocInfo.FileName),
+                        Settings.General.Applications[AppIndex].Name + "\0" + sciCurrDoc.DocInfo.FileName),
                     Lng.Str("Main.MsgAppErrTitle", "Öffnen mit \"{0}\"",
-                        Settings.General.Applications[ParamIndex].Name),
+                        Settings.General.Applications[AppIndex].Name),
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
