@@ -663,8 +663,7 @@ namespace PlainEditNET
 			if (seEdit.SelLength == 0) return;
 			
 			HlpMain.UpdateFileFilters();
-			DialogResult dlgAns = dlgSave.ShowDialog();
-			if (dlgAns != DialogResult.OK) return;
+			if (dlgSave.ShowDialog() != DialogResult.OK) return;
 
 			this.Cursor = Cursors.WaitCursor;
 			try

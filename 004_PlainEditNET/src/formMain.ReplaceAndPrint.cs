@@ -535,7 +535,6 @@ namespace PlainEditNET
 
 		private void chkSearchRegEx_CheckStateChanged(object sender, System.EventArgs e)
 		{
-			SciEdit mSci = HlpMain.GetActiveSciEdit();
             if (this.chkSearchRegEx.CheckState == CheckState.Indeterminate)
                 this.chkSearchRegEx.Text = Lng.Str("Main.chkSearchRegExDotNet", ".NET konforme reguläre Ausdrücke verwenden");
             else
@@ -753,13 +752,13 @@ namespace PlainEditNET
             r.RectPage.Width = (Int32)(e.PageBounds.Width * hundredthInchX);
             r.RectPage.Height = (Int32)(e.PageBounds.Height * hundredthInchY);
 
-            r.CharacterRange.EndPos = (Int32)mSci.TextLength();
+            r.CharacterRange.EndPos = mSci.TextLength();
             // Printing continues where the previous page stopped; privPrintedCharacters carries
             // that position between calls.
-            r.CharacterRange.StartPos = (Int32)this.privPrintedCharacters;
+            r.CharacterRange.StartPos = this.privPrintedCharacters;
 
             // Print as much of the page as can be fit.
-            this.privPrintedCharacters = (Int32)mSci.FormatRange(r);
+            this.privPrintedCharacters = mSci.FormatRange(r);
             // FormatRange returns the position after the last printed character; pages follow
             // until it reaches the text end.
             e.HasMorePages = this.privPrintedCharacters < r.CharacterRange.EndPos;

@@ -834,10 +834,9 @@ namespace PlainEditNET
             if (string.IsNullOrEmpty(oSciEdit.DocInfo.FileName)) { return; }
             if (oSciEdit.DocInfo.IsChanged)
             {
-                DialogResult iRet = MessageBox.Show(Lng.Str("Main.MsgFileReloadChangedText", "Die Datei \"{0}\" wurde geändert.\\wSollen alle Änderungen verworfen und die Datei neu geladen werden?", oSciEdit.DocInfo.FileName),
+                if (MessageBox.Show(Lng.Str("Main.MsgFileReloadChangedText", "Die Datei \"{0}\" wurde geändert.\\wSollen alle Änderungen verworfen und die Datei neu geladen werden?", oSciEdit.DocInfo.FileName),
                     Lng.Str("Main.MsgFileReloadTitle", "Datei neu laden"),
-                    MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
-                if (iRet != DialogResult.Yes) { return; }
+                    MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question) != DialogResult.Yes) { return; }
             }
 
             try
