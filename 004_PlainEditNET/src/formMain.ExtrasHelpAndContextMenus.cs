@@ -110,10 +110,10 @@ namespace PlainEditNET
 
         if (pluginRecord != null)
         {
-          // The second "\0" part is the plugin's own menu index and is passed to it unchanged as
-          // event 1007.
+          // The second "\0" part is the plugin's own menu index and is passed to it unchanged with
+          // MenuItemClicked.
           int xmlMenuIdx = Convert.ToInt32(Fnc.StrPart(xmlMenuTag, "\0", 2));
-          pluginRecord.Instance.EventHandler(1007, new object[] { xmlMenuIdx });
+          pluginRecord.Instance.EventHandler((int)PlainEditNetAPI.Enums.PluginEvents.MenuItemClicked, new object[] { xmlMenuIdx });
         }
       }
       catch { }
@@ -131,7 +131,7 @@ namespace PlainEditNET
       // Tag, and each submenu's Tag has the same "\0" format as an entry's.
       ToolStripMenuItem rootMenu = (ToolStripMenuItem)sender;
 
-      // Root menu: event 1008 with index 0 goes to every plugin behind a direct entry, but only to
+      // Root menu: MenuOpening with index 0 goes to every plugin behind a direct entry, but only to
       // plugins that subscribed to MenuOpening.
       if (rootMenu.Tag == null)
       {
@@ -151,7 +151,7 @@ namespace PlainEditNET
               // If the index part is not numeric, this throws and the entry is skipped without a
               // notification.
               Convert.ToInt32(Fnc.StrPart(xmlMenuTag, "\0", 2));
-              pluginRecord.Instance.EventHandler(1008, new object[] { 0 });
+              pluginRecord.Instance.EventHandler((int)PlainEditNetAPI.Enums.PluginEvents.MenuOpening, new object[] { 0 });
             }
           }
           catch { }
@@ -171,7 +171,7 @@ namespace PlainEditNET
         if (pluginRecord != null && pluginRecord.EventHandle.MenuOpening == true)
         {
           int iMenuIdx = Convert.ToInt32(Fnc.StrPart(xmlMenuTag, "\0", 2));
-          pluginRecord.Instance.EventHandler(1008, new object[] { iMenuIdx });
+          pluginRecord.Instance.EventHandler((int)PlainEditNetAPI.Enums.PluginEvents.MenuOpening, new object[] { iMenuIdx });
         }
       }
       catch { }

@@ -394,9 +394,9 @@ namespace PlainEditNET
                 // Only active plugins that declared the add-menu-items event are asked.
                 if (info.IsActive && info.EventHandle.AddMenuItems)
                 {
-                    // Event 1006 is the add-menu-items request. The plugin's index is passed so it
-                    // can identify itself when it adds its entries.
-                    info.Instance.EventHandler(1006, new object[] { i });
+                    // The plugin's index is passed so it can identify itself when it adds its
+                    // entries.
+                    info.Instance.EventHandler((int)PlainEditNetAPI.Enums.PluginEvents.AddMenuItems, new object[] { i });
                 }
             }
 

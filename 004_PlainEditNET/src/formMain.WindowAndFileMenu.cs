@@ -50,7 +50,7 @@ namespace PlainEditNET
         protected override void WndProc(ref Message m)
         {
             // special Handling for WM_DROPFILES
-            if (m.Msg == 0x0233)
+            if (m.Msg == WinAPI.WM_DROPFILES)
             {
                 this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
                 WinAPI.BringWindowToTop(this.Handle);
@@ -77,7 +77,7 @@ namespace PlainEditNET
             }
 
             // special Handling for WM_COPYDATA
-            if (m.Msg == 0x004A)
+            if (m.Msg == WinAPI.WM_COPYDATA)
             {
                 this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
                 ShowMainForm();
@@ -104,11 +104,11 @@ namespace PlainEditNET
             }
 
             // special Handling for WM_SYSCOMMAND (SC_RESTORE)
-            if (m.Msg == 0x0112)
+            if (m.Msg == WinAPI.WM_SYSCOMMAND)
             {
-                // 0xF120 is SC_RESTORE. The base handler runs first so the window is already
-                // restored before it is raised and the editor is focused.
-                if ((int)m.WParam == 0xF120)
+                // The base handler runs first so the window is already restored before it is
+                // raised and the editor is focused.
+                if ((int)m.WParam == WinAPI.SC_RESTORE)
                 {
                     base.WndProc(ref m);
                     this.BringToFront();
