@@ -1227,8 +1227,8 @@ namespace PlainEditNET
             if (string.IsNullOrEmpty(sText)) return;
             // Position -1 means the caret position. Unlike AddText, the caret does not move, which
             // the auto-close code relies on to leave the caret between a pair.
-            int iLength = -1;
-            this.SendEditor(SCI_INSERTTEXT, (uint)iLength, this.PtrFromString(sText));
+            int iPos = -1;
+            this.SendEditor(SCI_INSERTTEXT, (uint)iPos, this.PtrFromString(sText));
         }
 
         /// <summary>

@@ -104,10 +104,7 @@ namespace PlainEditNET
 
         public const uint WM_KEYDOWN = 0x0100;
         public const uint WM_KEYUP = 0x0101;
-        /// <summary>
-        /// 0x0102 is the message Win32 names WM_CHAR.
-        /// </summary>
-        public const uint WM_KEYCHAR = 0x0102;
+        public const uint WM_CHAR = 0x0102;
 
         [DllImport("user32.dll")]
         internal static extern int IsIconic(IntPtr hWnd);
