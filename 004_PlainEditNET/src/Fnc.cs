@@ -782,7 +782,7 @@ namespace PlainEditNET
             for (int i = 0; i < iLen; i++)
             {
                 // Pads each byte to two hex digits. Example: 0x0A gives "0A".
-                sb.Append(StrRight("0" + Convert.ToByte(bArray[i]).ToString("X"),2));
+                sb.Append(StrRight("0" + bArray[i].ToString("X"),2));
             }
 
             return sb.ToString();

@@ -716,8 +716,7 @@ namespace PlainEditNET
     /// <returns></returns>
     public static string GetFileTitle(string sFileName)
     {
-      string sTitle = Fnc.GetFileName(sFileName);
-      return sTitle;
+      return Fnc.GetFileName(sFileName);
     }
 
     #endregion

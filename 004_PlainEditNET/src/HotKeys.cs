@@ -765,11 +765,7 @@ namespace PlainEditNET
             ToList.Clear();
             foreach (HotKeyItem item in FromList)
             {
-                // The new instance is overwritten on the next line; the assignment is what copies
-                // the item.
-                HotKeyItem _item = new HotKeyItem();
-                _item = item;
-                ToList.Add(_item);
+                ToList.Add(item);
             }
         }
 

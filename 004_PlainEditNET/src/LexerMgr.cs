@@ -395,8 +395,7 @@ namespace PlainEditNET
                     if (System.Text.RegularExpressions.Regex.IsMatch(
                         Fnc.GetFileName(sFileName), "^" + spattern + "$", System.Text.RegularExpressions.RegexOptions.IgnoreCase))
                     {
-                        string slangname = filter.LexerName;
-                        return slangname;
+                        return filter.LexerName;
                     }
                 }
             }

@@ -879,10 +879,10 @@ namespace PlainEditNET
             /// <summary>
             /// Values may be combined when passed to XCaretPolicy or YCaretPolicy.
             /// </summary>
-            Slop = (int)CARET_SLOP,
-            Strict = (int)CARET_STRICT,
-            Jumps = (int)CARET_JUMPS,
-            Even = (int)CARET_EVEN
+            Slop = CARET_SLOP,
+            Strict = CARET_STRICT,
+            Jumps = CARET_JUMPS,
+            Even = CARET_EVEN
         }
         #endregion
 

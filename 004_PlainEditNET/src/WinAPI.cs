@@ -156,8 +156,8 @@ namespace PlainEditNET
         {
             WinAPI.SHFILEINFO fileInfo = new WinAPI.SHFILEINFO();
             // Small combines to 0x101 and Large to 0x100.
-            WinAPI.SHGetFileInfo(sFileName, 0, ref fileInfo, (uint)Marshal.SizeOf(fileInfo), (uint)(WinAPI.SHGFI_ICON | (isSize == IconSize.Small ? WinAPI.SHGFI_SMALLICON : WinAPI.SHGFI_LARGEICON)));
-            if (fileInfo.hIcon != IntPtr.Zero) { return System.Drawing.Icon.FromHandle((IntPtr)fileInfo.hIcon); }
+            WinAPI.SHGetFileInfo(sFileName, 0, ref fileInfo, (uint)Marshal.SizeOf(fileInfo), WinAPI.SHGFI_ICON | (isSize == IconSize.Small ? WinAPI.SHGFI_SMALLICON : WinAPI.SHGFI_LARGEICON));
+            if (fileInfo.hIcon != IntPtr.Zero) { return System.Drawing.Icon.FromHandle(fileInfo.hIcon); }
             return null;
         }
 

@@ -31,9 +31,7 @@ namespace PlainEditNET
 		}
 		public XmlAppSettings(string sFileName)
 		{
-			bool bStatus;
-			bStatus = LoadFromFile(sFileName);
-			if(!bStatus)
+			if(!LoadFromFile(sFileName))
 			{
 				try
 				{
