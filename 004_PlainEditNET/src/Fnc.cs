@@ -450,10 +450,10 @@ namespace PlainEditNET
 
             for (int i = 0; i < bArray.Length; i++)
             {
-                if (bArray[i] < 33 || bArray[i] > 126 || bArray[i] == 61)
+                if (bArray[i] < 33 || bArray[i] > 126 || bArray[i] == EQUALS)
                 {
                     //we exclude line breaks and spaces from the above rule
-                    if (bArray[i] != 13 && bArray[i] != 10 && bArray[i] != 32)
+                    if (bArray[i] != CR && bArray[i] != LF && bArray[i] != SPACE)
                     {
                         // Pads single-digit hex to two digits. Example: byte 9 gives "=09" and
                         // byte 200 gives "=C8".
@@ -474,9 +474,9 @@ namespace PlainEditNET
                 {
                     // Tab before a line break is written "=09" and space before a line break
                     // "=20", so that trailing whitespace is kept.
-                    if ((bArray[i] == 9 && bArray[i + 1] == 10) || (bArray[i] == 9 && bArray[i + 1] == 13))
+                    if ((bArray[i] == TAB && bArray[i + 1] == LF) || (bArray[i] == TAB && bArray[i + 1] == CR))
                         AppendQP(sb, "=0" + bArray[i].ToString("X"), ref count);
-                    else if ((bArray[i] == 32 && bArray[i + 1] == 10) || (bArray[i] == 32 && bArray[i + 1] == 13))
+                    else if ((bArray[i] == SPACE && bArray[i + 1] == LF) || (bArray[i] == SPACE && bArray[i + 1] == CR))
                         AppendQP(sb, "=" + bArray[i].ToString("X"), ref count);
                     else AppendQP(sb, Convert.ToChar(bArray[i]).ToString(), ref count);
                 }
@@ -520,7 +520,7 @@ namespace PlainEditNET
 
             for (int i = 0; i < bArrayTemp.Length; i++)
             {
-                if (bArrayTemp[i] == 61)
+                if (bArrayTemp[i] == EQUALS)
                 {
                     if (i < last)
                     {

@@ -684,7 +684,7 @@ namespace PlainEditNET
       SE.DocInfo.IsChanged = false;
 
       // initialize tabsheet image
-      tabPage.ImageIndex = 0;
+      tabPage.ImageIndex = (int)SciEdit.FileAdmIndex.DataDisk;
 
 
       // update document settings
@@ -1371,24 +1371,24 @@ namespace PlainEditNET
       if (seEdit == null) return;
 
       // set line number font
-      seEdit.StyleSetFontName(33, Settings.Editor.StyleFixed.FontName);
-      seEdit.StyleSetFontSize(33, Settings.Editor.StyleFixed.FontSize);
+      seEdit.StyleSetFontName((int)SciEdit.SciStyle.LineNumber, Settings.Editor.StyleFixed.FontName);
+      seEdit.StyleSetFontSize((int)SciEdit.SciStyle.LineNumber, Settings.Editor.StyleFixed.FontSize);
       // reset linenumer style
       seEdit.UpdateLineNumbers(true);
 
 
       // setup styles
-      seEdit.StyleSetFontName(0, Settings.Editor.StyleFixed.FontName);
-      seEdit.StyleSetFontSize(0, Settings.Editor.StyleFixed.FontSize);
-      seEdit.StyleSetBold(0, Settings.Editor.StyleFixed.FontBold);
-      seEdit.StyleSetItalic(0, Settings.Editor.StyleFixed.FontItalic);
-      seEdit.StyleSetUnderline(0, Settings.Editor.StyleFixed.FontUnderline);
+      seEdit.StyleSetFontName((int)SciEdit.SciStyle.Standard, Settings.Editor.StyleFixed.FontName);
+      seEdit.StyleSetFontSize((int)SciEdit.SciStyle.Standard, Settings.Editor.StyleFixed.FontSize);
+      seEdit.StyleSetBold((int)SciEdit.SciStyle.Standard, Settings.Editor.StyleFixed.FontBold);
+      seEdit.StyleSetItalic((int)SciEdit.SciStyle.Standard, Settings.Editor.StyleFixed.FontItalic);
+      seEdit.StyleSetUnderline((int)SciEdit.SciStyle.Standard, Settings.Editor.StyleFixed.FontUnderline);
 
-      seEdit.StyleSetFontName(32, Settings.Editor.StyleFixed.FontName);
-      seEdit.StyleSetFontSize(32, Settings.Editor.StyleFixed.FontSize);
-      seEdit.StyleSetBold(32, Settings.Editor.StyleFixed.FontBold);
-      seEdit.StyleSetItalic(32, Settings.Editor.StyleFixed.FontItalic);
-      seEdit.StyleSetUnderline(32, Settings.Editor.StyleFixed.FontUnderline);
+      seEdit.StyleSetFontName((int)SciEdit.SciStyle.Default, Settings.Editor.StyleFixed.FontName);
+      seEdit.StyleSetFontSize((int)SciEdit.SciStyle.Default, Settings.Editor.StyleFixed.FontSize);
+      seEdit.StyleSetBold((int)SciEdit.SciStyle.Default, Settings.Editor.StyleFixed.FontBold);
+      seEdit.StyleSetItalic((int)SciEdit.SciStyle.Default, Settings.Editor.StyleFixed.FontItalic);
+      seEdit.StyleSetUnderline((int)SciEdit.SciStyle.Default, Settings.Editor.StyleFixed.FontUnderline);
 
 
       seEdit.Overwrite = Settings.Editor.Overwrite;

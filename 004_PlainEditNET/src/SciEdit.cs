@@ -112,8 +112,7 @@ namespace PlainEditNET
                 // window so it can serve as parent. The child starts at 0 x 0 and only gets a size
                 // through SciEdit_Resize.
                 this.privSciDLL = WinAPI.LoadLibrary("SciLexer.dll");
-                // WS_CHILD | WS_VISIBLE | WS_CLIPCHILDREN | WS_TABSTOP
-                this.privSciHandle = WinAPI.CreateWindowEx(0, "Scintilla", "", 0x52010000u,
+                this.privSciHandle = WinAPI.CreateWindowEx(0, "Scintilla", "", WinAPI.WS_CHILD | WinAPI.WS_VISIBLE | WinAPI.WS_CLIPCHILDREN | WinAPI.WS_TABSTOP,
                     0, 0, 0, 0, this.Handle, 0, IntPtr.Zero, null);
                 // 32-bit copy for SendEditorSlow, whose SendMessage signature takes a uint handle.
                 this.privSciHandleUInt32 = (uint)((int)this.privSciHandle); ;
@@ -152,8 +151,7 @@ namespace PlainEditNET
                 this.WhiteSpaceForeColor = SystemColors.ControlDarkDark;
                 this.ScrollWidthTracking = true;
 
-                // Marker 0 gets symbol 0, SC_MARK_CIRCLE.
-                this.SendEditor(SCI_MARKERDEFINE, 0, 0);
+                this.SendEditor(SCI_MARKERDEFINE, 0, SC_MARK_CIRCLE);
                 this.MarkerSetColors(0, SystemColors.ControlDarkDark, Color.Lavender);
                 this.MarkerSetAlpha(0, SC_ALPHA_NOALPHA);
                 // Markers 1 to 9 each show their own digit, using symbol SC_MARK_CHARACTER + '0' +
@@ -172,9 +170,9 @@ namespace PlainEditNET
                 // Margin 2 is the folding margin. It is a symbol margin that shows only the folder
                 // markers 25 to 31 (SC_MASK_FOLDERS). It is mouse-sensitive, so clicks arrive as
                 // marginclick notifications in WndProc.
-                this.SendEditor(SCI_SETMARGINTYPEN, 2, (uint)SciMarginType.Symbol);
-                this.SendEditor(SCI_SETMARGINMASKN, 2, SC_MASK_FOLDERS);
-                this.SendEditor(SCI_SETMARGINSENSITIVEN, 2, 1);
+                this.SendEditor(SCI_SETMARGINTYPEN, (uint)SciMargin.CodeFolding, (uint)SciMarginType.Symbol);
+                this.SendEditor(SCI_SETMARGINMASKN, (uint)SciMargin.CodeFolding, SC_MASK_FOLDERS);
+                this.SendEditor(SCI_SETMARGINSENSITIVEN, (uint)SciMargin.CodeFolding, 1);
                 // A plus marks a collapsed fold header and a minus an expanded one. The other five
                 // folder markers are defined as empty, so no connecting lines are drawn.
                 this.SendEditor(SCI_MARKERDEFINE, SC_MARKNUM_FOLDER, SC_MARK_PLUS);

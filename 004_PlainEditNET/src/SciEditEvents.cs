@@ -167,7 +167,7 @@ namespace PlainEditNET
                             {
                                 // Only margin 2, the folding margin, toggles folds. Clicks in
                                 // other margins, and all clicks while folding is off, are ignored.
-                                if (scn.margin == 2)
+                                if (scn.margin == (int)SciMargin.CodeFolding)
                                 {
                                     this.SendEditor(SCI_TOGGLEFOLD, (uint)this.LineFromPos(scn.position));
                                 }
