@@ -56,20 +56,20 @@ internal class APIWrapper
         // Tag carries the caller's numeric id on the menu item passed to the host.
         toolItem.Tag = iTag;
 
-        object objcp;
+        object objParent;
 
         if (iParent < 0)
         {
-            objcp = null;
+            objParent = null;
         }
         else
         {
-            objcp = iParent;
+            objParent = iParent;
         }
 
         // Argument order is fixed: command, plugin id, parent (or null), the menu item, then the
         // icon, which may be null.
-        return (bool)pubPlainEditNet.AppCmd(PluginUtils.AppCmd.MenuItemAdd, pubUniqueTestID, objcp, toolItem, imgIcon);
+        return (bool)pubPlainEditNet.AppCmd(PluginUtils.AppCmd.MenuItemAdd, pubUniqueTestID, objParent, toolItem, imgIcon);
     }   
 
     public static bool AddMenuItem(string sText, int iTag, int iParent)

@@ -229,11 +229,11 @@ namespace Export
             {
                 // Written in the system ANSI code page without a byte order mark; characters the
                 // code page cannot hold are not preserved.
-                StreamWriter sReplacements = new StreamWriter(sFileName, false, Encoding.Default); // Default ANSI codepage, no Bom
+                StreamWriter swFile = new StreamWriter(sFileName, false, Encoding.Default); // Default ANSI codepage, no Bom
 
-                sReplacements.Write(sText);
+                swFile.Write(sText);
 
-                sReplacements.Close();
+                swFile.Close();
 
                 return true;
             }
@@ -367,7 +367,7 @@ namespace Export
             // Export realy full text
             //
 
-            APIWrapper.SciStyleByte oldStyle = new APIWrapper.SciStyleByte();
+            APIWrapper.SciStyleByte curStyle = new APIWrapper.SciStyleByte();
 
             p = (Int32)APIWrapper.SciStyle.Default;
             q = -1;
@@ -496,7 +496,7 @@ namespace Export
             if (HES.UseTextSyntaxHighlighting == false)
             {
                 p = (Int32)APIWrapper.SciStyle.Default;
-                oldStyle = ssDefaultStyle;
+                curStyle = ssDefaultStyle;
             }
 
             // Styled text holds pairs of chars: the character at i, its style number at i+1.
@@ -513,12 +513,12 @@ namespace Export
 
                     if (htStyles.ContainsKey(p) == true)
                     {
-                        oldStyle = (APIWrapper.SciStyleByte)htStyles[p];
+                        curStyle = (APIWrapper.SciStyleByte)htStyles[p];
                     }
                     else
                     {
-                        oldStyle = APIWrapper.GetStyle(p);
-                        htStyles.Add(p, oldStyle);
+                        curStyle = APIWrapper.GetStyle(p);
+                        htStyles.Add(p, curStyle);
                     }
                 }
 
@@ -620,20 +620,20 @@ namespace Export
 
                     if (Settings.LastHtmlExportSettings.UseFontColorOnly == false)
                     {
-                        sSpanStyle = sSpanStyle + "font-family:'" + oldStyle.FontName + "';";
-                        sSpanStyle = sSpanStyle + "font-size:" + oldStyle.FontSize + "pt;";
+                        sSpanStyle = sSpanStyle + "font-family:'" + curStyle.FontName + "';";
+                        sSpanStyle = sSpanStyle + "font-size:" + curStyle.FontSize + "pt;";
 
-                        if (oldStyle.Italic == true)
+                        if (curStyle.Italic == true)
                             sSpanStyle = sSpanStyle + "font-style:italic;";
                         else
                             sSpanStyle = sSpanStyle + "font-style:normal;";
 
-                        if (oldStyle.Bold == true)
+                        if (curStyle.Bold == true)
                             sSpanStyle = sSpanStyle + "font-weight:bold;";
                         else
                             sSpanStyle = sSpanStyle + "font-weight:normal;";
 
-                        if (oldStyle.Underline == true)
+                        if (curStyle.Underline == true)
                             sSpanStyle = sSpanStyle + "text-decoration:underline;";
                         else
                             sSpanStyle = sSpanStyle + "text-decoration:none;";
@@ -642,13 +642,13 @@ namespace Export
                     // With DontUseDefaultTextBackColor set, the background is written only where
                     // it differs from the default style, so plain text inherits the page
                     // background.
-                    if (HES.DontUseDefaultTextBackColor == false || oldStyle.BackColor != ssDefaultStyle.BackColor)
-                        sSpanStyle = sSpanStyle + "background-color:#" + oldStyle.BackColor.R.ToString("X2") + oldStyle.BackColor.G.ToString("X2") + oldStyle.BackColor.B.ToString("X2") + ";";
+                    if (HES.DontUseDefaultTextBackColor == false || curStyle.BackColor != ssDefaultStyle.BackColor)
+                        sSpanStyle = sSpanStyle + "background-color:#" + curStyle.BackColor.R.ToString("X2") + curStyle.BackColor.G.ToString("X2") + curStyle.BackColor.B.ToString("X2") + ";";
 
                     // Same rule for the text colour: default-coloured text gets no color property
                     // unless the option is cleared.
-                    if (HES.DontUseDefaultTextForeColor == false || oldStyle.ForeColor != ssDefaultStyle.ForeColor)
-                        sSpanStyle = sSpanStyle + "color:#" + oldStyle.ForeColor.R.ToString("X2") + oldStyle.ForeColor.G.ToString("X2") + oldStyle.ForeColor.B.ToString("X2") + ";";
+                    if (HES.DontUseDefaultTextForeColor == false || curStyle.ForeColor != ssDefaultStyle.ForeColor)
+                        sSpanStyle = sSpanStyle + "color:#" + curStyle.ForeColor.R.ToString("X2") + curStyle.ForeColor.G.ToString("X2") + curStyle.ForeColor.B.ToString("X2") + ";";
 
                     // Different style numbers may still render the same CSS; comparing the built
                     // strings avoids closing and reopening an identical span.
@@ -884,7 +884,7 @@ namespace Export
             // Export realy full text
             //
             
-            APIWrapper.SciStyleByte oldStyle = new APIWrapper.SciStyleByte();
+            APIWrapper.SciStyleByte curStyle = new APIWrapper.SciStyleByte();
 
             p = (Int32)APIWrapper.SciStyle.Default;
             q = -1;
@@ -986,7 +986,7 @@ namespace Export
             if (HES.UseTextSyntaxHighlighting == false)
             {
                 p = (Int32)APIWrapper.SciStyle.Default;
-                oldStyle = ssDefaultStyle;
+                curStyle = ssDefaultStyle;
             }
 
             for (i = 0; i < (sStyledText.Length-1); i = i + 2)
@@ -997,12 +997,12 @@ namespace Export
                     
                     if (htStyles.ContainsKey(p) == true)
                     {
-                        oldStyle = (APIWrapper.SciStyleByte)htStyles[p];
+                        curStyle = (APIWrapper.SciStyleByte)htStyles[p];
                     }
                     else
                     {
-                        oldStyle = APIWrapper.GetStyle(p);
-                        htStyles.Add(p, oldStyle);
+                        curStyle = APIWrapper.GetStyle(p);
+                        htStyles.Add(p, curStyle);
                     }
                 }
 
@@ -1097,30 +1097,30 @@ namespace Export
 
                     if (Settings.LastHtmlExportSettings.UseFontColorOnly == false)
                     {
-                        sSpanStyle = sSpanStyle + "font-family:'" + oldStyle.FontName + "';";
-                        sSpanStyle = sSpanStyle + "font-size:" + oldStyle.FontSize + "pt;";
+                        sSpanStyle = sSpanStyle + "font-family:'" + curStyle.FontName + "';";
+                        sSpanStyle = sSpanStyle + "font-size:" + curStyle.FontSize + "pt;";
 
-                        if (oldStyle.Italic == true)
+                        if (curStyle.Italic == true)
                             sSpanStyle = sSpanStyle + "font-style:italic;";
                         else
                             sSpanStyle = sSpanStyle + "font-style:normal;";
 
-                        if (oldStyle.Bold == true)
+                        if (curStyle.Bold == true)
                             sSpanStyle = sSpanStyle + "font-weight:bold;";
                         else
                             sSpanStyle = sSpanStyle + "font-weight:normal;";
 
-                        if (oldStyle.Underline == true)
+                        if (curStyle.Underline == true)
                             sSpanStyle = sSpanStyle + "text-decoration:underline;";
                         else
                             sSpanStyle = sSpanStyle + "text-decoration:none;";
                     }
 
-                    if (HES.DontUseDefaultTextBackColor == false || oldStyle.BackColor != ssDefaultStyle.BackColor)
-                        sSpanStyle = sSpanStyle + "background-color:#" + oldStyle.BackColor.R.ToString("X2") + oldStyle.BackColor.G.ToString("X2") + oldStyle.BackColor.B.ToString("X2") + ";";
+                    if (HES.DontUseDefaultTextBackColor == false || curStyle.BackColor != ssDefaultStyle.BackColor)
+                        sSpanStyle = sSpanStyle + "background-color:#" + curStyle.BackColor.R.ToString("X2") + curStyle.BackColor.G.ToString("X2") + curStyle.BackColor.B.ToString("X2") + ";";
 
-                    if (HES.DontUseDefaultTextForeColor == false || oldStyle.ForeColor != ssDefaultStyle.ForeColor)
-                        sSpanStyle = sSpanStyle + "color:#" + oldStyle.ForeColor.R.ToString("X2") + oldStyle.ForeColor.G.ToString("X2") + oldStyle.ForeColor.B.ToString("X2") + ";";
+                    if (HES.DontUseDefaultTextForeColor == false || curStyle.ForeColor != ssDefaultStyle.ForeColor)
+                        sSpanStyle = sSpanStyle + "color:#" + curStyle.ForeColor.R.ToString("X2") + curStyle.ForeColor.G.ToString("X2") + curStyle.ForeColor.B.ToString("X2") + ";";
 
                     // Each style number gets its class rule only once, the first time it appears
                     // with a non-empty style; lstStyles records the numbers already written.

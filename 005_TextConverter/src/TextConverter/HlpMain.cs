@@ -152,7 +152,7 @@ namespace TextConverter {
     /// code, and a surrogate pair gives two.
     /// </summary>
     public static void TextToValueString(CTextToValueStringOptions ttvsoOptions) {    // TextConverter without GUI
-      string sResultHex;
+      string sFormat;
       string sSource = APIWrapper.GetSelOrAllText();
 
       System.Text.Encoding oSavingEncoding = APIWrapper.GetDocInfoFileEncodingSave();
@@ -165,14 +165,14 @@ namespace TextConverter {
             if (ttvsoOptions.Single.Case == EOutputCase.UpperCase) {
               // With "X" + "2" and prefix \x, the byte 65 becomes "\x41"; with "D" and length "3",
               // it becomes "065".
-              sResultHex = "X" + ttvsoOptions.Single.Length;
+              sFormat = "X" + ttvsoOptions.Single.Length;
             } else {
-              sResultHex = "x" + ttvsoOptions.Single.Length;
+              sFormat = "x" + ttvsoOptions.Single.Length;
             }
           } else {
-            sResultHex = "D" + ttvsoOptions.Single.Length;
+            sFormat = "D" + ttvsoOptions.Single.Length;
           }
-          sbTarget.Append(ttvsoOptions.Single.Prefix + bByte.ToString(sResultHex) + ttvsoOptions.Single.Suffix);
+          sbTarget.Append(ttvsoOptions.Single.Prefix + bByte.ToString(sFormat) + ttvsoOptions.Single.Suffix);
         }
       } else {    // char support
         foreach (char cByte in sSource) {
@@ -180,25 +180,25 @@ namespace TextConverter {
           if (iRes > 255) {
             if (ttvsoOptions.Double.OutputAs == EOutputAs.Hexadecimal) {
               if (ttvsoOptions.Double.Case == EOutputCase.UpperCase) {
-                sResultHex = "X" + ttvsoOptions.Double.Length;
+                sFormat = "X" + ttvsoOptions.Double.Length;
               } else {
-                sResultHex = "x" + ttvsoOptions.Double.Length;
+                sFormat = "x" + ttvsoOptions.Double.Length;
               }
             } else {
-              sResultHex = "D" + ttvsoOptions.Double.Length;
+              sFormat = "D" + ttvsoOptions.Double.Length;
             }
-            sbTarget.Append(ttvsoOptions.Double.Prefix + iRes.ToString(sResultHex) + ttvsoOptions.Double.Suffix);
+            sbTarget.Append(ttvsoOptions.Double.Prefix + iRes.ToString(sFormat) + ttvsoOptions.Double.Suffix);
           } else {
             if (ttvsoOptions.Single.OutputAs == EOutputAs.Hexadecimal) {
               if (ttvsoOptions.Single.Case == EOutputCase.UpperCase) {
-                sResultHex = "X" + ttvsoOptions.Single.Length;
+                sFormat = "X" + ttvsoOptions.Single.Length;
               } else {
-                sResultHex = "x" + ttvsoOptions.Single.Length;
+                sFormat = "x" + ttvsoOptions.Single.Length;
               }
             } else {
-              sResultHex = "D" + ttvsoOptions.Single.Length;
+              sFormat = "D" + ttvsoOptions.Single.Length;
             }
-            sbTarget.Append(ttvsoOptions.Single.Prefix + iRes.ToString(sResultHex) + ttvsoOptions.Single.Suffix);
+            sbTarget.Append(ttvsoOptions.Single.Prefix + iRes.ToString(sFormat) + ttvsoOptions.Single.Suffix);
           }
         }
       }
