@@ -64,9 +64,9 @@ public class PluginUtils
         /// These are static fields rather than const, so they can be reassigned at run time and
         /// cannot be used as case labels in a switch.
         /// </summary>
-        public static int OK = (int)0;
-        public static int Error = (int)1;
-        public static int Cancel = (int)2;
+        public static int OK = 0;
+        public static int Error = 1;
+        public static int Cancel = 2;
     }
 
     //====================================================================================

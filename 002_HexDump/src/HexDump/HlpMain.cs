@@ -254,7 +254,7 @@ namespace HexDump
         }
         
 
-        sbDump.Append(Convert.ToByte(aBytes[i]).ToString("X").PadLeft(2, '0'));
+        sbDump.Append(aBytes[i].ToString("X").PadLeft(2, '0'));
 
         // Bytes below 32 are control codes and always show as the placeholder, whatever the ANSI
         // option says.

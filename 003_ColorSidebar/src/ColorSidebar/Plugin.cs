@@ -40,11 +40,11 @@ namespace ColorSidebar
         {
             switch (FunctionId)
             {
-                case (int)PluginUtils.PlugInfo.UniqueID:
+                case PluginUtils.PlugInfo.UniqueID:
                     return (PluginUniqueID);
-                case (int)PluginUtils.PlugInfo.Name:
+                case PluginUtils.PlugInfo.Name:
                     return ("Color Sidebar");
-                case (int)PluginUtils.PlugInfo.Version:
+                case PluginUtils.PlugInfo.Version:
                     if (privFVI != null)
                     {
                         try
@@ -60,25 +60,25 @@ namespace ColorSidebar
                     {
                         return ("0.0.0.0");
                     }
-                case (int)PluginUtils.PlugInfo.Description:
+                case PluginUtils.PlugInfo.Description:
                     return ("The plug-in enables you to select a color from a sidebar panel. The color can be inserted into the document.");
-                case (int)PluginUtils.PlugInfo.Author:
+                case PluginUtils.PlugInfo.Author:
                     return ("Plugin Author");
-                case (int)PluginUtils.PlugInfo.EMail:
+                case PluginUtils.PlugInfo.EMail:
                     return ("info@plugin-maker.example");
-                case (int)PluginUtils.PlugInfo.Website:
+                case PluginUtils.PlugInfo.Website:
                     return ("http://www.plugin-maker.example/");
 
-                case (int)PluginUtils.PlugEvent.Initialize:
+                case PluginUtils.PlugEvent.Initialize:
                     return (true);
 
-                case (int)PluginUtils.PlugEvent.Dispose: 
+                case PluginUtils.PlugEvent.Dispose: 
                     return (true);
 
-                case (int)PluginUtils.PlugEvent.AddSideBarPanel:
+                case PluginUtils.PlugEvent.AddSideBarPanel:
                     return (true);
 
-                case (int)PluginUtils.PlugEvent.SideBarButtonClicked:
+                case PluginUtils.PlugEvent.SideBarButtonClicked:
                     return (true);
             }
 
@@ -90,7 +90,7 @@ namespace ColorSidebar
         {
             switch (EventId)
             {
-                case (int)PluginUtils.PlugEvent.Initialize:
+                case PluginUtils.PlugEvent.Initialize:
                     APIWrapper.pubUniqueTestID = PluginUniqueID;
                     privFVI = FileVersionInfo.GetVersionInfo(Assembly.GetExecutingAssembly().Location);
 
@@ -105,12 +105,12 @@ namespace ColorSidebar
 
                     return (PluginUtils.EventResult.OK);
                 
-                case (int)PluginUtils.PlugEvent.Dispose:
+                case PluginUtils.PlugEvent.Dispose:
                     HlpMain.SaveSettings();
 
                     return (PluginUtils.EventResult.OK);
 
-                case (int)PluginUtils.PlugEvent.AddSideBarPanel:
+                case PluginUtils.PlugEvent.AddSideBarPanel:
                     // The sidebar form is created only when the host actually supplies a panel; a
                     // null panel leaves privSideBarForm unset.
                     privSideBarPanel = APIWrapper.AddSideBarPanel("Color", ColorSidebar.Properties.Resources.palette);
@@ -125,7 +125,7 @@ namespace ColorSidebar
 
                     break;
 
-                case (int)PluginUtils.PlugEvent.AddMenuItems:
+                case PluginUtils.PlugEvent.AddMenuItems:
                     break;
 
                 default:

@@ -128,7 +128,6 @@ namespace TextConverter
 					// it before the next update check.
 					if (APIWrapper.DocCount() < 1) break;
 					int id1 = Convert.ToInt32(oList[0]);
-					HlpMain.CTextToValueStringOptions options = new HlpMain.CTextToValueStringOptions();
 					if (id1 == 1)
 					{
 						HlpMain.TextConverterDialog();

@@ -100,8 +100,7 @@ namespace TextConverter
 		{
 			// Index 0 is Bytes. Double-byte options only matter when the source is read as
 			// characters, so the group is enabled only when the index is 1.
-			bool Enabled = (this.cmbSourceType.SelectedIndex > 0);
-			this.grpDouble.Enabled = Enabled;
+			this.grpDouble.Enabled = (this.cmbSourceType.SelectedIndex > 0);
 		}
 		private void cmbSingleOutputAs_SelectedIndexChanged(object sender, System.EventArgs e)
 		{

@@ -102,7 +102,7 @@ namespace TextConverter {
     }
 
     public void CreateRootNode(String sRootNodeName) {
-      System.Xml.XmlElement ElemRoot = (System.Xml.XmlElement)privXML.CreateElement(sRootNodeName);
+      System.Xml.XmlElement ElemRoot = privXML.CreateElement(sRootNodeName);
       privRootNode = privXML.AppendChild(ElemRoot);
     }
 
@@ -129,7 +129,7 @@ namespace TextConverter {
       }
 
       System.Xml.XmlElement elem = privXML.CreateElement(sNodeName);
-      return Node.AppendChild((XmlNode)elem);
+      return Node.AppendChild(elem);
     }
 
     /// <summary>
@@ -464,7 +464,7 @@ namespace TextConverter {
         while (Node.HasChildNodes) Node.RemoveChild(Node.FirstChild);
         foreach (string str in lsValue) {
           System.Xml.XmlElement elem = privXML.CreateElement("Item");
-          subNode = Node.AppendChild((XmlNode)elem);
+          subNode = Node.AppendChild(elem);
           subNode.InnerText = str;
           // subNode is already a child of Node, so appending it again moves it back to the same
           // last place and adds nothing.
