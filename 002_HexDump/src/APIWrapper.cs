@@ -17,14 +17,14 @@ class APIWrapper
   {
     // Casts straight to string; the calls below cast to bool or int the same way, so a null result
     // throws in those.
-    return (string)pubPlainEditNet.AppCmd(3);
+    return (string)pubPlainEditNet.AppCmd(PluginUtils.AppCmd.GetAppPath);
   }
   #endregion
   #region GetUserDataPath
 
   public static string GetUserDataPath()
   {
-    return (string)pubPlainEditNet.AppCmd(4);
+    return (string)pubPlainEditNet.AppCmd(PluginUtils.AppCmd.GetUserDataPath);
   }
   #endregion
 
@@ -38,7 +38,7 @@ class APIWrapper
     object oParent;
     // A negative parent index is sent as null.
     if (iParent < 0) oParent = null; else oParent = iParent;
-    return (bool)pubPlainEditNet.AppCmd(101, pubUniqueTestID, oParent, toolstripMenuItemAdd, imgIcon);
+    return (bool)pubPlainEditNet.AppCmd(PluginUtils.AppCmd.MenuItemAdd, pubUniqueTestID, oParent, toolstripMenuItemAdd, imgIcon);
   }
 
   public static bool AddMenuItem(string sText, int iTag, int iParent)
@@ -60,7 +60,7 @@ class APIWrapper
 
   public static FileEncoding GetDocInfoFileEncodingSave(int iDocIndex)
   {
-    return (FileEncoding)pubPlainEditNet.AppCmd(1002, iDocIndex);
+    return (FileEncoding)pubPlainEditNet.AppCmd(PluginUtils.AppCmd.GetDocInfoFileEncodingSave, iDocIndex);
   }
 
   public static FileEncoding GetDocInfoFileEncodingSave()
@@ -72,7 +72,7 @@ class APIWrapper
 
   public static string GetDocInfoFileTitle(int iDocIndex)
   {
-    return (string)pubPlainEditNet.AppCmd(1004, iDocIndex);
+    return (string)pubPlainEditNet.AppCmd(PluginUtils.AppCmd.GetDocInfoFileTitle, iDocIndex);
   }
 
   public static string GetDocInfoFileTitle()
@@ -85,14 +85,14 @@ class APIWrapper
 
   public static bool AddDoc(string sFileName, string sTitle)
   {
-    return (bool)pubPlainEditNet.AppCmd(2001, sFileName, sTitle);
+    return (bool)pubPlainEditNet.AppCmd(PluginUtils.AppCmd.AddDoc, sFileName, sTitle);
   }
   #endregion
   #region DocCount
 
   public static int DocCount()
   {
-    return (int)pubPlainEditNet.AppCmd(2004);
+    return (int)pubPlainEditNet.AppCmd(PluginUtils.AppCmd.DocCount);
   }
   #endregion
 
@@ -100,7 +100,7 @@ class APIWrapper
 
   public static bool SetText(int iDocIndex, string sText)
   {
-    return (bool)pubPlainEditNet.AppCmd(2103, iDocIndex, sText);
+    return (bool)pubPlainEditNet.AppCmd(PluginUtils.AppCmd.SetText, iDocIndex, sText);
   }
 
   public static bool SetText(string sText)
@@ -112,7 +112,7 @@ class APIWrapper
 
   public static string GetSelOrAllText(int iDocIndex)
   {
-    return (string)pubPlainEditNet.AppCmd(2106, iDocIndex);
+    return (string)pubPlainEditNet.AppCmd(PluginUtils.AppCmd.GetSelOrAllText, iDocIndex);
   }
 
   public static string GetSelOrAllText()
@@ -124,7 +124,7 @@ class APIWrapper
 
   public static bool SetSelOrAllText(int iDocIndex, string sText)
   {
-    return (bool)pubPlainEditNet.AppCmd(2107, iDocIndex, sText);
+    return (bool)pubPlainEditNet.AppCmd(PluginUtils.AppCmd.SetSelOrAllText, iDocIndex, sText);
   }
 
   public static bool SetSelOrAllText(string sText)

@@ -47,19 +47,19 @@ namespace HexDump
         #region UniqueID
 
         // The unique identifier of the plug-in.
-        case 100: oResult = PluginUniqueID; break;
+        case PluginUtils.PlugInfo.UniqueID: oResult = PluginUniqueID; break;
 
         #endregion
         #region Name
 
         // The (english) name of the plug-in.
-        case 101: oResult = "HexDump"; break;
+        case PluginUtils.PlugInfo.Name: oResult = "HexDump"; break;
 
         #endregion
         #region Version
 
         // The version of the plug-in.
-        case 102:
+        case PluginUtils.PlugInfo.Version:
           // The version is read on the init event, so before that the placeholder version is
           // returned.
           if (privFVI == null)
@@ -77,23 +77,23 @@ namespace HexDump
         #region Description
 
         // The description of the plug-in.
-        case 103: oResult = "The HexDump plug-in displays a text in a hexadecimal form."; break;
+        case PluginUtils.PlugInfo.Description: oResult = "The HexDump plug-in displays a text in a hexadecimal form."; break;
 
         #endregion
 
         #region Author
 
-        case 104: oResult = "John Sample"; break;
+        case PluginUtils.PlugInfo.Author: oResult = "John Sample"; break;
 
         #endregion
         #region EMail
 
-        case 105: oResult = "info@pluginauthor.example"; break;
+        case PluginUtils.PlugInfo.EMail: oResult = "info@pluginauthor.example"; break;
 
         #endregion
         #region WWW
 
-        case 106: oResult = "http://www.pluginauthor.example/"; break;
+        case PluginUtils.PlugInfo.Website: oResult = "http://www.pluginauthor.example/"; break;
 
         #endregion
 
@@ -106,7 +106,7 @@ namespace HexDump
         //   None
         // Return:
         //   True, if the plug-in allows the event.
-        case 1001: oResult = true; break;
+        case PluginUtils.PlugEvent.Initialize: oResult = true; break;
 
         #endregion
         #region Ev_Action_SaveSettings
@@ -116,7 +116,7 @@ namespace HexDump
         //   None
         // Return:
         //   True, if the plug-in allows the event.
-        case 1002: oResult = true; break;
+        case PluginUtils.PlugEvent.Dispose: oResult = true; break;
 
         #endregion
         #region Ev_Action_...
@@ -126,8 +126,8 @@ namespace HexDump
         //   None
         // Return:
         //   True, if the plug-in allows the event.
-        case 1006: oResult = true; break;
-        case 1008: oResult = true; break;
+        case PluginUtils.PlugEvent.AddMenuItems: oResult = true; break;
+        case PluginUtils.PlugEvent.MenuOpening: oResult = true; break;
 
         #endregion
 
@@ -155,7 +155,7 @@ namespace HexDump
         //   None
         // Return:
         //   Enum of type PluginUtils.EventResult
-        case 1001:
+        case PluginUtils.PlugEvent.Initialize:
           // Must run before menu items are added, because AddMenuItem passes this id to the host.
           APIWrapper.pubUniqueTestID = PluginUniqueID;
 
@@ -174,7 +174,7 @@ namespace HexDump
         //   None
         // Return:
         //   Enum of type PluginUtils.EventResult
-        case 1002:
+        case PluginUtils.PlugEvent.Dispose:
           HlpMain.SaveSettings();
           return PluginUtils.EventResult.OK;
         #endregion
@@ -188,7 +188,7 @@ namespace HexDump
         //   Enum of type PluginUtils.EventResult
         #region AddMenuItems
 
-        case 1006:
+        case PluginUtils.PlugEvent.AddMenuItems:
           // Tag 1000 is the id that comes back in the click event (1007) and in the enable call in
           // case 1008.
           APIWrapper.AddMenuItem("HexDump...", 1000, -1);
@@ -196,13 +196,13 @@ namespace HexDump
         #endregion
         #region UpdateUI
 
-        case 1008:
+        case PluginUtils.PlugEvent.MenuOpening:
           iTag = Convert.ToInt32(oList[0]);
           switch (iTag)
           {
             case 0:
-              // Enables the menu item only while at least one document is open.
-              PlainEditNet.AppCmd(103, PluginUniqueID, 1000, (APIWrapper.DocCount() > 0));
+              // Shows the menu item only while at least one document is open.
+              PlainEditNet.AppCmd(PluginUtils.AppCmd.MenuItemVisible, PluginUniqueID, 1000, (APIWrapper.DocCount() > 0));
               break;
           }
           break;
@@ -218,7 +218,7 @@ namespace HexDump
         // Return:
         //   Enum of type PluginUtils.EventResult
 
-        case 1007:
+        case PluginUtils.PlugEvent.MenuItemClicked:
           // Repeats the document check in case the click arrives when no document is open.
           if (APIWrapper.DocCount() < 1) break;
           iTag = Convert.ToInt32(oList[0]);

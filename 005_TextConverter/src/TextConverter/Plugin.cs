@@ -36,13 +36,13 @@ namespace TextConverter
 		{
 			switch (FunctionId)
 			{
-				case 100:
+				case PlugInfo.UniqueID:
 					return PluginUniqueID;
 
-				case 101:
+				case PlugInfo.Name:
 					return "TextConverter";
 
-				case 102:
+				case PlugInfo.Version:
 					if (privFVI != null)
 					{
 						try
@@ -56,31 +56,31 @@ namespace TextConverter
 					}
 					return "0.0.0.0";
 
-				case 103:
+				case PlugInfo.Description:
 					return "The TextConverter plug-in provides various text conversion functions.";
 
-				case 104:
+				case PlugInfo.Author:
 					return "Jane Example";
 
-				case 105:
+				case PlugInfo.EMail:
 					return "info@textplugins.example";
 
-				case 106:
+				case PlugInfo.Website:
 					return "http://www.textplugins.example/";
 
-				case 1001:
+				case PlugEvent.Initialize:
 					return true;
 
-				case 1002:
+				case PlugEvent.Dispose:
 					return true;
 
-				case 1006:
+				case PlugEvent.AddMenuItems:
 					return true;
 
-				case 1008:
+				case PlugEvent.MenuOpening:
 					return true;
 
-                case 1007:
+                case PlugEvent.MenuItemClicked:
 					break;
 			}
 			return null;
@@ -90,7 +90,7 @@ namespace TextConverter
 		{
             switch (EventId)
 			{
-				case 1001: // Init by PlainEditNet
+				case PlugEvent.Initialize: // Init by PlainEditNet
 					APIWrapper.pubUniqueTestID = PluginUniqueID;
 					privFVI = FileVersionInfo.GetVersionInfo(Assembly.GetExecutingAssembly().Location);
 					// Settings load only after initialization succeeds; on failure the host gets
@@ -103,27 +103,27 @@ namespace TextConverter
 					HlpMain.LoadSettings();
 					return EventResult.OK;
 
-				case 1002: // DeInit by PlainEditNet
+				case PlugEvent.Dispose: // DeInit by PlainEditNet
 					HlpMain.SaveSettings();
 					return EventResult.OK;
 
-				case 1006: // Menu creation by PlainEditNet
+				case PlugEvent.AddMenuItems: // Menu creation by PlainEditNet
 					APIWrapper.AddMenuItem("TextConverter", 1, -1);
 					break;
 
-				case 1008: // MenuUpdateCheck by PlainEditNet
+				case PlugEvent.MenuOpening: // MenuUpdateCheck by PlainEditNet
 					int id = Convert.ToInt32(oList[0]);
 					switch (id)
 					{
 						case 0:
-							// Id 0 is the update check for this entry; its enabled state is set to
-							// whether any document is open, so it greys out when none is.
-							PlainEditNet.AppCmd(103, PluginUniqueID, 1, APIWrapper.DocCount() > 0);
+							// Id 0 is the update check for this entry; its visibility is set to
+							// whether any document is open, so it is hidden when none is.
+							PlainEditNet.AppCmd(AppCmd.MenuItemVisible, PluginUniqueID, 1, APIWrapper.DocCount() > 0);
 							break;
 					}
 					break;
 
-				case 1007: // MenuClick by PlainEditNet
+				case PlugEvent.MenuItemClicked: // MenuClick by PlainEditNet
 					// The click is ignored with no open document, since the host may still deliver
 					// it before the next update check.
 					if (APIWrapper.DocCount() < 1) break;

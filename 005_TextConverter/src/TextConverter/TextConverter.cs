@@ -498,15 +498,15 @@ internal class APIWrapper
 	{
 		// Each wrapper sends a numeric command code and an argument array to the host and casts
 		// the result. A wrong return type makes the cast throw InvalidCastException.
-		return (string)pubPlainEditNet.AppCmd(2, new object[] { });
+		return (string)pubPlainEditNet.AppCmd(PluginUtils.AppCmd.GetAppVersion, new object[] { });
 	}
 	public static string GetAppPath()
 	{
-		return (string)pubPlainEditNet.AppCmd(3, new object[] { });
+		return (string)pubPlainEditNet.AppCmd(PluginUtils.AppCmd.GetAppPath, new object[] { });
 	}
 	public static string GetUserDataPath()
 	{
-		return (string)pubPlainEditNet.AppCmd(4, new object[] { });
+		return (string)pubPlainEditNet.AppCmd(PluginUtils.AppCmd.GetUserDataPath, new object[] { });
 	}
 	public static bool IsLicPro()
 	{
@@ -525,7 +525,7 @@ internal class APIWrapper
 
 		// The menu item is built here with the tag, so the tag comes back to the plug-in as an
 		// int.
-		return (bool)pubPlainEditNet.AppCmd(101, new object[] { pubUniqueTestID, pParent, ptsmi, imgIcon });
+		return (bool)pubPlainEditNet.AppCmd(PluginUtils.AppCmd.MenuItemAdd, new object[] { pubUniqueTestID, pParent, ptsmi, imgIcon });
 	}
 	public static bool AddMenuItem(string sText, int iTag, int iParent)
 	{
@@ -534,7 +534,7 @@ internal class APIWrapper
 
 	public static string GetDocInfoFileName(int iDocIndex)
 	{
-		return (string)pubPlainEditNet.AppCmd(1003, new object[] { iDocIndex });
+		return (string)pubPlainEditNet.AppCmd(PluginUtils.AppCmd.GetDocInfoFileName, new object[] { iDocIndex });
 	}
 	public static string GetDocInfoFileName()
 	{
@@ -544,7 +544,7 @@ internal class APIWrapper
 	}
 	public static string GetDocInfoFileTitle(int iDocIndex)
 	{
-		return (string)pubPlainEditNet.AppCmd(1004, new object[] { iDocIndex });
+		return (string)pubPlainEditNet.AppCmd(PluginUtils.AppCmd.GetDocInfoFileTitle, new object[] { iDocIndex });
 	}
 	public static string GetDocInfoFileTitle()
 	{
@@ -552,7 +552,7 @@ internal class APIWrapper
 	}
 	public static bool GetDocInfoIsSaved(int iDocIndex)
 	{
-		return (bool)pubPlainEditNet.AppCmd(1007, new object[] { iDocIndex });
+		return (bool)pubPlainEditNet.AppCmd(PluginUtils.AppCmd.GetDocInfoIsSaved, new object[] { iDocIndex });
 	}
 	public static bool GetDocInfoIsSaved()
 	{
@@ -562,7 +562,7 @@ internal class APIWrapper
 	{
 		// The host's encoding code is mapped here: 1 to UTF8, 2 to Unicode, 3 to BigEndianUnicode,
 		// and any other code falls back to the system default ANSI encoding.
-		switch ((int)pubPlainEditNet.AppCmd(1002, new object[] { iDocIndex }))
+		switch ((int)pubPlainEditNet.AppCmd(PluginUtils.AppCmd.GetDocInfoFileEncodingSave, new object[] { iDocIndex }))
 		{
 			case 1: return System.Text.Encoding.UTF8;
 			case 2: return System.Text.Encoding.Unicode;
@@ -576,7 +576,7 @@ internal class APIWrapper
 	}
 	public static string GetEOLStr(int iDocIndex)
 	{
-		return (string)pubPlainEditNet.AppCmd(1100, new object[] { iDocIndex });
+		return (string)pubPlainEditNet.AppCmd(PluginUtils.AppCmd.GetEOLStr, new object[] { iDocIndex });
 	}
 	public static string GetEOLStr()
 	{
@@ -584,25 +584,25 @@ internal class APIWrapper
 	}
 	public static bool AddDoc(string sFileName, string sTitle)
 	{
-		return (bool)pubPlainEditNet.AppCmd(2001, new object[] { sFileName, sTitle });
+		return (bool)pubPlainEditNet.AppCmd(PluginUtils.AppCmd.AddDoc, new object[] { sFileName, sTitle });
 	}
 	public static bool InsertTag(string sStart, string sSelect, string sEnd)
 	{
 		// The -1 that starts the argument array is the document index, so tags are only inserted
 		// into the current document.
-		return (bool)pubPlainEditNet.AppCmd(2101, new object[] {-1, sStart,sSelect, sEnd });
+		return (bool)pubPlainEditNet.AppCmd(PluginUtils.AppCmd.InsertTag, new object[] {-1, sStart,sSelect, sEnd });
 	}
 	public static int DocCount()
 	{
-		return (int)pubPlainEditNet.AppCmd(2004, new object[] { });
+		return (int)pubPlainEditNet.AppCmd(PluginUtils.AppCmd.DocCount, new object[] { });
 	}
 	public static void SetEditorFocus()
 	{
-		pubPlainEditNet.AppCmd(2007, new object[] { });
+		pubPlainEditNet.AppCmd(PluginUtils.AppCmd.SetEditorFocus, new object[] { });
 	}
 	public static string GetText(int iDocIndex)
 	{
-		return (string)pubPlainEditNet.AppCmd(2102, new object[] { iDocIndex });
+		return (string)pubPlainEditNet.AppCmd(PluginUtils.AppCmd.GetText, new object[] { iDocIndex });
 	}
 	public static string GetText()
 	{
@@ -610,7 +610,7 @@ internal class APIWrapper
 	}
 	public static bool SetText(int iDocIndex, string sText)
 	{
-		return (bool)pubPlainEditNet.AppCmd(2103, new object[] { iDocIndex, sText });
+		return (bool)pubPlainEditNet.AppCmd(PluginUtils.AppCmd.SetText, new object[] { iDocIndex, sText });
 	}
 	public static bool SetText(string sText)
 	{
@@ -618,7 +618,7 @@ internal class APIWrapper
 	}
 	public static string GetSelText(int iDocIndex)
 	{
-		return (string)pubPlainEditNet.AppCmd(2104, new object[] { iDocIndex });
+		return (string)pubPlainEditNet.AppCmd(PluginUtils.AppCmd.GetSelText, new object[] { iDocIndex });
 	}
 	public static string GetSelText()
 	{
@@ -628,7 +628,7 @@ internal class APIWrapper
 	{
 		// Returns the selection, or the whole text when nothing is selected. Pair it with
 		// SetSelOrAllText so the result replaces the same range it was read from.
-		return (string)pubPlainEditNet.AppCmd(2106, new object[] { iDocIndex });
+		return (string)pubPlainEditNet.AppCmd(PluginUtils.AppCmd.GetSelOrAllText, new object[] { iDocIndex });
 	}
 	public static string GetSelOrAllText()
 	{
@@ -636,7 +636,7 @@ internal class APIWrapper
 	}
 	public static bool SetSelOrAllText(int iDocIndex, string sText)
 	{
-		return (bool)pubPlainEditNet.AppCmd(2107, new object[] { iDocIndex, sText });
+		return (bool)pubPlainEditNet.AppCmd(PluginUtils.AppCmd.SetSelOrAllText, new object[] { iDocIndex, sText });
 	}
 	public static bool SetSelOrAllText(string sText)
 	{
@@ -645,7 +645,7 @@ internal class APIWrapper
 	
 	public static int GetSelLength(int iDocIndex)
 	{
-		return (int)pubPlainEditNet.AppCmd(2114, new object[] { iDocIndex });
+		return (int)pubPlainEditNet.AppCmd(PluginUtils.AppCmd.GetSelLength, new object[] { iDocIndex });
 	}
 	public static int GetSelLength()
 	{
@@ -653,7 +653,7 @@ internal class APIWrapper
 	}
 	public static bool SetSelLength(int iDocIndex, int iPosition)
 	{
-		return (bool)pubPlainEditNet.AppCmd(2115, new object[] { iDocIndex, iPosition });
+		return (bool)pubPlainEditNet.AppCmd(PluginUtils.AppCmd.SetSelLength, new object[] { iDocIndex, iPosition });
 	}
 	public static bool SetSelLength(int iPosition)
 	{
@@ -661,7 +661,7 @@ internal class APIWrapper
 	}
 	public static bool SetSelStart(int iDocIndex, int iPosition)
 	{
-		return (bool)pubPlainEditNet.AppCmd(2111, new object[] { iDocIndex, iPosition });
+		return (bool)pubPlainEditNet.AppCmd(PluginUtils.AppCmd.SetSelStart, new object[] { iDocIndex, iPosition });
 	}
 	public static bool SetSelStart(int iPosition)
 	{
@@ -669,7 +669,7 @@ internal class APIWrapper
 	}
 	public static int PosFromLineAndColumn(int iDocIndex, int iLine, int iColumn)
 	{
-		return (int)pubPlainEditNet.AppCmd(2135, new object[] { iDocIndex, iLine, iColumn });
+		return (int)pubPlainEditNet.AppCmd(PluginUtils.AppCmd.PosFromLineAndColumn, new object[] { iDocIndex, iLine, iColumn });
 	}
 	public static int PosFromLineAndColumn(int iLine, int iColumn)
 	{
@@ -677,7 +677,7 @@ internal class APIWrapper
 	}
 	public static void ScrollToCaret(int iDocIndex)
 	{
-		pubPlainEditNet.AppCmd(2136, new object[] { iDocIndex });
+		pubPlainEditNet.AppCmd(PluginUtils.AppCmd.ScrollToCaret, new object[] { iDocIndex });
 	}
 	public static void ScrollToCaret()
 	{
@@ -685,7 +685,7 @@ internal class APIWrapper
 	}
 	public static string HtmlSpCharEncode(string sText, bool bUseUniCodes)
 	{
-		return (string)pubPlainEditNet.AppCmd(3001, new object[] { sText, bUseUniCodes });
+		return (string)pubPlainEditNet.AppCmd(PluginUtils.AppCmd.HtmlSpCharEncode, new object[] { sText, bUseUniCodes });
 	}
 	public static string HtmlSpCharEncode(string sText)
 	{

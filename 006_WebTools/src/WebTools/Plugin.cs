@@ -50,11 +50,11 @@ namespace WebTools
         {
             switch (FunctionId) 
             { 
-                case 100:
+                case PluginUtils.PlugInfo.UniqueID:
                     return PluginUniqueID;
-                case 101: 
+                case PluginUtils.PlugInfo.Name: 
                     return "WebTools"; 
-                case 102: 
+                case PluginUtils.PlugInfo.Version: 
                     if (privFVI != null) 
                     { 
                         try { return privFVI.FileVersion; } 
@@ -62,21 +62,21 @@ namespace WebTools
                     } 
                     else 
                         return "0.0.0.0";
-                case 103: 
+                case PluginUtils.PlugInfo.Description: 
                     return "The WebTools plug-in provides various web-related text conversion functions."; 
-                case 104: 
+                case PluginUtils.PlugInfo.Author: 
                     return "Jan Novak"; 
-                case 105: 
+                case PluginUtils.PlugInfo.EMail: 
                     return "contact@plugin-author.example"; 
-                case 106: 
+                case PluginUtils.PlugInfo.Website: 
                     return "http://www.plugin-author.example/"; 
-                case 1001: 
+                case PluginUtils.PlugEvent.Initialize: 
                     return true; 
-                case 1002: 
+                case PluginUtils.PlugEvent.Dispose: 
                     return true; 
-                case 1006: 
+                case PluginUtils.PlugEvent.AddMenuItems: 
                     return true; 
-                case 1008: 
+                case PluginUtils.PlugEvent.MenuOpening: 
                     return true; 
             }
 
@@ -96,7 +96,7 @@ namespace WebTools
 
             switch (EventId)
             {
-                case 1001:
+                case PluginUtils.PlugEvent.Initialize:
                     APIWrapper.pubUniqueTestID = PluginUniqueID;
                     // Reads the version from the plug-in's own assembly file, not from the host
                     // executable.
@@ -112,12 +112,12 @@ namespace WebTools
                     
                     return PluginUtils.EventResult.OK;
 
-                case 1002:
+                case PluginUtils.PlugEvent.Dispose:
 					// Settings are saved when event 1002 arrives.
 					HlpMain.SaveSettings();
                     return PluginUtils.EventResult.OK;
                 
-                case 1006:
+                case PluginUtils.PlugEvent.AddMenuItems:
                     // Menu ids form a tree: the third argument is the parent id, and -1 puts
                     // "WebTools" at the top level. The ids here must match the cases handled under
                     // event 1007.
@@ -148,28 +148,28 @@ namespace WebTools
                     APIWrapper.AddMenuItem("Meta-Tag Generator...", 6000, 100);
                     break; 
 	
-				case 1008:
+				case PluginUtils.PlugEvent.MenuOpening:
 					// oList[0] is the id of the menu about to be shown: 0 for the top level, 100
 					// for the WebTools menu.
 					Nr = Convert.ToInt32(oList[0]);
 					switch (Nr)
 					{
 						case 0:
-							// The whole WebTools menu is enabled only while at least one document
+							// The whole WebTools menu is shown only while at least one document
 							// is open.
-							privPlainEditNet.AppCmd(103, PluginUniqueID, 100, APIWrapper.DocCount() > 0);
+							privPlainEditNet.AppCmd(PluginUtils.AppCmd.MenuItemVisible, PluginUniqueID, 100, APIWrapper.DocCount() > 0);
 							break;
 
 						case 100:
 							// Tag creation needs a selection, and mailing needs the file saved on
 							// disk, since the attachment is read from that path.
-							privPlainEditNet.AppCmd(102, PluginUniqueID, 4000, APIWrapper.GetSelLength() > 0);
-							privPlainEditNet.AppCmd(102, PluginUniqueID, 5000, APIWrapper.GetDocInfoIsSaved());
+							privPlainEditNet.AppCmd(PluginUtils.AppCmd.MenuItemEnabled, PluginUniqueID, 4000, APIWrapper.GetSelLength() > 0);
+							privPlainEditNet.AppCmd(PluginUtils.AppCmd.MenuItemEnabled, PluginUniqueID, 5000, APIWrapper.GetDocInfoIsSaved());
 							break;
 					}
 					break; 
 	 
-				case 1007:
+				case PluginUtils.PlugEvent.MenuItemClicked:
 					// DocCount >= 1
 					if (APIWrapper.DocCount() >= 1) { 
 						Nr = Convert.ToInt32(oList[0]);
