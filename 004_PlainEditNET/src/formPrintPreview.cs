@@ -146,29 +146,29 @@ namespace PlainEditNET
             {
                 strZoom = strZoom.Substring(0, strZoom.Length - 1);
             }
-            double intZoom = -1;
+            double dZoom = -1;
             try
             {
                 // Convert.ToInt32 throws on text such as "12.5" or "abc". The exception is
                 // swallowed and -1 is kept, which selects automatic zoom.
-                intZoom = Convert.ToInt32(strZoom);
+                dZoom = Convert.ToInt32(strZoom);
             }
             catch
             {
             }
-            if (intZoom >= 10 && intZoom <= 500)
+            if (dZoom >= 10 && dZoom <= 500)
             {
                 ppPrintPreview.AutoZoom = false;
-                ppPrintPreview.Zoom = intZoom / 100;
-                strZoom = Math.Floor(intZoom) + "%";
+                ppPrintPreview.Zoom = dZoom / 100;
+                strZoom = Math.Floor(dZoom) + "%";
             }
             else
             {
                 ppPrintPreview.AutoZoom = true;
-                // The refresh makes Zoom hold the factor computed by automatic zoom, so intZoom
+                // The refresh makes Zoom hold the factor computed by automatic zoom, so dZoom
                 // reads the displayed value.
                 ppPrintPreview.Refresh();
-                intZoom = ppPrintPreview.Zoom * 100;
+                dZoom = ppPrintPreview.Zoom * 100;
                 strZoom = tbZoom.Items[0].ToString();
             }
             tbZoom.Text = strZoom;

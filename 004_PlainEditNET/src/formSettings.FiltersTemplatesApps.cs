@@ -71,11 +71,11 @@ namespace PlainEditNET
             }
             else
             {
-                int lvFilterSelItem = lvFilter.SelectedItems[0].Index;
+                int iSelIndex = lvFilter.SelectedItems[0].Index;
                 // Up is possible only below the first row, and down only above the last. With 3
                 // rows and index 2 selected, Down is off.
-                tbFilterUp.Enabled = lvFilterSelItem > 0;
-                tbFilterDown.Enabled = lvFilterSelItem < lvFilter.Items.Count - 1;
+                tbFilterUp.Enabled = iSelIndex > 0;
+                tbFilterDown.Enabled = iSelIndex < lvFilter.Items.Count - 1;
                 txtFilterName.Enabled = true;
                 txtFilterFilter.Enabled = true;
                 txtFilterDefExt.Enabled = true;
@@ -891,7 +891,7 @@ namespace PlainEditNET
 
         private void lvApps_SelectedIndexChanged(System.Object sender, System.EventArgs e)
         {
-            bool bAllItems = true;
+            bool bOneItem = true;
             bool bSomeItems = lvApps.Items.Count > 0;
             bool bCanUp = true;
             bool bCanDown = true;
@@ -901,7 +901,7 @@ namespace PlainEditNET
             int iSelectedItem;
             if (bSel)
             {
-                bAllItems = true;
+                bOneItem = true;
                 iSelectedItem = lvApps.SelectedIndices[0];
                 if (iSelectedItem < 1) bCanUp = false;
                 // Count - 2 is the second to last index, so only the last row cannot move down.
@@ -910,16 +910,16 @@ namespace PlainEditNET
             }
             else
             {
-                bAllItems = false;
+                bOneItem = false;
                 bCanUp = false;
                 bCanDown = false;
             }
 
-            pmnuAppsDelete.Enabled = bAllItems;
+            pmnuAppsDelete.Enabled = bOneItem;
             pmnuAppsSort.Enabled = bSomeItems;
             pmnuAppsUp.Enabled = bCanUp;
             pmnuAppsDown.Enabled = bCanDown;
-            tbAppDelete.Enabled = bAllItems;
+            tbAppDelete.Enabled = bOneItem;
             tbAppSort.Enabled = bSomeItems;
             tbAppUp.Enabled = bCanUp;
             tbAppDown.Enabled = bCanDown;
