@@ -158,7 +158,7 @@ namespace PlainEditNET
                                         = (System.Security.Principal.NTAccount)(fileSecurity.GetOwner(
                                                 typeof(System.Security.Principal.NTAccount)));
 
-                this.txtFileOwner.Text = fileOwner.Value.ToString();
+                this.txtFileOwner.Text = fileOwner.Value;
             }
             catch { }
         }

@@ -76,8 +76,7 @@ namespace PlainEditNET
         {
             formPageSetup dlgPageSetup = new formPageSetup();
             {
-                System.Windows.Forms.DialogResult resDlg = dlgPageSetup.ShowDialog();
-                if (resDlg == System.Windows.Forms.DialogResult.OK)
+                if (dlgPageSetup.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
                     // After a change in page setup the counter is reset and the preview is
                     // invalidated, so the pages are generated again with the new orientation.

@@ -483,8 +483,7 @@ namespace PlainEditNET
 			if (privFixedStyle.FontUnderline) {
 				fs |= FontStyle.Underline;
 			}
-			Font f = new Font(privFixedStyle.FontName, (float)privFixedStyle.FontSize, fs, GraphicsUnit.Point, (byte)privFixedStyle.FontCharset);
-			this.dlgFont.Font = f;
+			this.dlgFont.Font = new Font(privFixedStyle.FontName, (float)privFixedStyle.FontSize, fs, GraphicsUnit.Point, (byte)privFixedStyle.FontCharset);
 			this.dlgFont.Color = privFixedStyle.ColorFore;
 			if (this.dlgFont.ShowDialog() == DialogResult.OK) {
 				privFixedStyle.FontName = this.dlgFont.Font.Name;

@@ -181,11 +181,9 @@ namespace PlainEditNET
                 string sPathName = HotKeys.GetPathNameByCurrentShortcut(pubHKList, hki.Default);
                 if (!String.IsNullOrEmpty(sPathName))
                 {
-                    DialogResult drResult;
                     // The two arguments are joined by "\0" and path levels shown with " > "
                     // instead of tabs. Only Yes assigns; No and Cancel both abort.
-                    drResult = MessageBox.Show(Lng.Str("Shortcuts.MsgAlreadyAssignedText", "Der Shortcut \"{0}\" wird bereits verwendet von:\\w{1}\\w\\wSoll der Shortcut dennoch zugewiesen werden?", sShortcut + "\0" + sPathName.Replace("\t", " > ")), Lng.Str("Shortcuts.MsgAlreadyAssignedTitle", "Shortcut bereits belegt"), MessageBoxButtons.YesNoCancel, MessageBoxIcon.Exclamation);
-                    if (drResult != DialogResult.Yes) return;
+                    if (MessageBox.Show(Lng.Str("Shortcuts.MsgAlreadyAssignedText", "Der Shortcut \"{0}\" wird bereits verwendet von:\\w{1}\\w\\wSoll der Shortcut dennoch zugewiesen werden?", sShortcut + "\0" + sPathName.Replace("\t", " > ")), Lng.Str("Shortcuts.MsgAlreadyAssignedTitle", "Shortcut bereits belegt"), MessageBoxButtons.YesNoCancel, MessageBoxIcon.Exclamation) != DialogResult.Yes) return;
                 }
             }
             hki.Current = hki.Default;
@@ -226,9 +224,7 @@ namespace PlainEditNET
                 string sPathName = HotKeys.GetPathNameByCurrentShortcut(pubHKList, kShort);
                 if (!String.IsNullOrEmpty(sPathName))
                 {
-                    DialogResult drResult;
-                    drResult = MessageBox.Show(Lng.Str("Shortcuts.MsgAlreadyAssignedText", "Der Shortcut \"{0}\" wird bereits verwendet von:\\w{1}\\w\\wSoll der Shortcut dennoch zugewiesen werden?", sShortcut + "\0" + sPathName.Replace("\t", " > ")), Lng.Str("Shortcuts.MsgAlreadyAssignedTitle", "Shortcut bereits belegt"), MessageBoxButtons.YesNoCancel, MessageBoxIcon.Exclamation);
-                    if (drResult != DialogResult.Yes) return;
+                    if (MessageBox.Show(Lng.Str("Shortcuts.MsgAlreadyAssignedText", "Der Shortcut \"{0}\" wird bereits verwendet von:\\w{1}\\w\\wSoll der Shortcut dennoch zugewiesen werden?", sShortcut + "\0" + sPathName.Replace("\t", " > ")), Lng.Str("Shortcuts.MsgAlreadyAssignedTitle", "Shortcut bereits belegt"), MessageBoxButtons.YesNoCancel, MessageBoxIcon.Exclamation) != DialogResult.Yes) return;
                 }
             }
             hki.Current = kShort;
