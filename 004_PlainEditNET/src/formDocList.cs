@@ -199,7 +199,7 @@ namespace PlainEditNET
     private void formDocList_KeyPress(object sender, KeyPressEventArgs e)
     {
       // Escape (27) and Enter both close the list, which works because KeyPreview is on.
-      if (e.KeyChar == 27) { Close(); }
+      if (e.KeyChar == (char)Keys.Escape) { Close(); }
       if (e.KeyChar == '\r') { Close(); }
     }
 

@@ -178,7 +178,7 @@ namespace PlainEditNET
 			if (e.KeyChar == 13)
 			{ btnOk_Click(sender, e); }
 			
-			if (e.KeyChar == 27)
+			if (e.KeyChar == (char)Keys.Escape)
 			{
 				this.DialogResult = DialogResult.Cancel;
 				this.Close();

@@ -130,11 +130,11 @@ namespace PlainEditNET
       }
       pmnuPluginsConfig.Enabled = objPR.EventHandle.Configure;
       tbPluginsConfig.Enabled = pmnuPluginsConfig.Enabled;
-      lblPluginNameText.Text = Fnc.GetStrFromObject(objPR.Instance.PluginCmd(101, new object[0]), "") + " " + Fnc.GetStrFromObject(objPR.Instance.PluginCmd(102, new object[0]), "0.0.0.0");
-      lblPluginAuthorText.Text = Fnc.GetStrFromObject(objPR.Instance.PluginCmd(104, new object[0]), "");
-      llPluginEMail.Text = Fnc.GetStrFromObject(objPR.Instance.PluginCmd(105, new object[0]), "");
-      llPluginURL.Text = Fnc.GetStrFromObject(objPR.Instance.PluginCmd(106, new object[0]), "");
-      lblPluginDescText.Text = Fnc.GetStrFromObject(objPR.Instance.PluginCmd(103, new object[0]), "");
+      lblPluginNameText.Text = Fnc.GetStrFromObject(objPR.Instance.PluginCmd(PluginUtils.PlugInfo.Name, new object[0]), "") + " " + Fnc.GetStrFromObject(objPR.Instance.PluginCmd(PluginUtils.PlugInfo.Version, new object[0]), "0.0.0.0");
+      lblPluginAuthorText.Text = Fnc.GetStrFromObject(objPR.Instance.PluginCmd(PluginUtils.PlugInfo.Author, new object[0]), "");
+      llPluginEMail.Text = Fnc.GetStrFromObject(objPR.Instance.PluginCmd(PluginUtils.PlugInfo.EMail, new object[0]), "");
+      llPluginURL.Text = Fnc.GetStrFromObject(objPR.Instance.PluginCmd(PluginUtils.PlugInfo.Website, new object[0]), "");
+      lblPluginDescText.Text = Fnc.GetStrFromObject(objPR.Instance.PluginCmd(PluginUtils.PlugInfo.Description, new object[0]), "");
     }
 
     private void pmnuPluginsAdd_Click(object sender, EventArgs e)
@@ -238,8 +238,8 @@ namespace PlainEditNET
       CPluginRecord objPR = HlpMain.Plugins.GetPluginByPath(lvPlugins.Items[iIndex].SubItems[3].Text);
       if (objPR == null) { return; }
       if (!objPR.EventHandle.Configure) { return; }
-      // Event code 1003 asks the plugin to open its own settings, with this form passed as owner.
-      int iResult = (int)objPR.Instance.EventHandler(1003, new Object[] { this });
+      // Asks the plugin to open its own settings, with this form passed as owner.
+      int iResult = (int)objPR.Instance.EventHandler(PluginUtils.PlugEvent.Configure, new Object[] { this });
     }
 
     // own functions
@@ -262,8 +262,8 @@ namespace PlainEditNET
         }
         else
         {
-          objItem.Text = Fnc.GetStrFromObject(objPR.Instance.PluginCmd(101, new object[0]), "");
-          objItem.SubItems.Add(Fnc.GetStrFromObject(objPR.Instance.PluginCmd(102, new object[0]), "0.0.0.0"));
+          objItem.Text = Fnc.GetStrFromObject(objPR.Instance.PluginCmd(PluginUtils.PlugInfo.Name, new object[0]), "");
+          objItem.SubItems.Add(Fnc.GetStrFromObject(objPR.Instance.PluginCmd(PluginUtils.PlugInfo.Version, new object[0]), "0.0.0.0"));
           switch (objPR.State)
           {
             case (0): { objItem.SubItems.Add(Lng.Str("Settings.lvPluginSateOk", "Ok")); break; }

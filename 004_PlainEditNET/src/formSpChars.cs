@@ -143,7 +143,7 @@ namespace PlainEditNET
         {
             // Pressing Escape closes the dialog. This works because KeyPreview is on, so the form
             // sees keys before the focused button.
-            if (e.KeyChar == 27)
+            if (e.KeyChar == (char)Keys.Escape)
                 Close();
         }
 
