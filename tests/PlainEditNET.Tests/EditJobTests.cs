@@ -74,7 +74,7 @@ namespace PlainEditNET.Tests
     }
   }
 
-  /// <summary>C Edit and E Insert jobs (the typed ones C9-C11, E11, E12 are the keyboard's tests).</summary>
+  /// <summary>Edit and Insert jobs (the typed ones are the keyboard's tests).</summary>
   public class EditJobTests : IClassFixture<ProgramFixture>
   {
     readonly Jobs J;
@@ -83,7 +83,7 @@ namespace PlainEditNET.Tests
     public EditJobTests(ProgramFixture fixture) { J = new Jobs(fixture); p = fixture; }
 
     [Fact]
-    public void C1_C2_UndoRedoCutCopyPasteSelectAll()
+    public void UndoRedoCutCopyPasteSelectAll()
     {
       J.Start(Jobs.Lines);
       J.Select(6, 4);
@@ -108,7 +108,7 @@ namespace PlainEditNET.Tests
     }
 
     [Fact]
-    public void C3_CutAndCopyAppendToTheClipboard()
+    public void CutAndCopyAppendToTheClipboard()
     {
       J.Start(Jobs.Lines);
       J.Clip = "A:";
@@ -128,7 +128,7 @@ namespace PlainEditNET.Tests
     }
 
     [Fact]
-    public void C4_NineMemorySlots()
+    public void NineMemorySlots()
     {
       J.Start(Jobs.Lines);
       J.Select(0, 4);
@@ -148,7 +148,7 @@ namespace PlainEditNET.Tests
     }
 
     [Fact]
-    public void C5_C6_InsertFileAndSelectionToFile()
+    public void InsertFileAndSelectionToFile()
     {
       J.Start(Jobs.Lines);
       string part = p.Temp + "part.txt", other = p.Temp + "other.txt";
@@ -167,7 +167,7 @@ namespace PlainEditNET.Tests
     }
 
     [Fact]
-    public void C7_C8_SelectInBracketsAndSelectionModes()
+    public void SelectInBracketsAndSelectionModes()
     {
       J.Start("f(a, (b)) + g[x]");
       p.Ui(() => p.Editor.CurrentPos = 1);
@@ -190,7 +190,7 @@ namespace PlainEditNET.Tests
     }
 
     [Fact]
-    public void E1_E4_InsertDateFilePartsGuidAndConsoleOutput()
+    public void InsertDateFilePartsGuidAndConsoleOutput()
     {
       J.Start("");
       J.Do("mnuInsertDateTimeD");
@@ -218,7 +218,7 @@ namespace PlainEditNET.Tests
     }
 
     [Fact]
-    public void E5_SpecialCharactersWindowInsertsCharsAndCodes()
+    public void SpecialCharactersWindowInsertsCharsAndCodes()
     {
       J.Start("Grüße: ", true);
       J.Select(9, 0);
@@ -238,7 +238,7 @@ namespace PlainEditNET.Tests
     }
 
     [Fact]
-    public void E6_E8_ClipboardBeforeAndAfterSelectionAndEachLine()
+    public void ClipboardBeforeAndAfterSelectionAndEachLine()
     {
       J.Start(Jobs.Lines);
       J.Clip = "[";
@@ -262,7 +262,7 @@ namespace PlainEditNET.Tests
     }
 
     [Fact]
-    public void E9_ContentTemplatesFromTheMenu()
+    public void ContentTemplatesFromTheMenu()
     {
       string dir = Path.GetDirectoryName(typeof(formMain).Assembly.Location) + "/Templates/Content/";
       Directory.CreateDirectory(dir);
@@ -308,7 +308,7 @@ namespace PlainEditNET.Tests
     }
 
     [Fact]
-    public void E10_E14_TextTemplatesXhtmlAndEntityToggles()
+    public void TextTemplatesXhtmlAndEntityToggles()
     {
       Directory.CreateDirectory(p.Temp + "data/Templates");
       File.WriteAllText(p.Temp + "data/Templates/TextTemplates.xml", "<?xml version=\"1.0\" encoding=\"utf-8\"?><Templates>" +

@@ -12,7 +12,7 @@ using Xunit;
 namespace PlainEditNET.Tests
 {
   /// <summary>
-  /// File and window jobs (JOBS.md A4-A10, B1, B2, B4-B6, B8-B18) run through the program's own menus and handlers.
+  /// File and window jobs run through the program's own menus and handlers.
   /// </summary>
   public class FileJobTests : IClassFixture<ProgramFixture>
   {
@@ -69,7 +69,7 @@ namespace PlainEditNET.Tests
     }
 
     [Fact]
-    public void B1_B18_NewDocumentAndFileMenuState()
+    public void NewDocumentAndFileMenuState()
     {
       p.Start(true, Write("a.txt", "alpha\r\nbeta\ngamma", new UTF8Encoding(false)));
       p.Ready();
@@ -92,7 +92,7 @@ namespace PlainEditNET.Tests
     }
 
     [Fact]
-    public void B2_NewFromDocumentTemplateAppliesItsMarkers()
+    public void NewFromDocumentTemplateAppliesItsMarkers()
     {
       string tpl = Path.GetDirectoryName(typeof(formMain).Assembly.Location) + "/Templates/Document/";
       Directory.CreateDirectory(tpl);
@@ -132,7 +132,7 @@ namespace PlainEditNET.Tests
     }
 
     [Fact]
-    public void B6_ReloadDiscardsChangesAndReadsTheFileAgain()
+    public void ReloadDiscardsChangesAndReadsTheFileAgain()
     {
       string file = Write("r.txt", "one", new UTF8Encoding(false));
       p.Start(true, file);
@@ -151,7 +151,7 @@ namespace PlainEditNET.Tests
     }
 
     [Fact]
-    public void B8_B9_SavesInTheChosenEncodingAndLineEnding()
+    public void SavesInTheChosenEncodingAndLineEnding()
     {
       string file = Write("enc.txt", "Öl\r\nEnde", new UTF8Encoding(true));
       p.Start(true, file);
@@ -177,7 +177,7 @@ namespace PlainEditNET.Tests
     }
 
     [Fact]
-    public void B10_B11_ClosesByMiddleClickAllButCurrentAndAllWithTheCloseDialog()
+    public void ClosesByMiddleClickAllButCurrentAndAllWithTheCloseDialog()
     {
       p.Start(true, Write("1.txt", "1", Encoding.ASCII), Write("2.txt", "2", Encoding.ASCII), Write("3.txt", "3", Encoding.ASCII));
       p.Ready();
@@ -219,7 +219,7 @@ namespace PlainEditNET.Tests
     }
 
     [Fact]
-    public void B4_FindsSearchesAndReplacesInFilesThenOpensThem()
+    public void FindsSearchesAndReplacesInFilesThenOpensThem()
     {
       Directory.CreateDirectory(p.Temp + "tree/sub");
       string a = Write("tree/sub/a.txt", "an apple a day", Encoding.Unicode), b = Write("tree/b.txt", "pineapple", Encoding.ASCII);
@@ -258,7 +258,7 @@ namespace PlainEditNET.Tests
     }
 
     [Fact]
-    public void B5_ReopensRecentFilesFromTheMenuAndTheDialog()
+    public void ReopensRecentFilesFromTheMenuAndTheDialog()
     {
       string a = Write("recent1.txt", "first", Encoding.ASCII), b = Write("recent2.txt", "second", Encoding.ASCII);
       p.Start(true, a, b);
@@ -291,7 +291,7 @@ namespace PlainEditNET.Tests
     }
 
     [Fact]
-    public void B12_A10_SessionsAreSavedLoadedAndRestoredOnStart()
+    public void SessionsAreSavedLoadedAndRestoredOnStart()
     {
       string a = Write("s1.txt", "one two", Encoding.ASCII), b = Write("s2.txt", "three", Encoding.ASCII), ses = p.Temp + "work";
       p.Start(true, a, b);
@@ -331,7 +331,7 @@ namespace PlainEditNET.Tests
     }
 
     [Fact]
-    public void B16_B17_FilePropertiesAndTheDocumentList()
+    public void FilePropertiesAndTheDocumentList()
     {
       string a = Write("p1.txt", "abc", Encoding.ASCII), b = Write("p2.txt", "def", Encoding.ASCII);
       p.Start(true, a, b);
@@ -366,7 +366,7 @@ namespace PlainEditNET.Tests
     }
 
     [Fact]
-    public void A4_ClosingGoesToTheTrayAndItsMenuShowsAndExits()
+    public void ClosingGoesToTheTrayAndItsMenuShowsAndExits()
     {
       p.Start(true, Write("t.txt", "tray", Encoding.ASCII));
       p.Ready();
@@ -382,7 +382,7 @@ namespace PlainEditNET.Tests
     }
 
     [Fact]
-    public void A9_TheRunningWindowOpensTheFullPathsASecondStartHandsOn()
+    public void TheRunningWindowOpensTheFullPathsASecondStartHandsOn()
     {
       string a = Write("h1.txt", "handed one", Encoding.ASCII), b = Write("h2.txt", "handed two", Encoding.ASCII);
       p.Start(true);
@@ -403,7 +403,7 @@ namespace PlainEditNET.Tests
     }
 
     [Fact]
-    public void A5_A6_DroppedFilesOpenAndTheWindowKeepsItsPlace()
+    public void DroppedFilesOpenAndTheWindowKeepsItsPlace()
     {
       string a = Write("d1.txt", "dropped one", Encoding.ASCII), b = Write("d2.txt", "dropped two", Encoding.ASCII);
       p.Start(true);
@@ -425,7 +425,7 @@ namespace PlainEditNET.Tests
     }
 
     [Fact]
-    public void A7_A8_LanguageSwitchAndEscape()
+    public void LanguageSwitchAndEscape()
     {
       string c = Write("c.txt", "C", Encoding.ASCII);
       p.Start(true, c);
@@ -454,7 +454,7 @@ namespace PlainEditNET.Tests
     }
 
     [Fact]
-    public void B7_SaveMakesABackupCopyFirst()
+    public void SaveMakesABackupCopyFirst()
     {
       string file = Write("b.txt", "old", Encoding.ASCII);
       p.Start(true, file);
@@ -519,7 +519,7 @@ namespace PlainEditNET.Tests
     }
 
     [Fact]
-    public void C3_CopyAndAppendKeepsTheClipboardWhenNothingIsSelected()
+    public void CopyAndAppendKeepsTheClipboardWhenNothingIsSelected()
     {
       p.Start(true);
       p.Ready();
@@ -537,14 +537,14 @@ namespace PlainEditNET.Tests
 }
 namespace PlainEditNET.Tests
 {
-  /// <summary>B13 page setup, B14 the pages the preview shows, B15 print (no printer is here).</summary>
+  /// <summary>Page setup, the pages the preview shows, print (no printer is here).</summary>
   public class FileJobPrintTests : IClassFixture<ProgramFixture>
   {
     readonly ProgramFixture p;
     public FileJobPrintTests(ProgramFixture fixture) { p = fixture; }
 
     [Fact]
-    public void B13_B14_B15_PageSetupPagesAndPrint()
+    public void PageSetupPagesAndPrint()
     {
       File.WriteAllText(p.Temp + "long.txt", string.Join("\r\n", Enumerable.Range(1, 150).Select(i => "Line " + i)));
       p.Start(true, p.Temp + "long.txt");

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace PlainEditNET.Tests
 {
-  /// <summary>F Format jobs, then the rules they rest on (Fnc's encoders, ROT, QP, hex, wrap, the special-characters table).</summary>
+  /// <summary>Format jobs, then the rules they rest on (Fnc's encoders, ROT, QP, hex, wrap, the special-characters table).</summary>
   public class FormatJobTests : IClassFixture<ProgramFixture>
   {
     readonly Jobs J;
@@ -24,7 +24,7 @@ namespace PlainEditNET.Tests
     }
 
     [Fact]
-    public void F1_F29_ConversionsOnTheWholeTextAndOnASelection()
+    public void ConversionsOnTheWholeTextAndOnASelection()
     {
       J.Start("Grüße\r\n", true);
       string t = "Grüße <b>\"1 & 2\"</b>\r\n  Zeile\tzwei  \r\n€ Öl";
@@ -68,7 +68,7 @@ namespace PlainEditNET.Tests
     }
 
     [Fact]
-    public void F30_F35_IndentSortAndMoveLines()
+    public void IndentSortAndMoveLines()
     {
       J.Start("b\r\nc\r\na");
       J.Select(0, 4);
@@ -106,7 +106,7 @@ namespace PlainEditNET.Tests
     }
 
     [Fact]
-    public void F36_F45_DeleteLinesInEachMode()
+    public void DeleteLinesInEachMode()
     {
       J.Start("");
       string t = "Apfel rot\r\nbirne\r\n  \r\nApfel rot\r\nKirsche Rot\r\n\r\npflaume";
@@ -139,7 +139,7 @@ namespace PlainEditNET.Tests
     }
 
     [Fact]
-    public void F46_F49_FillJoinAndWrap()
+    public void FillJoinAndWrap()
     {
       J.Start("eins zwei drei\r\n  vier   fünf\r\nsechs");
       J.Select(0, 4);

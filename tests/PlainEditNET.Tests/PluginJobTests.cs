@@ -83,7 +83,7 @@ namespace PlainEditNET.Tests
     }
 
     [Fact]
-    public void J1_FirstRunLoadsTheFivePluginsIntoThePluginsMenuAndSendsTheFileByMail()
+    public void FirstRunLoadsTheFivePluginsIntoThePluginsMenuAndSendsTheFileByMail()
     {
       File.WriteAllText(p.Temp + "doc.txt", "x");
       Environment.SetEnvironmentVariable("PLAINEDIT_OUTBOX", p.Temp);
@@ -119,7 +119,7 @@ namespace PlainEditNET.Tests
     }
 
     [Fact]
-    public void J8_SettingsPagePluginsListsInformsOrdersRemovesAndAdds()
+    public void SettingsPagePluginsListsInformsOrdersRemovesAndAdds()
     {
       Start("x");
       p.Click("mnuExtrasSettings");
@@ -149,7 +149,7 @@ namespace PlainEditNET.Tests
     }
 
     [Fact]
-    public void P1_ExportWritesHtmlToANewDocumentAFileAndTheClipboard()
+    public void ExportWritesHtmlToANewDocumentAFileAndTheClipboard()
     {
       Start("a<b\r\nc");
       Menu("Export...");
@@ -179,7 +179,7 @@ namespace PlainEditNET.Tests
     }
 
     [Fact]
-    public void P2_HexDumpWritesTheDumpIntoANewDocument()
+    public void HexDumpWritesTheDumpIntoANewDocument()
     {
       Start("ABCDEFGHIJKLMNOPQRS");
       Menu("HexDump...");
@@ -191,7 +191,7 @@ namespace PlainEditNET.Tests
     }
 
     [Fact]
-    public void P3_ColorSidebarImportsAColourAndInsertsItInThreeFormats()
+    public void ColorSidebarImportsAColourAndInsertsItInThreeFormats()
     {
       Start("#abc ");
       p.Click("mnuViewShowSideBar");
@@ -215,7 +215,7 @@ namespace PlainEditNET.Tests
     }
 
     [Fact]
-    public void P4_TextConverterWritesTheTextAsValues()
+    public void TextConverterWritesTheTextAsValues()
     {
       Start("Aé");
       Menu("TextConverter");
@@ -227,7 +227,7 @@ namespace PlainEditNET.Tests
     }
 
     [Fact]
-    public void P5_WebToolsTextTools()
+    public void WebToolsTextTools()
     {
       Start("Mail a.b@c.de, see http://x.org/p?q=1 now");
       Menu("WebTools", "Extract", "E-mail addresses");
@@ -253,7 +253,7 @@ namespace PlainEditNET.Tests
     }
 
     [Fact]
-    public void P5_WebToolsDialogTools()
+    public void WebToolsDialogTools()
     {
       File.WriteAllBytes(p.Temp + "dot.png", new byte[] { 1, 2, 3 });
       Start("");

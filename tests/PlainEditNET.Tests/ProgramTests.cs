@@ -118,7 +118,7 @@ namespace PlainEditNET.Tests
       WaitFor(() => Main.IsDisposed);
     }
 
-    /// <summary>Ends the program without the unsaved-changes and close-all questions (those are A3's and B11's tests).</summary>
+    /// <summary>Ends the program without the unsaved-changes and close-all questions (other tests ask them).</summary>
     public void CloseDiscarding()
     {
       Ui(() =>
@@ -132,7 +132,7 @@ namespace PlainEditNET.Tests
   }
 
   /// <summary>
-  /// A1 start-up, A2 first-run dialog, B3 open, B7 save / save as, A3 close with the unsaved-changes prompt.
+  /// Start-up, first-run dialog, open, save / save as, close with the unsaved-changes prompt.
   /// </summary>
   public class ProgramTests : IClassFixture<ProgramFixture>
   {
@@ -149,7 +149,7 @@ namespace PlainEditNET.Tests
     }
 
     [Fact]
-    public void A1_StartsWithAnEmptyDocument()
+    public void StartsWithAnEmptyDocument()
     {
       p.Start(true);
       p.Ready();
@@ -159,7 +159,7 @@ namespace PlainEditNET.Tests
     }
 
     [Fact]
-    public void A2_FirstRunAsksForLanguageAndDataFolder()
+    public void FirstRunAsksForLanguageAndDataFolder()
     {
       p.Start(false);
       Form config = p.FirstRunDialog();
@@ -179,7 +179,7 @@ namespace PlainEditNET.Tests
     }
 
     [Fact]
-    public void B3_OpensAFileGivenOnTheCommandLine()
+    public void OpensAFileGivenOnTheCommandLine()
     {
       p.Start(true, NotesFile());
       p.Ready();
@@ -193,7 +193,7 @@ namespace PlainEditNET.Tests
     }
 
     [Fact]
-    public void B7_SaveAsWritesTheFileByteForByte()
+    public void SaveAsWritesTheFileByteForByte()
     {
       string file = NotesFile(), copy = p.Temp + "copy.txt";
       p.Start(true, file);
@@ -216,7 +216,7 @@ namespace PlainEditNET.Tests
     }
 
     [Fact]
-    public void A3_ClosingAChangedDocumentAsksToSave()
+    public void ClosingAChangedDocumentAsksToSave()
     {
       p.Start(true, NotesFile());
       p.Ready();

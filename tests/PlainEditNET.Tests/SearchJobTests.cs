@@ -8,7 +8,7 @@ using Xunit;
 namespace PlainEditNET.Tests
 {
   /// <summary>
-  /// Group D (search) as a user reaches it: the search panel, find in Scintilla and .NET regex mode, all hits, replace,
+  /// Search as a user reaches it: the search panel, find in Scintilla and .NET regex mode, all hits, replace,
   /// the regex helper menu, incremental search, bookmarks, go to, matching bracket and cursor marks.
   /// </summary>
   public class SearchJobTests : IClassFixture<ProgramFixture>
@@ -82,7 +82,7 @@ namespace PlainEditNET.Tests
     }
 
     [Fact]
-    public void D1_D9_SearchPanelOpensClosesAndItsOptionsLockEachOther()
+    public void SearchPanelOpensClosesAndItsOptionsLockEachOther()
     {
       Open(Doc);
       SplitContainer sc = C<SplitContainer>("scHorizontal");
@@ -106,7 +106,7 @@ namespace PlainEditNET.Tests
     }
 
     [Fact]
-    public void D2_FindInScintillaModeHonoursCaseWordAndRegex()
+    public void FindInScintillaModeHonoursCaseWordAndRegex()
     {
       Open(Doc);
       Panel("beta");
@@ -134,7 +134,7 @@ namespace PlainEditNET.Tests
     }
 
     [Fact]
-    public void D3_FindInDotNetRegexMode()
+    public void FindInDotNetRegexMode()
     {
       Open(Doc);
       Panel(@"b\w+a\b", regex: CheckState.Indeterminate);
@@ -146,7 +146,7 @@ namespace PlainEditNET.Tests
     }
 
     [Fact]
-    public void D4_D5_AllHitsInTheDocumentAndInAllDocumentsAndTheJumpToAHit()
+    public void AllHitsInTheDocumentAndInAllDocumentsAndTheJumpToAHit()
     {
       Open(Doc, "Ölbeta\nbeta");
       Panel("beta");
@@ -166,7 +166,7 @@ namespace PlainEditNET.Tests
     }
 
     [Fact]
-    public void D6_FindNextAndPreviousRepeatTheLastSearchInBothModes()
+    public void FindNextAndPreviousRepeatTheLastSearchInBothModes()
     {
       Open(Doc);
       Panel("beta");
@@ -191,7 +191,7 @@ namespace PlainEditNET.Tests
     }
 
     [Fact]
-    public void D7_ReplaceSelectionWithBackReferencesInBothModes()
+    public void ReplaceSelectionWithBackReferencesInBothModes()
     {
       Open(Doc);
       Panel(@"(b)(eta)", @"\2\1", regex: CheckState.Checked);
@@ -207,7 +207,7 @@ namespace PlainEditNET.Tests
     }
 
     [Fact]
-    public void D8_ReplaceAllInTheSelectionTheDocumentAndAllDocuments()
+    public void ReplaceAllInTheSelectionTheDocumentAndAllDocuments()
     {
       Open(Doc, "beta beta");
       Do(() => C<TabControl>("tabEdit").SelectedIndex = 0);
@@ -229,7 +229,7 @@ namespace PlainEditNET.Tests
     }
 
     [Fact]
-    public void D10_RegexHelperMenuBuildsThePatternAndTheReplacement()
+    public void RegexHelperMenuBuildsThePatternAndTheReplacement()
     {
       SciEdit e = Open(Doc);
       Panel("beta", "x", regex: CheckState.Checked);
@@ -260,7 +260,7 @@ namespace PlainEditNET.Tests
     }
 
     [Fact]
-    public void D11_IncrementalSearchFollowsTheTypedText()
+    public void IncrementalSearchFollowsTheTypedText()
     {
       Open(Doc);
       // A window wide enough that the field is on the toolbar, not in its overflow menu.
@@ -289,7 +289,7 @@ namespace PlainEditNET.Tests
     }
 
     [Fact]
-    public void D12_D13_BookmarksToggleJumpAndClear()
+    public void BookmarksToggleJumpAndClear()
     {
       SciEdit e = Open(Doc);
       Func<int, int, bool> isSet = (line, marker) => p.Ui(() => e.MarkerIsSet(line, marker));
@@ -333,7 +333,7 @@ namespace PlainEditNET.Tests
     }
 
     [Fact]
-    public void D14_GoToLineAndPositionWithANumberPastTheEnd()
+    public void GoToLineAndPositionWithANumberPastTheEnd()
     {
       Open(Doc);
       Assert.Equal("21-21:", GoTo("mnuSearchGotoLine", "2"));
@@ -344,7 +344,7 @@ namespace PlainEditNET.Tests
     }
 
     [Fact]
-    public void D15_D16_MatchingBracketAndCursorMarks()
+    public void MatchingBracketAndCursorMarks()
     {
       SciEdit e = Open("a [|] b [|x y|] c\r\n(d [e]) [|]");
       Assert.Equal("2-5:[|]", Press("mnuSearchCursorPosNext"));

@@ -10,7 +10,7 @@ using Xunit;
 namespace PlainEditNET.Tests
 {
   /// <summary>
-  /// H Extras, settings and help: execute selection, external applications, open with the default program / folder,
+  /// Extras, settings and help: execute selection, external applications, open with the default program / folder,
   /// shortcuts dialog (Hotkeys.dat), settings dialog pages (Settings.xml), integration, about, help, website, e-mail, donate.
   /// </summary>
   public class SettingsJobTests : IClassFixture<ProgramFixture>
@@ -47,22 +47,22 @@ namespace PlainEditNET.Tests
     }
 
     [Fact]
-    public void H1_H4_ExecuteSelectionApplicationsDefaultProgramAndFolder()
+    public void ExecuteSelectionApplicationsDefaultProgramAndFolder()
     {
       string script = NewFile("run.sh", "#!/bin/sh\necho \"$0\" > \"$0.out\"\n");
       System.Diagnostics.Process.Start("chmod", "+x " + script).WaitForExit();
       p.Start(true, script, NewFile("links.txt", script));
       p.Ready();
-      // H1: the selection, a program's path, is started
+      // The selection, a program's path, is started
       Ui(() => p.Editor.SelectAll());
       p.Click("mnuExtrasExecuteSelection");
       ProgramFixture.WaitFor(() => File.Exists(script + ".out"));
       File.Delete(script + ".out");
-      // H3: the document itself is handed to the system
+      // The document itself is handed to the system
       Ui(() => ((TabControl)p.Field("tabEdit")).SelectedIndex = 0);
       p.Click("mnuExtrasStartWithDefault");
       ProgramFixture.WaitFor(() => File.Exists(script + ".out"));
-      // H2: the application item with its placeholders
+      // The application item with its placeholders
       Settings.General.Applications.Clear();
       Settings.General.Applications.Add(new Settings.CApplication { Name = "Shell", FileName = "/bin/sh", Params = "-c \"echo '%1D|%1P|%1N|%1E|%1T|%1' > %1D/placeholders\"" });
       Ui(() => typeof(formMain).GetMethod("UpdateApplicationsMenu", Any).Invoke(p.Main, null));
@@ -72,7 +72,7 @@ namespace PlainEditNET.Tests
       ProgramFixture.WaitFor(() => File.Exists(p.Temp + "placeholders") && File.ReadAllText(p.Temp + "placeholders").EndsWith("\n"));
       string dir = p.Temp.TrimEnd('/');
       Assert.Equal(dir + "|" + dir + "/|run.sh|sh|run|" + script + "\n", File.ReadAllText(p.Temp + "placeholders"));
-      // H1 on a mail address and H4 on the folder: handed to the system, which has no mail program or file manager here
+      // Execute selection on a mail address, and the folder: handed to the system, which has no mail program or file manager here
       p.Click("mnuExtrasOpenContainingFolder");
       Answer();
       Ui(() => ((TabControl)p.Field("tabEdit")).SelectedIndex = 1);
@@ -99,7 +99,7 @@ namespace PlainEditNET.Tests
     Keys Shortcut(string item) { return p.Ui(() => ((ToolStripMenuItem)p.Field(item)).ShortcutKeys); }
 
     [Fact]
-    public void H5_ShortcutsAssignRemoveDefaultWrittenToHotkeysDatAndApplied()
+    public void ShortcutsAssignRemoveDefaultWrittenToHotkeysDatAndApplied()
     {
       Keys key = Keys.Control | Keys.Alt | Keys.T;
       p.Start(true);
@@ -143,7 +143,7 @@ namespace PlainEditNET.Tests
     }
 
     [Fact]
-    public void H6_H18_SettingsPagesOkWriteSettingsXmlReadBackOnNextStart()
+    public void SettingsPagesOkWriteSettingsXmlReadBackOnNextStart()
     {
       p.Start(true, NewFile("a.log", "x"));
       p.Ready();
@@ -183,7 +183,7 @@ namespace PlainEditNET.Tests
         C<ComboBox>(dlg, "cmbAppShortcut").SelectedIndex = 3;
         Call(dlg, "cmbAppShortcut_Leave");
       });
-      // recent list clear (H18)
+      // recent list clear
       Page(dlg, "tnSettings");
       Press(dlg, "btnRecentDocsClear");
       Answer();
@@ -242,7 +242,7 @@ namespace PlainEditNET.Tests
     }
 
     [Fact]
-    public void H17_IntegrationThroughTheRegistryAndShortcuts()
+    public void IntegrationThroughTheRegistryAndShortcuts()
     {
       string cwd = Environment.CurrentDirectory;
       p.Start(true);
@@ -290,7 +290,7 @@ namespace PlainEditNET.Tests
     }
 
     [Fact]
-    public void H19_H23_HelpWebsiteMailDonateAndAbout()
+    public void HelpWebsiteMailDonateAndAbout()
     {
       p.Start(true);
       p.Ready();

@@ -5,8 +5,8 @@ using Xunit;
 namespace PlainEditNET.Tests
 {
   /// <summary>
-  /// Typing into the editor's window (the Scintilla stand-in) of the running program: C9 auto-indent, C10 auto-close,
-  /// C11 brace highlight, E11 HTML tag hotkeys, E12 auto entities, Ctrl+Z undoing the typing, overtype and read-only,
+  /// Typing into the editor's window (the Scintilla stand-in) of the running program: auto-indent, auto-close,
+  /// brace highlight, HTML tag hotkeys, auto entities, Ctrl+Z undoing the typing, overtype and read-only,
   /// and the mouse. Key messages go in as the message loop hands them on: pre-processing first (the editor's key
   /// handlers, the menu shortcuts), then the window.
   /// </summary>
@@ -79,7 +79,7 @@ namespace PlainEditNET.Tests
     }
 
     [Fact]
-    public void C9_EnterIndentsTheNewLineAsTheLineBefore()
+    public void EnterIndentsTheNewLineAsTheLineBefore()
     {
       Control w = Window();
       p.Ui(() => p.Editor.AutoIndent = true);
@@ -90,7 +90,7 @@ namespace PlainEditNET.Tests
     }
 
     [Fact]
-    public void C10_BracesTagsAndQuotesAreClosedWithTheCaretBetween()
+    public void BracesTagsAndQuotesAreClosedWithTheCaretBetween()
     {
       Control w = Window();
       p.Ui(() => { p.Editor.AutoCloseBraces = p.Editor.AutoCloseTags = p.Editor.AutoCloseQuotes = true; return 0; });
@@ -105,7 +105,7 @@ namespace PlainEditNET.Tests
     }
 
     [Fact]
-    public void C11_TheBraceAtTheCaretAndItsPartnerAreHighlighted()
+    public void TheBraceAtTheCaretAndItsPartnerAreHighlighted()
     {
       Control w = Window();
       p.Ui(() => { p.Editor.AutoBraceHighlight = p.Editor.AutoBadBraceHighlight = true; return 0; });
@@ -122,7 +122,7 @@ namespace PlainEditNET.Tests
     }
 
     [Fact]
-    public void E11_HtmlTagHotkeysInsertTheirTags()
+    public void HtmlTagHotkeysInsertTheirTags()
     {
       Control w = Window();
       Type(w, "bold");
@@ -135,7 +135,7 @@ namespace PlainEditNET.Tests
     }
 
     [Fact]
-    public void E12_TypedSpecialCharactersBecomeHtmlEntitiesWhileTheOptionIsOn()
+    public void TypedSpecialCharactersBecomeHtmlEntitiesWhileTheOptionIsOn()
     {
       Control w = Window();
       Func<bool> on = () => p.Ui(() => ((ToolStripMenuItem)p.Field("mnuFormatReplaceHtmlSpChars")).Checked);

@@ -8,8 +8,8 @@ using Xunit;
 namespace PlainEditNET.Tests
 {
   /// <summary>
-  /// G View (highlighter, code page, wrap, show marks, margins, bars, folding, read-only, zoom, on top, menu state) and
-  /// I tabs, side bar and status (next/previous/move tab, tab context menu, copy name/folder/path, snippets, title, icon).
+  /// View (highlighter, code page, wrap, show marks, margins, bars, folding, read-only, zoom, on top, menu state) and
+  /// tabs, side bar and status (next/previous/move tab, tab context menu, copy name/folder/path, snippets, title, icon).
   /// </summary>
   public class ViewJobTests : IClassFixture<ProgramFixture>
   {
@@ -32,7 +32,7 @@ namespace PlainEditNET.Tests
     TabControl Tabs { get { return (TabControl)p.Field("tabEdit"); } }
 
     [Fact]
-    public void G1_HighlighterByFileNameFromTheMenuAndTheToolbar()
+    public void HighlighterByFileNameFromTheMenuAndTheToolbar()
     {
       p.Start(true, NewFile("prog.cs", "class A { }"), NewFile("tool.py", "x = 1"));
       p.Ready();
@@ -58,7 +58,7 @@ namespace PlainEditNET.Tests
     }
 
     [Fact]
-    public void G2_G8_CodePageWrapShowMarksAndMargins()
+    public void CodePageWrapShowMarksAndMargins()
     {
       p.Start(true, NewFile("a.txt", "Zeile\teins\r\n  zwei"));
       p.Ready();
@@ -96,7 +96,7 @@ namespace PlainEditNET.Tests
     }
 
     [Fact]
-    public void G9_G16_BarsFoldingReadOnlyZoomOnTopAndMenuState()
+    public void BarsFoldingReadOnlyZoomOnTopAndMenuState()
     {
       string file = NewFile("ro.txt", "if (a) {\r\n  b;\r\n}");
       p.Start(true, file);
@@ -145,7 +145,7 @@ namespace PlainEditNET.Tests
     }
 
     [Fact]
-    public void I1_I5_NextPreviousMoveTabsContextMenuAndCopyPaths()
+    public void NextPreviousMoveTabsContextMenuAndCopyPaths()
     {
       string a = NewFile("a.txt", "A"), b = NewFile("b.txt", "B"), c = NewFile("c.txt", "C");
       p.Start(true, a, b, c);
@@ -181,7 +181,7 @@ namespace PlainEditNET.Tests
     }
 
     [Fact]
-    public void I2_MovingATabWithNoTabOpenDoesNothing()
+    public void MovingATabWithNoTabOpenDoesNothing()
     {
       p.Start(true);
       p.Ready();
@@ -195,7 +195,7 @@ namespace PlainEditNET.Tests
     }
 
     [Fact]
-    public void I6_I8_SideBarSnippetsStatusTitleAndTabIcon()
+    public void SideBarSnippetsStatusTitleAndTabIcon()
     {
       p.Start(true, NewFile("page.html", "Text"));
       p.Ready();
