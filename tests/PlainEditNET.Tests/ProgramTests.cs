@@ -28,6 +28,9 @@ namespace PlainEditNET.Tests
     public ProgramFixture()
     {
       Directory.CreateDirectory(Temp);
+      // Mono's file dialogs open in the desktop folder when their last folder (an ended test's) is gone, and won't save
+      // while it is missing.
+      Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
       if (File.Exists(cfg)) savedCfg = File.ReadAllBytes(cfg);
     }
 
