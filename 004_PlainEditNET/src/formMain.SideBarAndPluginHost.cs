@@ -523,14 +523,13 @@ namespace PlainEditNET
 
 			// Bilder einlesen
 			string strImageListFile = Settings.Config.SnippetsPath + Snippets.GetValueString("Settings.Images");
+			ilSnip.Images.Clear();
 			if (File.Exists(strImageListFile))
 			{
-				ilSnip.Images.Clear();
 				Bitmap Img = new Bitmap(strImageListFile);
 				try { ilSnip.TransparentColor = Img.GetPixel(0, 0); } catch {}
 				try { ilSnip.Images.AddStrip(Img); } catch {}
 			}
-			else ilSnip.Images.Clear();
 			
 			// Settings
 			tvSnip.ShowLines     = Snippets.GetValueBool("Settings.ShowLines", true);
