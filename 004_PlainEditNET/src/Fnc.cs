@@ -874,13 +874,13 @@ namespace PlainEditNET
                         SciEdit.DocumentInfo di = new SciEdit.DocumentInfo();
                         if (HlpMain.LoadFile(sFile, out sContents, out di) < 0) continue;
 
-                        // The Search text in FFP is rewritten in place to the file's original line
-                        // ending. The change stays for the following files as well, because "\r\n"
-                        // is no longer present once it has been replaced.
+                        // A copy of the Search text in FFP is converted to this file's original line
+                        // ending, so the next file starts again from the text as it was given.
+                        string sSearch = FFP.Search;
                         if (di.LineEndingOrig == SciEdit.SciLineEnding.Unix)
-                            FFP.Search = FFP.Search.Replace("\r\n", "\n");
+                            sSearch = sSearch.Replace("\r\n", "\n");
                         else if (di.LineEndingOrig == SciEdit.SciLineEnding.MacIntosh)
-                            FFP.Search = FFP.Search.Replace("\r\n", "\r");
+                            sSearch = sSearch.Replace("\r\n", "\r");
 
                         // The binary check runs only after the file has been loaded and Search has
                         // been adapted, so the adaptation also happens for binary files that are
@@ -892,7 +892,7 @@ namespace PlainEditNET
                         if (FFP.RegExp || FFP.WholeWords)
                         {
                             Regex r;
-                            string sRegex = FFP.WholeWords ? @"\b" + FFP.Search + @"\b" : FFP.Search;
+                            string sRegex = FFP.WholeWords ? @"\b" + sSearch + @"\b" : sSearch;
                             if (FFP.CaseSensitive)
                                 r = new Regex(sRegex, RegexOptions.Multiline | RegexOptions.Singleline);
                             else
@@ -904,13 +904,13 @@ namespace PlainEditNET
                         {
                             if (FFP.CaseSensitive)
                             {
-                                if (IndexOfString(sContents, FFP.Search) < 0) continue;
+                                if (IndexOfString(sContents, sSearch) < 0) continue;
                             }
                             else
                             {
                                 // Folds both strings to lower case with the current culture before
                                 // comparing them.
-                                if (IndexOfString(sContents, FFP.Search, 0, CultureInfo.CurrentCulture) < 0) continue;
+                                if (IndexOfString(sContents, sSearch, 0, CultureInfo.CurrentCulture) < 0) continue;
                             }
                         }
                     }

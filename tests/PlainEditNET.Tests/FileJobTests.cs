@@ -238,6 +238,22 @@ namespace PlainEditNET.Tests
         return 0;
       });
       Assert.Equal(new[] { "a.txt", "b.txt" }, found());
+      // Multi-line text matches a Unix file and then, below it, a Windows file.
+      Directory.CreateDirectory(p.Temp + "lines/sub");
+      Write("lines/u.txt", "x\ny", Encoding.ASCII);
+      Write("lines/sub/w.txt", "x\r\ny", Encoding.ASCII);
+      p.Ui(() =>
+      {
+        Of<TabControl>(ff, "tcFind").SelectedIndex = 1;
+        Of<TextBox>(ff, "txtDirectory").Text = p.Temp + "lines/";
+        Of<CheckBox>(ff, "chkMultiLine").Checked = true;
+        Of<TextBox>(ff, "txtSearch").Text = "x\r\ny";
+        Of<Button>(ff, "btnSearch").PerformClick();
+        Of<TextBox>(ff, "txtDirectory").Text = p.Temp + "tree/";
+        Of<CheckBox>(ff, "chkMultiLine").Checked = false;
+        return 0;
+      });
+      Assert.Equal(new[] { "u.txt", "w.txt" }, found());
       p.Ui(() =>
       {
         Of<TabControl>(ff, "tcFind").SelectedIndex = 1;
