@@ -1247,15 +1247,23 @@ namespace PlainEditNET
 
                 Regex rx;
 
-                if (FFP.CaseSensitive)
+                try
                 {
-                    // Singleline lets "." also match line breaks, and Multiline makes ^ and $ work
-                    // per line.
-                    rx = new Regex(sSearch, RegexOptions.Multiline | RegexOptions.Singleline);
+                    if (FFP.CaseSensitive)
+                    {
+                        // Singleline lets "." also match line breaks, and Multiline makes ^ and $
+                        // work per line.
+                        rx = new Regex(sSearch, RegexOptions.Multiline | RegexOptions.Singleline);
+                    }
+                    else
+                    {
+                        rx = new Regex(sSearch, RegexOptions.Multiline | RegexOptions.Singleline | RegexOptions.IgnoreCase);
+                    }
                 }
-                else
+                catch (ArgumentException)
                 {
-                    rx = new Regex(sSearch, RegexOptions.Multiline | RegexOptions.Singleline | RegexOptions.IgnoreCase);
+                    // An invalid pattern fails the file, and the caller counts it as not processed.
+                    return false;
                 }
 
                 sText = rx.Replace(sText, sReplace);

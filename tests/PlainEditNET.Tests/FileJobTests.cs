@@ -267,6 +267,10 @@ namespace PlainEditNET.Tests
       Answer(DialogResult.OK);
       Assert.Equal(new byte[] { 0xFF, 0xFE }.Concat(Encoding.Unicode.GetBytes("an pear a day")), File.ReadAllBytes(a));
       Assert.Equal("pineapple", File.ReadAllText(b));
+      // An invalid pattern leaves the file as it is, and the warning tells so.
+      p.Ui(() => { Of<CheckBox>(ff, "chkSearchRegEx").Checked = true; Of<ComboBox>(ff, "cmbSearch").Text = "(pear"; ff.BeginInvoke((Action)(() => Of<Button>(ff, "btnReplace").PerformClick())); return 0; });
+      Answer(DialogResult.OK);
+      Assert.Equal(new byte[] { 0xFF, 0xFE }.Concat(Encoding.Unicode.GetBytes("an pear a day")), File.ReadAllBytes(a));
       p.Ui(() => { Of<Button>(ff, "btnOpenAll").PerformClick(); return 0; });
       ProgramFixture.WaitFor(() => TabCount == 2);
       Assert.Equal("an pear a day", p.Editor.Text);
