@@ -269,11 +269,11 @@ namespace PlainEditNET
         for (int i = 0; i < (aBuf.Length - 1); i++)
         {
           // search 2byte utf8 char start
-          if (aBuf[i] >= 0xC2 && aBuf[i] <= 0xCF &&
+          if (aBuf[i] >= 0xC2 && aBuf[i] <= 0xDF &&
               aBuf[i + 1] >= 0x80 && aBuf[i + 1] <= 0xBF)
           {
-            // The first lead byte 0xC2..0xCF followed by a continuation byte 0x80..0xBF settles on
-            // UTF-8. For example, C3 A4 matches. Lead bytes above 0xCF are not looked for.
+            // The first lead byte 0xC2..0xDF followed by a continuation byte 0x80..0xBF settles on
+            // UTF-8. For example, C3 A4 matches, and so does D0 9F.
             DI.FileEncodingOrig = SciEdit.FileEncoding.UTF8;
             break;
           }

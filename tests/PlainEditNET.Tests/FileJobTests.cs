@@ -526,6 +526,11 @@ namespace PlainEditNET.Tests
       Assert.Equal("UnicodeBE True MacIntosh False", info(load("3", new byte[] { 0xFE, 0xFF, 0, 0x61, 0, 0x0D, 0, 0xE9 })));
       Assert.Equal("UnicodeLE False Windows False", info(load("4", new byte[] { 0x61, 0, 0xE9, 0 })));
       Assert.Equal("UTF8 False Unix False", info(load("5", new byte[] { 0x61, 0x0A, 0xC3, 0xA9 })));
+      File.WriteAllBytes(p.Temp + "8", Encoding.UTF8.GetBytes("Жар"));
+      string cyrillic;
+      SciEdit.DocumentInfo di8;
+      HlpMain.LoadFile(p.Temp + "8", out cyrillic, out di8);
+      Assert.Equal("Жар", cyrillic);
       Settings.General.NoBomAutoUTF8 = Settings.General.NoBomAutoUnicode = false;
       SciEdit.DocumentInfo bin = load("6", new byte[] { 0x61, 0x00, 0x0A, 0xE9, 0x00 });
       Assert.Equal("Default False Unix True", info(bin));
