@@ -133,8 +133,8 @@ namespace PlainEditNET
         {
             public int Left;
             public int Top;
-            public int Width;
-            public int Height;
+            public int Right;
+            public int Bottom;
         }
 
         /// <summary>

@@ -745,12 +745,12 @@ namespace PlainEditNET
             r.DCTarget = bDC;
             r.Rect.Left = (Int32)((e.MarginBounds.Left * hundredthInchX) + marginLeft + gutterLeft);
             r.Rect.Top = (Int32)((e.MarginBounds.Top * hundredthInchY) + marginTop);
-            r.Rect.Width = (Int32)((e.MarginBounds.Width * hundredthInchX) - marginRight);
-            r.Rect.Height = (Int32)((e.MarginBounds.Height * hundredthInchY) - marginBottom);
+            r.Rect.Right = (Int32)((e.MarginBounds.Right * hundredthInchX) - marginRight);
+            r.Rect.Bottom = (Int32)((e.MarginBounds.Bottom * hundredthInchY) - marginBottom);
             r.RectPage.Left = (Int32)(e.PageBounds.Left * hundredthInchX);
             r.RectPage.Top = (Int32)(e.PageBounds.Top * hundredthInchY);
-            r.RectPage.Width = (Int32)(e.PageBounds.Width * hundredthInchX);
-            r.RectPage.Height = (Int32)(e.PageBounds.Height * hundredthInchY);
+            r.RectPage.Right = (Int32)(e.PageBounds.Right * hundredthInchX);
+            r.RectPage.Bottom = (Int32)(e.PageBounds.Bottom * hundredthInchY);
 
             r.CharacterRange.EndPos = mSci.TextLength();
             // Printing continues where the previous page stopped; privPrintedCharacters carries

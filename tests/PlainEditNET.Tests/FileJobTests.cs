@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.IO;
@@ -587,23 +588,32 @@ namespace PlainEditNET.Tests
       ProgramFixture.WaitFor(() => !p.Ui(() => setup.Visible));
       Assert.Equal(25, Settings.Printing.Margins.Left);
       Assert.False(Settings.Printing.IsLandscape);
-      // The pages as the preview and the printer get them: drawn by the program's PrintPage handler through FORMATRANGE.
-      int pages = 0, inked = 0;
-      PrintPageEventArgs e;
-      do
+      // The pages as the preview and the printer get them: drawn by the program's PrintPage handler through FORMATRANGE,
+      // on the UI thread (libgdiplus isn't thread-safe). Each page gives where it ends, and "+" when it holds ink.
+      Func<Rectangle, string[]> printPages = margins => p.Ui(() =>
       {
-        using (Bitmap page = new Bitmap(850, 1100))
-        using (Graphics g = Graphics.FromImage(page))
+        List<string> pages = new List<string>();
+        PrintPageEventArgs e;
+        do
         {
-          g.Clear(Color.White);
-          e = new PrintPageEventArgs(g, new Rectangle(50, 50, 750, 1000), new Rectangle(0, 0, 850, 1100), null);
-          p.Ui(() => typeof(formMain).GetMethod("document_PrintPage", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(p.Main, new object[] { null, e }));
-          pages++;
-          for (int y = 0; y < 1100; y += 2) for (int x = 0; x < 850; x += 2) if (page.GetPixel(x, y).R < 128) { inked++; y = 1100; break; }
-        }
-      } while (e.HasMorePages && pages < 20);
-      Assert.InRange(pages, 3, 19);
-      Assert.Equal(pages, inked);
+          using (Bitmap page = new Bitmap(850, 1100))
+          using (Graphics g = Graphics.FromImage(page))
+          {
+            g.Clear(Color.White);
+            e = new PrintPageEventArgs(g, margins, new Rectangle(0, 0, 850, 1100), null);
+            typeof(formMain).GetMethod("document_PrintPage", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(p.Main, new object[] { null, e });
+            bool inked = false;
+            for (int y = 0; y < 1100 && !inked; y += 2) for (int x = 0; x < 850 && !inked; x += 2) inked = page.GetPixel(x, y).R < 128;
+            pages.Add(p.Field("privPrintedCharacters") + (inked ? "+" : "-"));
+          }
+        } while (e.HasMorePages && pages.Count < 20);
+        return pages.ToArray();
+      });
+      string[] printed = printPages(new Rectangle(50, 50, 750, 1000));
+      Assert.InRange(printed.Length, 3, 19);
+      Assert.All(printed, page => Assert.EndsWith("+", page));
+      // Margin bounds of the same size hold the same lines, wherever they begin on the paper.
+      Assert.Equal(printed, printPages(new Rectangle(0, 0, 750, 1000)));
       // Without an installed printer the preview menu item stays off; print hands the document to the print controller.
       p.Ui(() => typeof(formMain).GetMethod("mnuFile_DropDownOpening", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(p.Main, new object[] { null, EventArgs.Empty }));
       Assert.Equal(p.Ui(() => ((PrintDialog)p.Field("dlgPrint")).PrinterSettings.IsValid), p.Ui(() => ((ToolStripItem)p.Field("mnuFilePrintPreview")).Enabled));
