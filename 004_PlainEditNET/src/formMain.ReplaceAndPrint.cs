@@ -296,7 +296,7 @@ namespace PlainEditNET
                     r |= RegexOptions.IgnoreCase;
 
                 String txt;
-                String oldmatch, newmatch;
+                String newmatch;
 
                 Regex reg;
                 try
@@ -335,15 +335,10 @@ namespace PlainEditNET
                             {
                                 try
                                 {
-                                    // The old text is taken out before txt is changed, because
-                                    // m.Index and m.Length refer to the string as it was when
-                                    // matched.
-                                    oldmatch = Fnc.StrMid(txt, m.Index, m.Length);
                                     txt = txt.Remove(m.Index, m.Length);
-                                    // The pattern is applied again to the matched text alone, so
-                                    // anchors and lookarounds see only that piece, not its context
-                                    // in the document.
-                                    newmatch = reg.Replace(oldmatch, SearchPropertiesDotNet.Replace);
+                                    // The replacement is expanded for this match as it was found,
+                                    // so anchors and lookarounds keep their context in the document.
+                                    newmatch = m.Result(SearchPropertiesDotNet.Replace);
                                     txt = txt.Insert(m.Index, newmatch);
                                     replaceCount++;
                                 }
@@ -398,9 +393,8 @@ namespace PlainEditNET
                         {
                             try
                             {
-                                oldmatch = Fnc.StrMid(txt, m.Index, m.Length);
                                 txt = txt.Remove(m.Index, m.Length);
-                                newmatch = reg.Replace(oldmatch, SearchPropertiesDotNet.Replace);
+                                newmatch = m.Result(SearchPropertiesDotNet.Replace);
                                 txt = txt.Insert(m.Index, newmatch);
                                 replaceCount++;
                             }

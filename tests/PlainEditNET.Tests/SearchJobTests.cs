@@ -225,6 +225,10 @@ namespace PlainEditNET.Tests
       Answer("btnReplaceAll", DialogResult.OK);
       Assert.Equal("Alpha B alphabet\r\nB (gamma) beta_x\r\nalpha [|] B end", p.Ui(() => e.Text));
       Assert.Equal("B B", p.Ui(() => other.Text));
+      // A lookbehind sees the text before the match.
+      Panel("(?<=B )B", "Z", regex: CheckState.Indeterminate);
+      Answer("btnReplaceAll", DialogResult.OK);
+      Assert.Equal("B Z", p.Ui(() => other.Text));
       p.CloseDiscarding();
     }
 
@@ -412,6 +416,10 @@ namespace PlainEditNET.Tests
       Do(() => { e.Text = "ab"; C<CheckBox>("chkSearchReplaceAllInSel").Checked = false; });
       Answer("btnReplaceAll", DialogResult.OK);
       Assert.Equal("-a-b-", p.Ui(() => e.Text));
+      Panel("(?<=a)b", "Z", regex: CheckState.Indeterminate);
+      Do(() => e.Text = "ab ab");
+      Answer("btnReplaceAll", DialogResult.OK);
+      Assert.Equal("aZ aZ", p.Ui(() => e.Text));
       p.CloseDiscarding();
     }
 
