@@ -265,6 +265,23 @@ namespace PlainEditNET.Tests
       InDialog("formMetaTagGen", "btnOk", d => { F<TextBox>(d, "txtAuthor").Text = "Jörg & Co"; F<ComboBox>(d, "cmbEncoding").SelectedIndex = 5; });
       ProgramFixture.WaitFor(() => Text != "");
       Assert.Contains("<meta name=\"author\" content=\"J&#246;rg &amp; Co\">", Text);
+      // Copy and close with every field empty and every box off: nothing to copy, and the dialog closes.
+      p.Ui(() => { Clipboard.SetText("old"); return 0; });
+      Menu("WebTools", "Meta-Tag Generator...");
+      Action<Control> empty = null;
+      empty = c =>
+      {
+        foreach (Control x in c.Controls)
+        {
+          if (x is TextBox || x is ComboBox) x.Text = "";
+          if (x is CheckBox) ((CheckBox)x).Checked = false;
+          empty(x);
+        }
+      };
+      Form meta = p.Dialog("formMetaTagGen");
+      p.Ui(() => { empty(meta); F<Button>(meta, "btnCopyAndClose").PerformClick(); return 0; });
+      ProgramFixture.WaitFor(() => p.Ui(() => !meta.Visible));
+      Assert.Equal("", p.Ui(() => Clipboard.GetText()));
       p.Ui(() => p.Editor.Text = "");
       Menu("WebTools", "Insert HTML color...");
       Form cd = p.Dialog("DialogForm");

@@ -274,7 +274,9 @@ namespace WebTools {
 
 		private void btnCopyAndClose_Click(object sender, EventArgs e) {
 			Clipboard.Clear();
-			Clipboard.SetText(GenerateMetaTags(APIWrapper.GetEOLStr()));
+			// With nothing to generate the clipboard stays empty, since SetText refuses "".
+			string sMetaTags = GenerateMetaTags(APIWrapper.GetEOLStr());
+			if (sMetaTags != "") Clipboard.SetText(sMetaTags);
 		}
 
 		private void btnOk_Click(object sender, EventArgs e) {
