@@ -216,12 +216,12 @@ namespace PlainEditNET
 
         /// <summary>
         /// Passes keyboard focus on to the native child window, which is what actually receives
-        /// keystrokes.
+        /// keystrokes; that comes last, so the outer control doesn't take the focus back.
         /// </summary>
         private void SciEdit_Enter(object sender, EventArgs e)
         {
-            this.SetFocus();
             this.Focus();
+            this.SetFocus();
         }
 
         #region [Variables and properties]
